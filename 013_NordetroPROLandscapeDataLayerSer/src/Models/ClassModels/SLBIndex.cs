@@ -1,0 +1,57 @@
+namespace Nordetro.PROLandscape.DataLayer.Services.Models.ClassModels
+{
+  /// <summary>
+  /// Picks which plant names form a description; None adds no name.
+  /// </summary>
+  public enum DescriptionFormat
+  {
+    CommonName,
+    BotanicalName,
+    CommonAndBotanical,
+    BotanicalAndCommon,
+    SpanishName,
+    SpanishAndCommon,
+    None
+  }
+
+  public enum GreenhouseType
+  {
+    Planner,
+    ImageEditor,
+    All,
+    Assembly
+  }
+
+  /// <summary>
+  /// Flat uses FlatRate, Hourly uses Hours times HourlyRate.
+  /// </summary>
+  public enum LaborType
+  {
+    Flat,
+    Hourly,
+    None
+  }
+
+  /// <summary>
+  /// None is last, so defaults of zero mean List, not None.
+  /// </summary>
+  public enum CostMethod
+  {
+    List,
+    CostPlus,
+    None
+  }
+
+  /// <summary>
+  /// One entry of a symbol library index, naming the storage that holds the symbol.
+  /// </summary>
+  public struct SLBIndex
+  {
+    public string name;
+    public string classification;
+    public string description;
+    public string storageName;
+    public long _fSLBF;
+    public int _idObject;
+  }
+}

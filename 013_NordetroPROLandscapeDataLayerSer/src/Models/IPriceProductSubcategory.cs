@@ -1,0 +1,17 @@
+using Nordetro.PROLandscape.Repositories.Models;
+using Nordetro.PROLandscape.Repositories.SqlModels;
+
+namespace Nordetro.PROLandscape.DataLayer.Services.Models
+{
+    /// <summary>
+    /// A price with its product and subcategory, fetched together by price id.
+    /// </summary>
+    public interface IPriceProductSubcategory
+    {
+        IPrice Price { get; }
+
+        IProduct Product { get; }
+
+        ISubcategory Subcategory { get; }
+    }
+}
