@@ -53,7 +53,7 @@ namespace DBService
             {
                 switch (message.Type)
                 {
-                    case MessageType.ExecuteReader:
+                    case MessageType.ExecuteQuery:
                         using (var command = new SqlCommand((String)((List<Object>)message.Data)[0],
                                                             this.m_connection))
                         using (var reader = command.ExecuteReader())
@@ -75,11 +75,11 @@ namespace DBService
                             }
                         }
                         break;
-                    case MessageType.Open:
+                    case MessageType.OpenDbConnection:
                         this.m_connection.ConnectionString = (String)((List<Object>)message.Data)[0];
                         this.m_connection.Open();
                         break;
-                    case MessageType.Close:
+                    case MessageType.CloseDbConnection:
                         this.m_connection.Close();
                         break;
                     case MessageType.ExecuteNonQuery:
@@ -101,7 +101,7 @@ namespace DBService
             catch (Exception exception)
             {
                 data = new List<Object>() { exception };
-                type = MessageType.Error;
+                type = MessageType.Exception;
             }
 
             return new Message(type, data);

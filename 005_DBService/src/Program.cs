@@ -1,3 +1,4 @@
+using System;
 using System.IO.Pipes;
 using System.Threading;
 
@@ -41,7 +42,9 @@ namespace DBService
                         message = dbService.HandleMessage(message);
 
                         pipeWriter.WriteObject(message);
-                        pipeServer.WaitForPipeDrain();
+                        // Mono has no pipe drain (PlatformNotSupportedException); its writes are already flushed
+                        if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                            pipeServer.WaitForPipeDrain();
                     }
                 }
             }

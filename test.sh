@@ -1,0 +1,23 @@
+#!/usr/bin/env bash
+# Installs what a new machine lacks, builds the whole suite and runs every test (see README.md).
+set -euo pipefail
+cd "$(dirname "$0")"
+need=()
+for p in mono-complete xvfb xauth unixodbc libsqliteodbc; do
+  dpkg -s "$p" >/dev/null 2>&1 || need+=("$p")
+done
+if [ ${#need[@]} -gt 0 ]; then
+  apt-get update -qq
+  DEBIAN_FRONTEND=noninteractive apt-get install -y -qq "${need[@]}" >/dev/null
+fi
+dotnet build Suite.sln -nologo -v q
+log=$(mktemp)
+set +e
+xvfb-run -a dotnet test Suite.sln --no-build -nologo 2>&1 | tee "$log"
+rc=${PIPESTATUS[0]}
+set -e
+passed=$(grep -oE 'Passed: +[0-9]+' "$log" | awk '{s+=$2} END {print s+0}')
+failed=$(grep -oE 'Failed: +[0-9]+' "$log" | awk '{s+=$2} END {print s+0}')
+echo "$passed passed, $failed failed"
+if [ "$passed" -eq 0 ]; then exit 1; fi
+exit "$rc"
