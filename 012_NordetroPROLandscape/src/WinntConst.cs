@@ -28,7 +28,7 @@ namespace Nordetro.PROLandscape
         #endregion
     }
 
-    internal class FileMode
+    internal class NativeFileMode
     {
         public const UInt32 CREATE_NEW = 1;
         public const UInt32 CREATE_ALWAYS = 2;
