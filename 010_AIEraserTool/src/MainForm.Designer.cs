@@ -253,6 +253,7 @@ namespace AIEraserTool
             this.exportToToolStripMenuItem.Name = "exportToToolStripMenuItem";
             this.exportToToolStripMenuItem.Size = new System.Drawing.Size(223, 22);
             this.exportToToolStripMenuItem.Text = "Export result to Image Editor";
+            this.exportToToolStripMenuItem.Click += new System.EventHandler(this.btnSaveImage_Click);
             // 
             // toolStripSeparator5
             // 
