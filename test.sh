@@ -11,9 +11,12 @@ if [ ${#need[@]} -gt 0 ]; then
   DEBIAN_FRONTEND=noninteractive apt-get install -y -qq "${need[@]}" >/dev/null
 fi
 dotnet build Suite.sln -nologo -v q
+# The ODBC DSNs the programs name (bin/Database/odbc.ini, over the same SQLite files as the SQL Server stand-in).
+export ODBCSYSINI="$PWD/bin/Database"
 log=$(mktemp)
 set +e
-xvfb-run -a dotnet test Suite.sln --no-build -nologo 2>&1 | tee "$log"
+# One test project at a time: the programs keep their settings in the one (Mono) registry.
+xvfb-run -a dotnet test Suite.sln --no-build -nologo -m:1 2>&1 | tee "$log"
 rc=${PIPESTATUS[0]}
 set -e
 passed=$(grep -oE 'Passed: +[0-9]+' "$log" | awk '{s+=$2} END {print s+0}')

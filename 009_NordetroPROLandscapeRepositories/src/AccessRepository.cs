@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.IO;
 
-using Nordetro.PROLandscape.Engine;
-using Nordetro.Logger;
 
 using Ninject;
 

@@ -9,7 +9,6 @@ using Nordetro.PROLandscape.Repositories.Exceptions;
 using Nordetro.PROLandscape.Repositories.Models;
 using Nordetro.PROLandscape.Repositories.Properties;
 using Nordetro.PROLandscape.Repositories.Utilities;
-using Nordetro.PROLandscape.Services.Interfaces;
 
 namespace Nordetro.PROLandscape.Repositories
 {

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Data.Odbc;
 using Nordetro.PROLandscape.Repositories.Models;
 using Nordetro.PROLandscape.Repositories.Utilities;
-using Utilities;
 
 namespace Nordetro.PROLandscape.Repositories
 {

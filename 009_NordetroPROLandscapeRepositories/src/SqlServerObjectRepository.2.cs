@@ -238,12 +238,12 @@ select p.[PriceId], p.[SKU], o.[CommonName], o.[BotanicalName], p.[SizeOrUnit], 
 		}
 
 		/// <summary>
-		/// Unlike the other readers, this one opens and closes the connection itself. If the
-		/// connection is already open when it is called, SqlConnection.Open throws.
+		/// Unlike the other readers, this one closes the connection when done, so the repository
+		/// is good for this one call (the constructor has already opened the connection).
 		/// </summary>
 		public List<IProduct> GetAllDataProducts() {
 			try {
-				connection.Open();
+				if (connection.State != ConnectionState.Open) connection.Open();
 				var list = new List<IProduct>();
 				using (var command = new SqlCommand(@"select [ObjectId], [SubcategoryId], [CommonName], [BotanicalName], [TypicalHeight], [MaximumHeight], [ClimateZones], [FlowerColor], [FlowerSeason], [Sun], 
                                  [Width], [Color], [Soil], [Classification], [Description], [ImageContributor], [ContributorWebSite], [CareInformation], [GrowthSpeed], 

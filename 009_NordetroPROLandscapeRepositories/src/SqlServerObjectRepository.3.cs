@@ -10,7 +10,6 @@ using Nordetro.PROLandscape.Repositories.Models;
 using Nordetro.PROLandscape.Repositories.Utilities;
 
 using Nordetro.PROLandscape.Repositories;
-using NordetroSettings;
 
 namespace Nordetro.PROLandscape.Repositories
 {

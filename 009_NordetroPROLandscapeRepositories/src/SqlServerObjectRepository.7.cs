@@ -169,7 +169,10 @@ namespace Nordetro.PROLandscape.Repositories
         public List<IEntityThumbnail> GetQuoteThumbnails()
         {
             List<IEntityThumbnail> thumbnails = new List<IEntityThumbnail>();
-            List<int?> products = GetProductList();
+            // The quote details live in the quote database, so the list comes from the quote repository.
+            List<int?> products;
+            using (var quoteRepository = new SqlServerQuoteRepository())
+                products = quoteRepository.GetProductList();
             foreach (int? productId in products)
             {
                 const string sql =
@@ -210,7 +213,10 @@ namespace Nordetro.PROLandscape.Repositories
         public List<IEntityThumbnail> GetQuoteThumbnails(int quoteId)
         {
             List<IEntityThumbnail> thumbnails = new List<IEntityThumbnail>();
-            List<int?> products = GetProductList(quoteId);
+            // The quote details live in the quote database, so the list comes from the quote repository.
+            List<int?> products;
+            using (var quoteRepository = new SqlServerQuoteRepository())
+                products = quoteRepository.GetProductList(quoteId);
             foreach (int? productId in products)
             {
                 const string sql =

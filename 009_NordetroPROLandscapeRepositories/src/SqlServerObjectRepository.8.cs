@@ -1034,6 +1034,26 @@ namespace Nordetro.PROLandscape.Repositories
             }
             return result;
         }
+
+        /// <summary>
+        /// A height such as 6', 18", 3' 6" or 2-4', in inches like TranslateSizeIndex: the last length written
+        /// counts, a number without a mark is in feet, and text without a number gives 0.
+        /// </summary>
+        internal static double ParseLength(string text)
+        {
+            double inches = 0;
+            bool feetBefore = false;
+            var lengths = System.Text.RegularExpressions.Regex.Matches(text ?? string.Empty, @"(\d+(?:\.\d+)?)\s*('|""|ft|in)?", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+            foreach (System.Text.RegularExpressions.Match length in lengths)
+            {
+                double value = double.Parse(length.Groups[1].Value, System.Globalization.CultureInfo.InvariantCulture);
+                string mark = length.Groups[2].Value.ToLowerInvariant();
+                bool inInches = mark == "\"" || mark == "in";
+                inches = inInches ? (feetBefore ? inches : 0) + value : value * 12;
+                feetBefore = !inInches && mark.Length > 0;
+            }
+            return inches;
+        }
         #endregion
     }
 }

@@ -33,6 +33,29 @@ public partial class SqlServerObjectRepository : IObjectRepository, IDisposable
     }
 
     /// <summary>
+    /// Closes the connection opened in the constructor; disposedValue turns a second call into a no-op.
+    /// </summary>
+    protected virtual void Dispose(bool disposing)
+    {
+        if (!disposedValue)
+        {
+            if (disposing)
+            {
+                connection.Close();
+                connection.Dispose();
+            }
+
+            disposedValue = true;
+        }
+    }
+
+    public void Dispose()
+    {
+        Dispose(disposing: true);
+        GC.SuppressFinalize(this);
+    }
+
+    /// <summary>
     /// Clears the default flag on every other price of the same product. The given price's own row
     /// is left untouched, so the caller sets its flag separately.
     /// </summary>

@@ -343,7 +343,7 @@ namespace Nordetro.PROLandscape.Repositories
         /// <summary>
         /// Returns the customers whose display name falls on the page picked by the first character
         /// of filter. Companies always show under their company name. People show as "First Last"
-        /// for the Company and CustomerNumber options and as "Last, First" for every other option,
+        /// for the FirstMLast and FirstMiddleLast options and as "Last, First" for every other option,
         /// and the page test is made against the leading name of that form. filter must not be
         /// null. Except when it starts with "0", it must also hold at least one character, since
         /// Substring(0, 1) is taken from it.
@@ -355,8 +355,8 @@ namespace Nordetro.PROLandscape.Repositories
             string filterValue = null;
             switch ( sortOption )
             {
-            case CustomerSortOption.Company:
-            case CustomerSortOption.CustomerNumber:
+            case CustomerSortOption.FirstMLast:
+            case CustomerSortOption.FirstMiddleLast:
             {
                 // "0" selects the page for names that sort before the letter a under the column's
                 // collation, such as names starting with a digit or punctuation. This branch binds

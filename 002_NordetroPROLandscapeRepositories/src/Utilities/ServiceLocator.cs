@@ -99,6 +99,7 @@ namespace Nordetro.PROLandscape.Repositories.Utilities
                 kernel.Bind<IEntitySKUProduct>().To<ClassModels.EntitySKUProduct>();
                 kernel.Bind<IEntitySearchCriteria>().To<ClassModels.EntitySearchCriteria>();
                 kernel.Bind<IEntityPriceProductSubcategory>().To<ClassModels.EntityPriceProductSubcategory>();
+                kernel.Bind<IProduct>().To<ClassModels.Product>();
             }
 
             //--------------------------------------------------------------------

@@ -1,4 +1,3 @@
-using Nordetro.PROLandscape.Repositories.Interfaces.Repositories;
 
 namespace Nordetro.PROLandscape.Repositories.Models.ClassModels
 {

@@ -52,7 +52,7 @@ namespace Nordetro.PROLandscape.Repositories.Models.ClassModels {
       switch (sortOption) {
           // Middle name is cut to its capitalised first letter, e.g. "Ann", "marie", "Lee" gives
           // "Ann M. Lee".
-          case CustomerSortOption.FirstNameFirst_FirstNameSort:
+          case CustomerSortOption.FirstMLast:
               if (String.IsNullOrWhiteSpace(Company)) {
                 if (String.IsNullOrWhiteSpace(MiddleName))
                   aCustomerSummary.DisplayName = $"{FirstName} {LastName}";
@@ -63,7 +63,7 @@ namespace Nordetro.PROLandscape.Repositories.Models.ClassModels {
                 aCustomerSummary.DisplayName = Company;
               break;
           // The whole middle name is kept and a period still follows it, e.g. "Ann Marie. Lee".
-          case CustomerSortOption.FirstNameFirst_MiddleNameSort:
+          case CustomerSortOption.FirstMiddleLast:
               if (String.IsNullOrWhiteSpace(Company)) {
                 if (String.IsNullOrWhiteSpace(MiddleName))
                   aCustomerSummary.DisplayName = $"{FirstName} {LastName}";
@@ -75,7 +75,7 @@ namespace Nordetro.PROLandscape.Repositories.Models.ClassModels {
               break;
           // Last name leads with a comma, e.g. "Lee, Ann M."; a blank middle name gives "Lee,
           // Ann".
-          case CustomerSortOption.LastNameFirst_LastNameSort:
+          case CustomerSortOption.LastFirstM:
               if (String.IsNullOrWhiteSpace(Company)) {
                 if (String.IsNullOrWhiteSpace(MiddleName))
                   aCustomerSummary.DisplayName = $"{LastName}, {FirstName}";
@@ -86,7 +86,7 @@ namespace Nordetro.PROLandscape.Repositories.Models.ClassModels {
                 aCustomerSummary.DisplayName = Company;
               break;
           // Full middle name after the first name, e.g. "Lee, Ann Marie."
-          case CustomerSortOption.LastNameFirst_MiddleNameSort:
+          case CustomerSortOption.LastFirstMiddle:
               if (String.IsNullOrWhiteSpace(Company)) {
                 if (String.IsNullOrWhiteSpace(MiddleName))
                   aCustomerSummary.DisplayName = $"{LastName}, {FirstName}";

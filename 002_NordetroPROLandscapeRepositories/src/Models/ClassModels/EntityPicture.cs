@@ -4,7 +4,7 @@ namespace Nordetro.PROLandscape.Repositories.Models.ClassModels {
   /// </summary>
   public class EntityPicture: IEntityPicture {
     public int PictureId { get; set; }
-    public int ObjectId { get; set; }
+    public int? ObjectId { get; set; }
     public string PictureFileName { get; set; }
     public int PictureIndex { get; set; }
     public int PictureSeason { get; set; }

@@ -6,8 +6,8 @@ namespace Nordetro.PROLandscape.Repositories.Models.ClassModels {
   /// </summary>
   public class EntityPrice : IEntityPrice {
 
-    public int PriceId { get; set; }
-    public int ObjectId { get; set; }
+    public int? PriceId { get; set; }
+    public int? ObjectId { get; set; }
     public string SKU { get; set; }
     public string SizeOrUnit { get; set; }
     /// <summary>

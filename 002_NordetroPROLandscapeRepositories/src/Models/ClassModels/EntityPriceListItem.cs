@@ -4,7 +4,7 @@ namespace Nordetro.PROLandscape.Repositories.Models.ClassModels {
   /// value must become zero.
   /// </summary>
   public class EntityPriceListItem : IEntityPriceListItem {
-    public int ProductId { get; set; }
+    public int? ProductId { get; set; }
     public string CommonName { get; set; }
     public string BotanicalName { get; set; }
     public string ClimateZones { get; set; }

@@ -4,7 +4,7 @@ namespace Nordetro.PROLandscape.Repositories.Models.ClassModels {
   /// </summary>
   public class EntityProduct : IEntityProduct {
 
-    public int ProductId { get; set; }
+    public int? ProductId { get; set; }
     public int SubcategoryId { get; set; }
     public string CommonName { get; set; }
     public string BotanicalName { get; set; }

@@ -4,7 +4,7 @@ namespace Nordetro.PROLandscape.Repositories.Models.ClassModels {
   /// </summary>
   public class EntityProductImage : IEntityProductImage {
 
-    public int ProductId { get; set; }
+    public int? ProductId { get; set; }
     public string ProductName { get; set; }
     public string BotanicalName { get; set; }
     public string SpanishName { get; set; }

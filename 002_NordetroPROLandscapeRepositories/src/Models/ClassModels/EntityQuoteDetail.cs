@@ -73,5 +73,17 @@ namespace Nordetro.PROLandscape.Repositories.Models.ClassModels {
     public int? ProductLaborType { get; set; }
     public int? CategoryCostMethod { get; set; }
     public int? CategoryLaborType { get; set; }
+
+    private string loggingText;
+
+    /// <summary>
+    /// Builds the text that ToString gives, so the line can be written to the log.
+    /// </summary>
+    public void ToStringForLogging()
+    {
+      loggingText = $"QuoteDetail ID={ID} QuoteId={QuoteId} SKU={SKU} ObjectId={ObjectId} PriceId={PriceId} Quantity={Quantity} NetPrice={NetPrice} Description={Description}";
+    }
+
+    public override string ToString() => loggingText ?? base.ToString();
   }
 }

@@ -5,7 +5,7 @@ namespace Nordetro.PROLandscape.Repositories.Models.ClassModels {
   public class EntityRender : IEntityRender {
     public int RenderId { get; set; }
 
-    public int ObjectId { get; set; }
+    public int? ObjectId { get; set; }
 
     public string HandImage { get; set; }
 

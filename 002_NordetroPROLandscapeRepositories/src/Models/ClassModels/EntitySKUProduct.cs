@@ -4,7 +4,7 @@ namespace Nordetro.PROLandscape.Repositories.Models.ClassModels {
   /// </summary>
   public class EntitySKUProduct : IEntitySKUProduct {
 
-    public int PriceId { get; set; }
+    public int? PriceId { get; set; }
     public string SKU { get; set; }
     public string CommonName { get; set; }
     public string BotanicalName { get; set; }

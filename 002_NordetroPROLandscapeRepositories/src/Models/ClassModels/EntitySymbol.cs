@@ -4,7 +4,7 @@ namespace Nordetro.PROLandscape.Repositories.Models.ClassModels {
   /// </summary>
   public class EntitySymbol : IEntitySymbol {
     public int SymbolId { get; set; }
-    public int ObjectId { get; set; }
+    public int? ObjectId { get; set; }
     public int SymbolImageIndex { get; set; }
     public string SymbolSizeLength { get; set; }
     public string SymbolSizeWidth { get; set; }

@@ -9,8 +9,8 @@ namespace Nordetro.PROLandscape.Repositories.Models.ClassModels {
     public string SKU { get; set; }
     public string SizeOrUnit { get; set; }
     public string Description { get; set; }
-    public int ObjectId { get; set; }
-    public int PriceId { get; set; }
+    public int? ObjectId { get; set; }
+    public int? PriceId { get; set; }
     public int WGKit { get; set; }
     public string WGLocation { get; set; }
 
