@@ -183,9 +183,17 @@ namespace System.Data.SqlClient
         }
     }
 
+    [Serializable]
     public sealed class SqlException : DbException
     {
         internal SqlException(string message, Exception inner) : base(message, inner) { }
+
+        // Sent over DBService's pipe to clients that have no copy of this stand-in: it arrives as a plain exception.
+        public override void GetObjectData(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.SetType(typeof(Exception));
+        }
 
         public int Number => (int?)(InnerException as SqliteException)?.ErrorCode ?? 0;
     }
