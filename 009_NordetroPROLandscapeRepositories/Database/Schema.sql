@@ -1,6 +1,7 @@
--- PRO Landscape database: every table and column that the repositories' SQL (009) names, and the rows a first
--- start needs. One script for the three catalogs (PROLand-Object, PROLand-Quote, PROLand-Greenhouse) and for the
--- ODBC file: each new database gets all tables, so statements that reach across catalogs still find their table.
+-- PRO Landscape database: every table and column that the repositories' SQL (009) and the report layouts
+-- (007/src/FastReport) name, and the rows a first start needs. One script for the three catalogs (PROLand-Object,
+-- PROLand-Quote, PROLand-Greenhouse) and for the ODBC file: each new database gets all tables, so statements that
+-- reach across catalogs still find their table.
 -- SQLite dialect, with SQL Server type names (Mono.Data.Sqlite maps bit/money/float/datetime/image to .NET types);
 -- text compares without case, as SQL Server's default collation does. Applied by the SqlClient stand-in
 -- (stubs/SqlClient) when it creates a catalog file; for a bare ODBC file: sqlite3 <file> < Schema.sql.
@@ -303,6 +304,7 @@ CREATE TABLE [QuoteDetail] (
   [IncludeInSupplyForm] bit NOT NULL DEFAULT 0,
   [InstallCharge] money,
   [InstallTaxStatus] bit NOT NULL DEFAULT 0,
+  [InventoryID] nvarchar COLLATE NOCASE,
   [ItemDiscount] float,
   [LaborCharge] money,
   [LaborTaxStatus] bit NOT NULL DEFAULT 0,
@@ -348,6 +350,111 @@ CREATE TABLE [ReportTemplates] (
 CREATE TABLE [ReportLocale] (
   [LocaleID] int
 );
+CREATE TABLE [ReportHeaders] (
+  [LocaleID] int,
+  [Customer] nvarchar COLLATE NOCASE,
+  [Customer Number] nvarchar COLLATE NOCASE,
+  [Expiration Date] nvarchar COLLATE NOCASE,
+  [Quote Date] nvarchar COLLATE NOCASE,
+  [Proposal Number] nvarchar COLLATE NOCASE,
+  [Size/Unit] nvarchar COLLATE NOCASE,
+  [SKU] nvarchar COLLATE NOCASE,
+  [Description] nvarchar COLLATE NOCASE,
+  [Quantity] nvarchar COLLATE NOCASE,
+  [Extended Price] nvarchar COLLATE NOCASE,
+  [Unit Price] nvarchar COLLATE NOCASE,
+  [Tax Exempt] nvarchar COLLATE NOCASE,
+  [Taxable] nvarchar COLLATE NOCASE,
+  [Tax] nvarchar COLLATE NOCASE,
+  [Sales Person] nvarchar COLLATE NOCASE,
+  [Total] nvarchar COLLATE NOCASE,
+  [Proposal Name] nvarchar COLLATE NOCASE,
+  [Terms] nvarchar COLLATE NOCASE,
+  [PO Number] nvarchar COLLATE NOCASE,
+  [Project Name] nvarchar COLLATE NOCASE,
+  [Plant Material] nvarchar COLLATE NOCASE,
+  [Version Number] nvarchar COLLATE NOCASE,
+  [Accepted By] nvarchar COLLATE NOCASE,
+  [Other Material] nvarchar COLLATE NOCASE,
+  [Date] nvarchar COLLATE NOCASE,
+  [Print Name] nvarchar COLLATE NOCASE,
+  [Deposit] nvarchar COLLATE NOCASE,
+  [Subtotals] nvarchar COLLATE NOCASE,
+  [Amount Due] nvarchar COLLATE NOCASE,
+  [Labor] nvarchar COLLATE NOCASE,
+  [Delivery] nvarchar COLLATE NOCASE,
+  [Material] nvarchar COLLATE NOCASE,
+  [Guarantee] nvarchar COLLATE NOCASE,
+  [Classification] nvarchar COLLATE NOCASE,
+  [Job Description] nvarchar COLLATE NOCASE,
+  [Height] nvarchar COLLATE NOCASE,
+  [Color] nvarchar COLLATE NOCASE,
+  [Width] nvarchar COLLATE NOCASE,
+  [Flower Color] nvarchar COLLATE NOCASE,
+  [Flower Season] nvarchar COLLATE NOCASE,
+  [Soil] nvarchar COLLATE NOCASE,
+  [Sun] nvarchar COLLATE NOCASE,
+  [Care Information] nvarchar COLLATE NOCASE,
+  [Climate Zones] nvarchar COLLATE NOCASE,
+  [Botanical Name] nvarchar COLLATE NOCASE,
+  [Common Name] nvarchar COLLATE NOCASE,
+  [Cost] nvarchar COLLATE NOCASE,
+  [Material Price] nvarchar COLLATE NOCASE,
+  [Total Cost] nvarchar COLLATE NOCASE,
+  [Total Revenue] nvarchar COLLATE NOCASE,
+  [Profit] nvarchar COLLATE NOCASE,
+  [Total Material] nvarchar COLLATE NOCASE,
+  [Total Quantity] nvarchar COLLATE NOCASE,
+  [Total Delivery] nvarchar COLLATE NOCASE,
+  [Total Guarantee] nvarchar COLLATE NOCASE,
+  [Price Summary] nvarchar COLLATE NOCASE,
+  [Total Labor] nvarchar COLLATE NOCASE,
+  [Company/Contact] nvarchar COLLATE NOCASE,
+  [Profit Summary] nvarchar COLLATE NOCASE,
+  [Accepted Quotes] nvarchar COLLATE NOCASE,
+  [Customer Email List] nvarchar COLLATE NOCASE,
+  [Email] nvarchar COLLATE NOCASE,
+  [First Name] nvarchar COLLATE NOCASE,
+  [Address 1] nvarchar COLLATE NOCASE,
+  [Last Name] nvarchar COLLATE NOCASE,
+  [Address 2] nvarchar COLLATE NOCASE,
+  [City] nvarchar COLLATE NOCASE,
+  [State or Province] nvarchar COLLATE NOCASE,
+  [Country] nvarchar COLLATE NOCASE,
+  [Zip or Postal Code] nvarchar COLLATE NOCASE,
+  [Cell Phone] nvarchar COLLATE NOCASE,
+  [Fax] nvarchar COLLATE NOCASE,
+  [Comments] nvarchar COLLATE NOCASE,
+  [Web Site] nvarchar COLLATE NOCASE,
+  [Design Times] nvarchar COLLATE NOCASE,
+  [Expired Quotes] nvarchar COLLATE NOCASE,
+  [Total Design Time] nvarchar COLLATE NOCASE,
+  [Open Quotes] nvarchar COLLATE NOCASE,
+  [Inventory ID] nvarchar COLLATE NOCASE,
+  [Price List] nvarchar COLLATE NOCASE,
+  [List Price] nvarchar COLLATE NOCASE,
+  [Net Price] nvarchar COLLATE NOCASE,
+  [Grand Total] nvarchar COLLATE NOCASE,
+  [Top 10 Customers] nvarchar COLLATE NOCASE,
+  [Layer] nvarchar COLLATE NOCASE,
+  [Profit Report] nvarchar COLLATE NOCASE,
+  [Install] nvarchar COLLATE NOCASE,
+  [Total Install] nvarchar COLLATE NOCASE,
+  [Material List] nvarchar COLLATE NOCASE,
+  [Project Detail Report] nvarchar COLLATE NOCASE,
+  [Customer List] nvarchar COLLATE NOCASE,
+  [Company] nvarchar COLLATE NOCASE,
+  [Phone] nvarchar COLLATE NOCASE,
+  [Full Name] nvarchar COLLATE NOCASE,
+  [Labor Detail] nvarchar COLLATE NOCASE,
+  [Labor Rate] nvarchar COLLATE NOCASE,
+  [Flat Rate] nvarchar COLLATE NOCASE,
+  [Labor Hours] nvarchar COLLATE NOCASE,
+  [Hourly Rate] nvarchar COLLATE NOCASE,
+  [Total Hours] nvarchar COLLATE NOCASE,
+  [Labor Each Item] nvarchar COLLATE NOCASE,
+  [Subtotal] nvarchar COLLATE NOCASE
+);
 CREATE TABLE [Greenhouses] (
   [GreenhouseId] INTEGER PRIMARY KEY AUTOINCREMENT,
   [AreaLabel] nvarchar COLLATE NOCASE,
@@ -381,7 +488,40 @@ CREATE TABLE [GreenhouseItems] (
 INSERT INTO [Version] ([MajorVersion], [MinorVersion]) VALUES (26, 0);
 INSERT INTO [Locale] ([LocaleId]) VALUES (1033);
 INSERT INTO [ReportLocale] ([LocaleID]) VALUES (1033);
-INSERT INTO [Company] ([CompanyName], [DefaultFlag], [CompanyNameOnQuote], [DaysToExpiration], [TaxRate], [Rounding], [Country]) VALUES ('My Company', 1, 1, 30, 0, 2, 'USA');
+-- The English labels of the report layouts (their Translation source: ReportLocale joined to ReportHeaders).
+INSERT INTO [ReportHeaders] (
+  [LocaleID], [Customer], [Customer Number], [Expiration Date], [Quote Date], [Proposal Number], [Size/Unit], [SKU],
+  [Description], [Quantity], [Extended Price], [Unit Price], [Tax Exempt], [Taxable], [Tax], [Sales Person], [Total],
+  [Proposal Name], [Terms], [PO Number], [Project Name], [Plant Material], [Version Number], [Accepted By],
+  [Other Material], [Date], [Print Name], [Deposit], [Subtotals], [Amount Due], [Labor], [Delivery], [Material],
+  [Guarantee], [Classification], [Job Description], [Height], [Color], [Width], [Flower Color], [Flower Season],
+  [Soil], [Sun], [Care Information], [Climate Zones], [Botanical Name], [Common Name], [Cost], [Material Price],
+  [Total Cost], [Total Revenue], [Profit], [Total Material], [Total Quantity], [Total Delivery], [Total Guarantee],
+  [Price Summary], [Total Labor], [Company/Contact], [Profit Summary], [Accepted Quotes], [Customer Email List],
+  [Email], [First Name], [Address 1], [Last Name], [Address 2], [City], [State or Province], [Country],
+  [Zip or Postal Code], [Cell Phone], [Fax], [Comments], [Web Site], [Design Times], [Expired Quotes],
+  [Total Design Time], [Open Quotes], [Inventory ID], [Price List], [List Price], [Net Price], [Grand Total],
+  [Top 10 Customers], [Layer], [Profit Report], [Install], [Total Install], [Material List], [Project Detail Report],
+  [Customer List], [Company], [Phone], [Full Name], [Labor Detail], [Labor Rate], [Flat Rate], [Labor Hours],
+  [Hourly Rate], [Total Hours], [Labor Each Item], [Subtotal]
+) VALUES (
+  1033, 'Customer', 'Customer Number', 'Expiration Date', 'Quote Date', 'Proposal Number', 'Size/Unit', 'SKU',
+  'Description', 'Quantity', 'Extended Price', 'Unit Price', 'Tax Exempt', 'Taxable', 'Tax', 'Sales Person', 'Total',
+  'Proposal Name', 'Terms', 'PO Number', 'Project Name', 'Plant Material', 'Version Number', 'Accepted By',
+  'Other Material', 'Date', 'Print Name', 'Deposit', 'Subtotals', 'Amount Due', 'Labor', 'Delivery', 'Material',
+  'Guarantee', 'Classification', 'Job Description', 'Height', 'Color', 'Width', 'Flower Color', 'Flower Season',
+  'Soil', 'Sun', 'Care Information', 'Climate Zones', 'Botanical Name', 'Common Name', 'Cost', 'Material Price',
+  'Total Cost', 'Total Revenue', 'Profit', 'Total Material', 'Total Quantity', 'Total Delivery', 'Total Guarantee',
+  'Price Summary', 'Total Labor', 'Company/Contact', 'Profit Summary', 'Accepted Quotes', 'Customer Email List',
+  'Email', 'First Name', 'Address 1', 'Last Name', 'Address 2', 'City', 'State or Province', 'Country',
+  'Zip or Postal Code', 'Cell Phone', 'Fax', 'Comments', 'Web Site', 'Design Times', 'Expired Quotes',
+  'Total Design Time', 'Open Quotes', 'Inventory ID', 'Price List', 'List Price', 'Net Price', 'Grand Total',
+  'Top 10 Customers', 'Layer', 'Profit Report', 'Install', 'Total Install', 'Material List', 'Project Detail Report',
+  'Customer List', 'Company', 'Phone', 'Full Name', 'Labor Detail', 'Labor Rate', 'Flat Rate', 'Labor Hours',
+  'Hourly Rate', 'Total Hours', 'Labor Each Item', 'Subtotal'
+);
+INSERT INTO [Company] ([CompanyName], [DefaultFlag], [CompanyNameOnQuote], [DaysToExpiration], [TaxRate], [Rounding], [Country], [DescriptionOnQuote]) VALUES ('My Company', 1, 1, 30, 0, 2, 'USA', 0);
+INSERT INTO [Backup] ([Interval], [LastBackup]) VALUES (30, '2000-01-01 00:00:00');
 INSERT INTO [LaborRate] ([Description], [Rate]) VALUES ('Standard Labor', 45.00), ('Skilled Labor', 65.00);
 INSERT INTO [Translation] ([TranslationId], [Name]) VALUES
   (1, 'Trees'),

@@ -2092,12 +2092,13 @@ select CustomerId, FirstName, MiddleName, LastName, Company, ltrim(rtrim(Custome
         }
 
         /// <summary>
-        /// max() compares CustomerNumber as text, so "9" ranks above "10". An empty table yields
-        /// NULL and the method returns null, and a blank maximum also returns null.
+        /// Pads each number on the left to 20 characters, as the Access twin does, so that the text
+        /// maximum follows numeric order. An empty table yields NULL and the method returns null,
+        /// and a blank maximum also returns null.
         /// </summary>
         public string GetMaxNumber()
         {
-            string sqlstatement = @"select Max(CustomerNumber) as MaxCustomerNumber from customers";
+            string sqlstatement = @"select Max(Space(20-Len(CustomerNumber))+CustomerNumber) as MaxCustomerNumber from customers";
             using ( SqlCommand cmd = new SqlCommand(sqlstatement, connection) )
             {
                 using ( SqlDataReader reader = cmd.ExecuteReader() )

@@ -232,8 +232,16 @@ namespace Nordetro.PROLandscape
         private string GetVolume()
         {
             uint serialNum;
-            if (!NativeMethods.GetVolumeInformation(Environment.GetFolderPath(Environment.SpecialFolder.Windows).Substring(0, 2) + "\\", IntPtr.Zero, 0, out serialNum, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, 0))
+            try
             {
+                if (!NativeMethods.GetVolumeInformation(Environment.GetFolderPath(Environment.SpecialFolder.Windows).Substring(0, 2) + "\\", IntPtr.Zero, 0, out serialNum, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, 0))
+                {
+                    serialNum = 0;
+                }
+            }
+            catch (Exception)
+            {
+                // No Windows folder or kernel32 here (Mono): as a failed call.
                 serialNum = 0;
             }
             return $"{serialNum}";

@@ -11,5 +11,7 @@ namespace Nordetro.PROLandscape.DataLayer.Services
         ResultCode Code { get; }
         T Result { get; }
         List<string> Reasons { get; }
+
+        void CaptureErrors(System.Exception error);
     }
 }

@@ -10,5 +10,7 @@ namespace Nordetro.PROLandscape.DataLayer.Services
         bool Success { get; }
         ResultCode Code { get; }
         List<string> Reasons { get; }
+
+        void CaptureErrors(System.Exception error);
     }
 }

@@ -7,7 +7,10 @@ namespace Nordetro.PROLandscape.DataLayer.Services
     public enum ResultCode
     {
         Success,
+        OK = Success,
         SuccessWithInfo,
+        Information = SuccessWithInfo,
+        NoRecordsFound = SuccessWithInfo,
         Warning,
         Error
     }

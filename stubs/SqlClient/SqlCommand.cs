@@ -127,7 +127,7 @@ namespace System.Data.SqlClient
         { "BEGIN", "END", "ELSE", "SET", "DECLARE", "IF", "WHILE", "EXEC", "EXECUTE", "SELECT", "INSERT", "UPDATE", "DELETE", "DROP", "RETURN", "PRINT" };
 
         private static readonly HashSet<string> StringFunctions = new HashSet<string>
-        { "LTRIM", "RTRIM", "UPPER", "LOWER", "SUBSTRING", "REPLACE", "LEFT", "RIGHT", "CONVERT", "CAST" };
+        { "LTRIM", "RTRIM", "UPPER", "LOWER", "SUBSTRING", "REPLACE", "LEFT", "RIGHT", "CONVERT", "CAST", "SPACE" };
 
         internal static List<Token> Tokenize(string sql)
         {
@@ -188,6 +188,7 @@ namespace System.Data.SqlClient
                 if (u == "SCOPE_IDENTITY" || u == "@@IDENTITY") { text = "last_insert_rowid()"; if (next?.Text == "(") i += 2; }
                 else if (u == "LEN" && next?.Text == "(") text = "length";
                 else if (u == "ISNULL" && next?.Text == "(") text = "ifnull";
+                else if (u == "SPACE" && next?.Text == "(") { output.Append(" substr ( printf('%1000s', '') , 1 ,"); closers.Push(u); limits.Push(limit); limit = null; i++; continue; }
                 else if (u == "GETDATE" && next?.Text == "(") { text = "datetime('now','localtime')"; i += 2; }
                 else if (u == "TOP" && prev != null && (prev.Upper == "SELECT" || prev.Upper == "DISTINCT"))
                 {

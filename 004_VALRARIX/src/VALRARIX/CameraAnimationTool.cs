@@ -7,6 +7,7 @@ using Battlehub.Spline3;
 using Battlehub.RTCommon;
 using Battlehub.RTHandles;
 using Battlehub.RTEditor;
+using FFmpegOut;
 
 namespace VALRARIX
 {

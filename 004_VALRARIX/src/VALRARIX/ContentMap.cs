@@ -7,26 +7,6 @@ using UnityEngine;
 namespace VALRARIX
 {
     /// <summary>
-    /// Maps scene objects to library content items and to string instance IDs, in both directions.
-    /// </summary>
-    public interface IContentMap
-    {
-        ContentItem GetContentItem(Object obj);
-
-        void SetContentItem(Object obj, ContentItem contentItem);
-
-        void Register(Object obj, string objectId, string instanceId);
-
-        void Unregister(Object obj);
-
-        string GetInstanceID(Object obj);
-
-        Object GetObject(string instanceID);
-
-        string GetObjectID(string instanceID);
-    }
-
-    /// <summary>
     /// Keeps three maps; m_idToObj and m_objToId always hold each other's entries, and
     /// m_objToContentItem may hold objects with no ID entry only until SetContentItem registers
     /// them.

@@ -342,7 +342,7 @@ namespace VALRARIX
                             IRuntimeSceneManager runtimeSceneManager = IOC.Resolve<IRuntimeSceneManager>();
                             if (runtimeSceneManager != null)
                             {
-                                runtimeSceneManager.RaiseEvent<int>(true, SceneManagerEvent.Load, null);
+                                runtimeSceneManager.RaiseEvent(true, SceneManagerEvent.Load, null);
                             }
 
                             Debug.LogError(ex);
@@ -354,7 +354,7 @@ namespace VALRARIX
                         IRuntimeSceneManager runtimeSceneManager = IOC.Resolve<IRuntimeSceneManager>();
                         if (runtimeSceneManager != null)
                         {
-                            runtimeSceneManager.RaiseEvent<int>(true, SceneManagerEvent.Load, null);
+                            runtimeSceneManager.RaiseEvent(true, SceneManagerEvent.Load, null);
                         }
                     }
                 }
@@ -525,7 +525,7 @@ namespace VALRARIX
                             IRuntimeSceneManager runtimeSceneManager = IOC.Resolve<IRuntimeSceneManager>();
                             if (runtimeSceneManager != null)
                             {
-                                runtimeSceneManager.RaiseEvent<int>(true, SceneManagerEvent.Load, null);
+                                runtimeSceneManager.RaiseEvent(true, SceneManagerEvent.Load, null);
                             }
 
                             Debug.LogError("Error occured: " + err);
@@ -538,7 +538,7 @@ namespace VALRARIX
                         IRuntimeSceneManager runtimeSceneManager = IOC.Resolve<IRuntimeSceneManager>();
                         if (runtimeSceneManager != null)
                         {
-                            runtimeSceneManager.RaiseEvent<int>(true, SceneManagerEvent.Load, null);
+                            runtimeSceneManager.RaiseEvent(true, SceneManagerEvent.Load, null);
                         }
                         Debug.LogError(ex.ToString());
                         callback(null);

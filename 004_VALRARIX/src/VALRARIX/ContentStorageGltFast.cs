@@ -10,7 +10,6 @@ using TriLibCore.Utils;
 using TriLibCore.General;
 using TriLibCore.Gltf;
 using System.Collections.Generic;
-using Garberia;
 using GLTFast;
 using GLTFast.Logging;
 

@@ -6,7 +6,7 @@ using System.Threading.Tasks;
 using DBService.Objects;
 using System.Diagnostics;
 using Battlehub.RTCommon;
-using SqlExpressClient;
+using static VALRARIX.SqlExpressClient;
 using UnityEngine;
 
 namespace VALRARIX

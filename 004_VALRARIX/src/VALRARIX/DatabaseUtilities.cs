@@ -777,14 +777,14 @@ namespace VALRARIX
                     }
                     // Closing explicitly and disposing through using are both safe to repeat on
                     // SqlConnection.
-                    await connection.CloseAsync();
+                    connection.Close();
                 }
             }
             catch (Exception e)
             {
                 e.Message.ToString();
                 if (connection != null)
-                    await connection.CloseAsync();
+                    connection.Close();
                 return false;
             }
             return is3D;

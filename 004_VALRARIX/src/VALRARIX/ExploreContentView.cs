@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.IO;
 using UnityEngine;
 using Battlehub.RTData;
-using VALRARIX.StorageUtils;
 using Battlehub.RTTerrain;
 using Battlehub.RTEditor.ViewModels;
 using Battlehub.RTEditor.Models;
@@ -18,7 +17,6 @@ using UnityEngine.UI;
 using Battlehub.RTSL.Interface;
 using Battlehub.UIControls.DockPanels;
 using Battlehub.RTCommon.EditorTree.Adapters;
-using VALRARIX.Objects;
 using Battlehub.RTEditor.Views.Standard;
 
 namespace VALRARIX

@@ -16,6 +16,7 @@ namespace VALRARIX
         At_Anything,
         Forward,
         At_Target,
+        At_Nothing,
     }
 
     public enum CameraAnimationToolMode

@@ -1,4 +1,3 @@
-using VALRARIX.Components;
 using System.Diagnostics;
 using System.IO;
 using UnityEngine;

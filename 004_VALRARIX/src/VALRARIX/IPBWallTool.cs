@@ -5,16 +5,6 @@ using UnityEngine;
 namespace VALRARIX
 {
     /// <summary>
-    /// Axis selector with one value for each of X, Y and Z.
-    /// </summary>
-    public enum PBDeformerAxis
-    {
-        X,
-        Y,
-        Z
-    }
-
-    /// <summary>
     /// Wall-building tool settings; MeshStateChanged is separate from the property-change
     /// notifications.
     /// </summary>

@@ -838,7 +838,7 @@ namespace VALRARIX
                 m_meshDefromer = window;
                 UpdateToogleState(m_meshDeformerToggle, true, OnMeshDeformerToggleValueChanged);
             }
-            else if (window.GetComponentInChildren<CameraAnimationView>(true))
+            else if (window.GetComponentInChildren<CameraAnimationSettingsPanel>(true))
             {
                 m_cameraAnimation = window;
                 UpdateToogleState(m_cameraAnimationToggle, true, OnCameraAnimationValueChanged);

@@ -239,7 +239,7 @@ namespace VALRARIX
                      try
                      {
                          await IOC.Resolve<IAssetPack3DScene>().ExportAsync(path);
-                         sceneManager.AddRecentFile(path);
+                         sceneManager.AddRecentFile(path, null);
                      }
                      catch
                      {

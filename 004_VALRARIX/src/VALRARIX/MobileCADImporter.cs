@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Battlehub.ProBuilderIntegration;
-using VALRARIX.Exporters;
 using ProceduralToolkit;
 using ProceduralToolkit.Buildings;
 using UnityEngine;

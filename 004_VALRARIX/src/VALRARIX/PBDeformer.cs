@@ -649,7 +649,7 @@ namespace VALRARIX
 
         public static void GetBounds(this ProBuilderMesh pbMesh, PBDeformerAxis axis, out Vector3 from, out Vector3 to)
         {
-            GetBounds(pbMesh.GetBounds(), axis, out from, out to);
+            GetEdges(pbMesh.GetBounds(), axis, out from, out to);
         }
     }
 }

@@ -1,6 +1,5 @@
 using Battlehub.RTEditor;
 using UnityEngine;
-using VALRARIX.ContentItemPropertyEditorSpace;
 using Battlehub.RTCommon;
 
 namespace VALRARIX

@@ -280,7 +280,7 @@ namespace VALRARIX
             sb.Append($"Data Source={serverName}\\{instanceName},{port};");
             // The rest of the string is kept in its original order with every part ending in ';',
             // so a trailing ';' in the input adds an empty ";" part.
-            foreach (var part in connectionString.Split(";"))
+            foreach (var part in connectionString.Split(';'))
             {
                 if (!part.StartsWith("Data Source", StringComparison.OrdinalIgnoreCase))
                 {

@@ -72,11 +72,11 @@ namespace VALRARIX
                 try
                 {
                     await SqlConnectionUtil.OpenConnectionAsync(m_sqlConnection, connectionString);
-                    return new Message(MessageType.IS_SUCCESS);
+                    return new Message(MessageType.Success);
                 }
                 catch (Exception ex)
                 {
-                    return new Message(MessageType.IS_FAILED, ex);
+                    return new Message(MessageType.Exception, ex);
                 }
             }
 
@@ -84,12 +84,12 @@ namespace VALRARIX
             {
                 try
                 {
-                    await m_sqlConnection.CloseAsync();
-                    return new Message(MessageType.IS_SUCCESS);
+                    m_sqlConnection.Close();
+                    return new Message(MessageType.Success);
                 }
                 catch (Exception ex)
                 {
-                    return new Message(MessageType.IS_FAILED, ex);
+                    return new Message(MessageType.Exception, ex);
                 }
             }
 
@@ -101,12 +101,12 @@ namespace VALRARIX
                     {
                         var rowsAffected = await cmd.ExecuteNonQueryAsync();
                         // The payload is a single-element list holding the affected-row count.
-                        return new Message(MessageType.IS_SUCCESS, new List<object>() { rowsAffected });
+                        return new Message(MessageType.Success, new List<object>() { rowsAffected });
                     }
                 }
                 catch (Exception ex)
                 {
-                    return new Message(MessageType.IS_FAILED, ex);
+                    return new Message(MessageType.Exception, ex);
                 }
             }
 
@@ -134,13 +134,13 @@ namespace VALRARIX
                                 data.Add(row);
                             }
 
-                            return new Message(MessageType.IS_SUCCESS, data);
+                            return new Message(MessageType.Success, data);
                         }
                     }
                 }
                 catch (Exception ex)
                 {
-                    return new Message(MessageType.IS_FAILED, ex);
+                    return new Message(MessageType.Exception, ex);
                 }
             }
 
@@ -152,12 +152,12 @@ namespace VALRARIX
                     {
                         // The scalar may be null when the query returns no rows.
                         object value = await cmd.ExecuteScalarAsync();
-                        return new Message(MessageType.IS_SUCCESS, new List<object>() { value });
+                        return new Message(MessageType.Success, new List<object>() { value });
                     }
                 }
                 catch (Exception ex)
                 {
-                    return new Message(MessageType.IS_FAILED, ex);
+                    return new Message(MessageType.Exception, ex);
                 }
             }
 

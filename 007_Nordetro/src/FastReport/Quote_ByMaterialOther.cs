@@ -110,57 +110,57 @@ namespace FastReport
       // when the expression is evaluated.
       if (expression == "FullAddress([QuoteHeader.CompanyAddress1],[QuoteHeader.CompanyAddress2])")
       {
-        return this.FullAddress((string) this.Report.GetColumnValue("QuoteHeader.CompanyAddress1"), (string) this.Report.GetColumnValue("QuoteHeader.CompanyAddress2"));
+        return FullAddress((string) this.Report.GetColumnValue("QuoteHeader.CompanyAddress1"), (string) this.Report.GetColumnValue("QuoteHeader.CompanyAddress2"));
       }
       else if (expression == "FullCityStateZip([QuoteHeader.CompanyCity],[QuoteHeader.CompanyStateOrProvince],[QuoteHeader.CompanyZip])")
       {
-        return this.FullCityStateZip((string) this.Report.GetColumnValue("QuoteHeader.CompanyCity"), (string) this.Report.GetColumnValue("QuoteHeader.CompanyStateOrProvince"), (string) this.Report.GetColumnValue("QuoteHeader.CompanyZip"));
+        return FullCityStateZip((string) this.Report.GetColumnValue("QuoteHeader.CompanyCity"), (string) this.Report.GetColumnValue("QuoteHeader.CompanyStateOrProvince"), (string) this.Report.GetColumnValue("QuoteHeader.CompanyZip"));
       }
       else if (expression == "CompanyAndContact([QuoteHeader.CustomerType],[QuoteHeader.FirstName],[QuoteHeader.LastName],[QuoteHeader.Company])")
       {
-        return this.CompanyAndContact((bool) this.Report.GetColumnValue("QuoteHeader.CustomerType"), (string) this.Report.GetColumnValue("QuoteHeader.FirstName"), (string) this.Report.GetColumnValue("QuoteHeader.LastName"), (string) this.Report.GetColumnValue("QuoteHeader.Company"));
+        return CompanyAndContact((bool) this.Report.GetColumnValue("QuoteHeader.CustomerType"), (string) this.Report.GetColumnValue("QuoteHeader.FirstName"), (string) this.Report.GetColumnValue("QuoteHeader.LastName"), (string) this.Report.GetColumnValue("QuoteHeader.Company"));
       }
       else if (expression == "FullAddress([QuoteHeader.Address1],[QuoteHeader.Address2])")
       {
-        return this.FullAddress((string) this.Report.GetColumnValue("QuoteHeader.Address1"), (string) this.Report.GetColumnValue("QuoteHeader.Address2"));
+        return FullAddress((string) this.Report.GetColumnValue("QuoteHeader.Address1"), (string) this.Report.GetColumnValue("QuoteHeader.Address2"));
       }
       else if (expression == "FullCityStateZip([QuoteHeader.City],[QuoteHeader.StateOrProvince],[QuoteHeader.ZipOrPostalCode])")
       {
-        return this.FullCityStateZip((string) this.Report.GetColumnValue("QuoteHeader.City"), (string) this.Report.GetColumnValue("QuoteHeader.StateOrProvince"), (string) this.Report.GetColumnValue("QuoteHeader.ZipOrPostalCode"));
+        return FullCityStateZip((string) this.Report.GetColumnValue("QuoteHeader.City"), (string) this.Report.GetColumnValue("QuoteHeader.StateOrProvince"), (string) this.Report.GetColumnValue("QuoteHeader.ZipOrPostalCode"));
       }
       else if (expression == "ExtendedTaxablePriceCalc([QuoteHeader.TaxStatusMaterial],[QuoteHeader.DeliveryTaxStatus],[QuoteHeader.GuaranteeTaxStatus],[QuoteHeader.InstallTaxStatus],[QuoteHeader.LaborTaxStatus],[QuoteHeader.LaborType],[QuoteHeader.NetPrice],[QuoteHeader.DeliveryCharge],[QuoteHeader.GuaranteeCharge],[QuoteHeader.InstallCharge],[QuoteHeader.LaborCharge],[QuoteHeader.HourlyRate],[QuoteHeader.Hours],[QuoteHeader.Quantity])")
       {
         // The argument order must match ExtendedTaxablePriceCalc's parameters, with Hours passed
         // as float and Quantity as double, as declared in the data dictionary.
-        return this.ExtendedTaxablePriceCalc((bool) this.Report.GetColumnValue("QuoteHeader.TaxStatusMaterial"), (bool) this.Report.GetColumnValue("QuoteHeader.DeliveryTaxStatus"), (bool) this.Report.GetColumnValue("QuoteHeader.GuaranteeTaxStatus"), (bool) this.Report.GetColumnValue("QuoteHeader.InstallTaxStatus"), (bool) this.Report.GetColumnValue("QuoteHeader.LaborTaxStatus"), (int) this.Report.GetColumnValue("QuoteHeader.LaborType"), (Decimal) this.Report.GetColumnValue("QuoteHeader.NetPrice"), (Decimal) this.Report.GetColumnValue("QuoteHeader.DeliveryCharge"), (Decimal) this.Report.GetColumnValue("QuoteHeader.GuaranteeCharge"), (Decimal) this.Report.GetColumnValue("QuoteHeader.InstallCharge"), (Decimal) this.Report.GetColumnValue("QuoteHeader.LaborCharge"), (Decimal) this.Report.GetColumnValue("QuoteHeader.HourlyRate"), (float) this.Report.GetColumnValue("QuoteHeader.Hours"), (double) this.Report.GetColumnValue("QuoteHeader.Quantity"));
+        return ExtendedTaxablePriceCalc((bool) this.Report.GetColumnValue("QuoteHeader.TaxStatusMaterial"), (bool) this.Report.GetColumnValue("QuoteHeader.DeliveryTaxStatus"), (bool) this.Report.GetColumnValue("QuoteHeader.GuaranteeTaxStatus"), (bool) this.Report.GetColumnValue("QuoteHeader.InstallTaxStatus"), (bool) this.Report.GetColumnValue("QuoteHeader.LaborTaxStatus"), (int) this.Report.GetColumnValue("QuoteHeader.LaborType"), (Decimal) this.Report.GetColumnValue("QuoteHeader.NetPrice"), (Decimal) this.Report.GetColumnValue("QuoteHeader.DeliveryCharge"), (Decimal) this.Report.GetColumnValue("QuoteHeader.GuaranteeCharge"), (Decimal) this.Report.GetColumnValue("QuoteHeader.InstallCharge"), (Decimal) this.Report.GetColumnValue("QuoteHeader.LaborCharge"), (Decimal) this.Report.GetColumnValue("QuoteHeader.HourlyRate"), (float) this.Report.GetColumnValue("QuoteHeader.Hours"), (double) this.Report.GetColumnValue("QuoteHeader.Quantity"));
       }
       else if (expression == "ExtendedNonTaxablePriceCalc([QuoteHeader.TaxStatusMaterial],[QuoteHeader.DeliveryTaxStatus],[QuoteHeader.GuaranteeTaxStatus],[QuoteHeader.InstallTaxStatus],[QuoteHeader.LaborTaxStatus],[QuoteHeader.LaborType],[QuoteHeader.NetPrice],[QuoteHeader.DeliveryCharge],[QuoteHeader.GuaranteeCharge],[QuoteHeader.InstallCharge],[QuoteHeader.LaborCharge],[QuoteHeader.HourlyRate],[QuoteHeader.Hours],[QuoteHeader.Quantity])")
       {
-        return this.ExtendedNonTaxablePriceCalc((bool) this.Report.GetColumnValue("QuoteHeader.TaxStatusMaterial"), (bool) this.Report.GetColumnValue("QuoteHeader.DeliveryTaxStatus"), (bool) this.Report.GetColumnValue("QuoteHeader.GuaranteeTaxStatus"), (bool) this.Report.GetColumnValue("QuoteHeader.InstallTaxStatus"), (bool) this.Report.GetColumnValue("QuoteHeader.LaborTaxStatus"), (int) this.Report.GetColumnValue("QuoteHeader.LaborType"), (Decimal) this.Report.GetColumnValue("QuoteHeader.NetPrice"), (Decimal) this.Report.GetColumnValue("QuoteHeader.DeliveryCharge"), (Decimal) this.Report.GetColumnValue("QuoteHeader.GuaranteeCharge"), (Decimal) this.Report.GetColumnValue("QuoteHeader.InstallCharge"), (Decimal) this.Report.GetColumnValue("QuoteHeader.LaborCharge"), (Decimal) this.Report.GetColumnValue("QuoteHeader.HourlyRate"), (float) this.Report.GetColumnValue("QuoteHeader.Hours"), (double) this.Report.GetColumnValue("QuoteHeader.Quantity"));
+        return ExtendedNonTaxablePriceCalc((bool) this.Report.GetColumnValue("QuoteHeader.TaxStatusMaterial"), (bool) this.Report.GetColumnValue("QuoteHeader.DeliveryTaxStatus"), (bool) this.Report.GetColumnValue("QuoteHeader.GuaranteeTaxStatus"), (bool) this.Report.GetColumnValue("QuoteHeader.InstallTaxStatus"), (bool) this.Report.GetColumnValue("QuoteHeader.LaborTaxStatus"), (int) this.Report.GetColumnValue("QuoteHeader.LaborType"), (Decimal) this.Report.GetColumnValue("QuoteHeader.NetPrice"), (Decimal) this.Report.GetColumnValue("QuoteHeader.DeliveryCharge"), (Decimal) this.Report.GetColumnValue("QuoteHeader.GuaranteeCharge"), (Decimal) this.Report.GetColumnValue("QuoteHeader.InstallCharge"), (Decimal) this.Report.GetColumnValue("QuoteHeader.LaborCharge"), (Decimal) this.Report.GetColumnValue("QuoteHeader.HourlyRate"), (float) this.Report.GetColumnValue("QuoteHeader.Hours"), (double) this.Report.GetColumnValue("QuoteHeader.Quantity"));
       }
       else if (expression == "POCalc([QuoteHeader.PONumber],[Translation.PO Number])")
       {
-        return this.POCalc((string) this.Report.GetColumnValue("QuoteHeader.PONumber"), (string) this.Report.GetColumnValue("Translation.PO Number"));
+        return POCalc((string) this.Report.GetColumnValue("QuoteHeader.PONumber"), (string) this.Report.GetColumnValue("Translation.PO Number"));
       }
       else if (expression == "VersionCalc([QuoteHeader.VersionNumber],[Translation.Version Number])")
       {
-        return this.VersionCalc((string) this.Report.GetColumnValue("QuoteHeader.VersionNumber"), (string) this.Report.GetColumnValue("Translation.Version Number"));
+        return VersionCalc((string) this.Report.GetColumnValue("QuoteHeader.VersionNumber"), (string) this.Report.GetColumnValue("Translation.Version Number"));
       }
       else if (expression == "ExtendedPrice([QuoteHeader.Quantity],[QuoteHeader.NetPrice])")
       {
-        return this.ExtendedPrice((double) this.Report.GetColumnValue("QuoteHeader.Quantity"), (Decimal) this.Report.GetColumnValue("QuoteHeader.NetPrice"));
+        return ExtendedPrice((double) this.Report.GetColumnValue("QuoteHeader.Quantity"), (Decimal) this.Report.GetColumnValue("QuoteHeader.NetPrice"));
       }
       else if (expression == "UnitPrice([QuoteHeader.Quantity],[QuoteHeader.ExtendedPrice])")
       {
-        return this.UnitPrice((double) this.Report.GetColumnValue("QuoteHeader.Quantity"), (Decimal) this.Report.GetColumnValue("QuoteHeader.ExtendedPrice"));
+        return UnitPrice((double) this.Report.GetColumnValue("QuoteHeader.Quantity"), (Decimal) this.Report.GetColumnValue("QuoteHeader.ExtendedPrice"));
       }
       else if (expression == "MaterialTaxableCalc([QuoteHeader.TaxStatusMaterial],[QuoteHeader.NetPrice],[QuoteHeader.Quantity])")
       {
-        return this.MaterialTaxableCalc((bool) this.Report.GetColumnValue("QuoteHeader.TaxStatusMaterial"), (Decimal) this.Report.GetColumnValue("QuoteHeader.NetPrice"), (double) this.Report.GetColumnValue("QuoteHeader.Quantity"));
+        return MaterialTaxableCalc((bool) this.Report.GetColumnValue("QuoteHeader.TaxStatusMaterial"), (Decimal) this.Report.GetColumnValue("QuoteHeader.NetPrice"), (double) this.Report.GetColumnValue("QuoteHeader.Quantity"));
       }
       else if (expression == "MaterialExemptCalc([QuoteHeader.TaxStatusMaterial],[QuoteHeader.NetPrice],[QuoteHeader.Quantity])")
       {
-        return this.MaterialExemptCalc((bool) this.Report.GetColumnValue("QuoteHeader.TaxStatusMaterial"), (Decimal) this.Report.GetColumnValue("QuoteHeader.NetPrice"), (double) this.Report.GetColumnValue("QuoteHeader.Quantity"));
+        return MaterialExemptCalc((bool) this.Report.GetColumnValue("QuoteHeader.TaxStatusMaterial"), (Decimal) this.Report.GetColumnValue("QuoteHeader.NetPrice"), (double) this.Report.GetColumnValue("QuoteHeader.Quantity"));
       }
       else if (expression == "[QuoteHeader.MaterialTaxable]+[QuoteHeader.MaterialExempt]")
       {
@@ -170,11 +170,11 @@ namespace FastReport
       }
       else if (expression == "LaborTaxableCalc([QuoteHeader.LaborType],[QuoteHeader.LaborTaxStatus],[QuoteHeader.LaborCharge],[QuoteHeader.Hours],[QuoteHeader.HourlyRate],[QuoteHeader.Quantity])")
       {
-        return this.LaborTaxableCalc((int) this.Report.GetColumnValue("QuoteHeader.LaborType"), (bool) this.Report.GetColumnValue("QuoteHeader.LaborTaxStatus"), (Decimal) this.Report.GetColumnValue("QuoteHeader.LaborCharge"), (float) this.Report.GetColumnValue("QuoteHeader.Hours"), (Decimal) this.Report.GetColumnValue("QuoteHeader.HourlyRate"), (double) this.Report.GetColumnValue("QuoteHeader.Quantity"));
+        return LaborTaxableCalc((int) this.Report.GetColumnValue("QuoteHeader.LaborType"), (bool) this.Report.GetColumnValue("QuoteHeader.LaborTaxStatus"), (Decimal) this.Report.GetColumnValue("QuoteHeader.LaborCharge"), (float) this.Report.GetColumnValue("QuoteHeader.Hours"), (Decimal) this.Report.GetColumnValue("QuoteHeader.HourlyRate"), (double) this.Report.GetColumnValue("QuoteHeader.Quantity"));
       }
       else if (expression == "LaborExemptCalc([QuoteHeader.LaborType],[QuoteHeader.LaborTaxStatus],[QuoteHeader.LaborCharge],[QuoteHeader.Hours],[QuoteHeader.HourlyRate],[QuoteHeader.Quantity])")
       {
-        return this.LaborExemptCalc((int) this.Report.GetColumnValue("QuoteHeader.LaborType"), (bool) this.Report.GetColumnValue("QuoteHeader.LaborTaxStatus"), (Decimal) this.Report.GetColumnValue("QuoteHeader.LaborCharge"), (float) this.Report.GetColumnValue("QuoteHeader.Hours"), (Decimal) this.Report.GetColumnValue("QuoteHeader.HourlyRate"), (double) this.Report.GetColumnValue("QuoteHeader.Quantity"));
+        return LaborExemptCalc((int) this.Report.GetColumnValue("QuoteHeader.LaborType"), (bool) this.Report.GetColumnValue("QuoteHeader.LaborTaxStatus"), (Decimal) this.Report.GetColumnValue("QuoteHeader.LaborCharge"), (float) this.Report.GetColumnValue("QuoteHeader.Hours"), (Decimal) this.Report.GetColumnValue("QuoteHeader.HourlyRate"), (double) this.Report.GetColumnValue("QuoteHeader.Quantity"));
       }
       else if (expression == "[QuoteHeader.LaborTaxable]+[QuoteHeader.LaborExempt]")
       {
@@ -182,7 +182,7 @@ namespace FastReport
       }
       else if (expression == "TaxCalc([QuoteHeader.TaxExempt],[QuoteHeader.ExtendedTaxable],[QuoteHeader.TaxRate])")
       {
-        return this.TaxCalc((bool) this.Report.GetColumnValue("QuoteHeader.TaxExempt"), (Decimal) this.Report.GetColumnValue("QuoteHeader.ExtendedTaxable"), (double) this.Report.GetColumnValue("QuoteHeader.TaxRate"));
+        return TaxCalc((bool) this.Report.GetColumnValue("QuoteHeader.TaxExempt"), (Decimal) this.Report.GetColumnValue("QuoteHeader.ExtendedTaxable"), (double) this.Report.GetColumnValue("QuoteHeader.TaxRate"));
       }
       else if (expression == "[QuoteHeader.ExtendedTaxable]+[QuoteHeader.ExtendedExempt]+[QuoteHeader.Tax]")
       {

@@ -6,7 +6,6 @@ using FastReport.Dialog;
 using FastReport.Barcode;
 using FastReport.Table;
 using FastReport.Utils;
-using FastReport.Math;
 using FastReport.Functions;
 
 namespace FastReport

@@ -11,7 +11,6 @@ using FastReport.Dialog;
 using FastReport.Barcode;
 using FastReport.Table;
 using FastReport.Utils;
-using FastReport.Math;
 using FastReport.Functions;
 
 namespace FastReport

@@ -10,12 +10,8 @@ using FastReport.Table;
 using FastReport.Utils;
 using System.Collections.Generic;
 using System.Data.Odbc;
-using Nordetro.UserControls;
-using Proposal;
-using Core_AL;
 using System.Diagnostics;
 using System.Linq;
-using Core_AL.Setup;
 using FastReport.Functions;
 
 namespace FastReport

@@ -1,4 +1,3 @@
-using Nordetro.PROLandscape.Repositories.SqlModels;
 using Newtonsoft.Json.Linq;
 
 namespace Nordetro.PROLandscape.DataLayer.Services.Models

@@ -1,5 +1,4 @@
 using Nordetro.PROLandscape.Repositories.Models;
-using Nordetro.PROLandscape.Repositories.SqlModels;
 
 namespace Nordetro.PROLandscape.DataLayer.Services.Models
 {

@@ -492,7 +492,7 @@ namespace Nordetro.PROLandscape
 				package.PONumber = "1000";
 				package.UseProject = true;
 				package.ReportTemplate = string.IsNullOrWhiteSpace(package.Company.DefaultReportTemplate) ? Properties.LabelStrings.Label_Standard : package.Company.DefaultReportTemplate;
-				package.TaxRate = package.Company.TaxRate ?? 0.0M;
+				package.TaxRate = package.Company.TaxRate ?? 0.0;
 				package.Note = package.Company.Note;
 				package.Terms = package.Customer.Terms;
 				package.QuoteDate = DateTime.Now;

@@ -68,28 +68,28 @@ namespace Nordetro.PROLandscape.DataLayer.Services.Models.ClassModels
                 // Any option not listed here falls through and yields an empty string.
                 switch (Settings.CustomerSortOption)
                 {
-                    case CustomerSortOption.FirstFL:
+                    case CustomerSortOption.FirstMiddleLast:
                         if (String.IsNullOrWhiteSpace(MiddleName))
                             name = FirstName + " " + LastName;
                         else
                             name = FirstName + " " + MiddleName + " " + LastName;
                         break;
 
-                    case CustomerSortOption.FirstFML:
+                    case CustomerSortOption.FirstMLast:
                         if (string.IsNullOrWhiteSpace(MiddleName))
                             name = FirstName + " " + LastName;
                         else
                             name = FirstName + " " + MiddleName.Substring(0, 1) + ". " + LastName;
                         break;
 
-                    case CustomerSortOption.LastLFM:
+                    case CustomerSortOption.LastFirstMiddle:
                         if (string.IsNullOrWhiteSpace(MiddleName))
                             name = LastName + ", " + FirstName;
                         else
                             name = LastName + ", " + FirstName + " " + MiddleName;
                         break;
 
-                    case CustomerSortOption.LastLFML:
+                    case CustomerSortOption.LastFirstM:
                         if (string.IsNullOrWhiteSpace(MiddleName))
                             name = LastName + ", " + FirstName;
                         else
@@ -114,28 +114,28 @@ namespace Nordetro.PROLandscape.DataLayer.Services.Models.ClassModels
 
             switch (sortOption)
             {
-                case CustomerSortOption.FirstFL:
+                case CustomerSortOption.FirstMiddleLast:
                     if (String.IsNullOrWhiteSpace(MiddleName))
                         name = FirstName + " " + LastName;
                     else
                         name = FirstName + " " + MiddleName + " " + LastName;
                     break;
 
-                case CustomerSortOption.FirstFML:
+                case CustomerSortOption.FirstMLast:
                     if (string.IsNullOrWhiteSpace(MiddleName))
                         name = FirstName + " " + LastName;
                     else
                         name = FirstName + " " + MiddleName.Substring(0, 1) + ". " + LastName;
                     break;
 
-                case CustomerSortOption.LastLFM:
+                case CustomerSortOption.LastFirstMiddle:
                     if (string.IsNullOrWhiteSpace(MiddleName))
                         name = LastName + ", " + FirstName;
                     else
                         name = LastName + ", " + FirstName + " " + MiddleName;
                     break;
 
-                case CustomerSortOption.LastLFML:
+                case CustomerSortOption.LastFirstM:
                     if (string.IsNullOrWhiteSpace(MiddleName))
                         name = LastName + ", " + FirstName;
                     else

@@ -1,5 +1,3 @@
-using Nordetro.PROLandscape.DataLayer.Services.Database;
-using Nordetro.PROLandscape.DataLayer.Services.FileManagement;
 using Nordetro.PROLandscape.DataLayer.Utilities;
 using System.Drawing;
 using Newtonsoft.Json.Linq;

@@ -6,11 +6,17 @@ namespace Nordetro.PROLandscape.DataLayer.Services.Models.ClassModels
   public enum DescriptionFormat
   {
     CommonName,
+    CommonOnly = CommonName,
     BotanicalName,
+    BotanicalOnly = BotanicalName,
     CommonAndBotanical,
+    CommonBotanical = CommonAndBotanical,
     BotanicalAndCommon,
+    BotanicalCommon = BotanicalAndCommon,
     SpanishName,
+    SpanishOnly = SpanishName,
     SpanishAndCommon,
+    SpanishCommon = SpanishAndCommon,
     None
   }
 
@@ -18,6 +24,7 @@ namespace Nordetro.PROLandscape.DataLayer.Services.Models.ClassModels
   {
     Planner,
     ImageEditor,
+    Landscaper = ImageEditor,
     All,
     Assembly
   }
@@ -28,8 +35,12 @@ namespace Nordetro.PROLandscape.DataLayer.Services.Models.ClassModels
   public enum LaborType
   {
     Flat,
+    FlatRate = Flat,
+    FLAT_RATE = Flat,
     Hourly,
-    None
+    HOURLY_RATE = Hourly,
+    None,
+    NonTaxableInstall = None
   }
 
   /// <summary>
@@ -38,8 +49,12 @@ namespace Nordetro.PROLandscape.DataLayer.Services.Models.ClassModels
   public enum CostMethod
   {
     List,
+    ListPrice = List,
+    LIST_PRICE = List,
     CostPlus,
-    None
+    COST_PLUS = CostPlus,
+    None,
+    OverRidePrice = None
   }
 
   /// <summary>

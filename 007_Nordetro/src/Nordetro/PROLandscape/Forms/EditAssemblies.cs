@@ -9,7 +9,6 @@ using Nordetro.PROLandscape.DataLayer.Utilities;
 using Nordetro.PROLandscape.Exceptions;
 using Nordetro.PROLandscape.Properties;
 using Nordetro.PROLandscape.Utilities;
-using Nordetro.UserControls.PickingTrees;
 
 namespace Nordetro.PROLandscape.Forms
 {

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 
-using Nordetro.PROLandscape.Logging;
 
 namespace Nordetro.PROLandscape.Forms
 {

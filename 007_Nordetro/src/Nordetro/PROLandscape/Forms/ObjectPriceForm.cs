@@ -363,7 +363,7 @@ namespace Nordetro.PROLandscape.Forms
                             var obj = ServiceHandler.Process(service.GetPrice(priceid));
                             if (MessageBox.Show(ErrorStrings.Warning_DeletePrice, ErrorStrings.Title_PriceConfirmation, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
                             {
-                                var status = ServiceHandler.Process(service.DeletePrice(priceid));
+                                ServiceHandler.Process(service.DeletePrice(priceid));
                                 FillPriceList(Convert.ToInt32(productGrid.SelectedRows[0].Cells[0].Value));
                             }
                         }

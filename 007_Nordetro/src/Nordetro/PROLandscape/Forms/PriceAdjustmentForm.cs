@@ -5,7 +5,6 @@ using Nordetro.PROLandscape.DataLayer.Utilities;
 using Nordetro.PROLandscape.Exceptions;
 using Nordetro.PROLandscape.Models;
 using Nordetro.PROLandscape.Properties;
-using Nordetro.PROLandscape.UserControls.WindowsForm;
 using Nordetro.PROLandscape.Utilities;
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
 using Nordetro.PROLandscape.Properties;
-using Nordetro.UserControl;
 using FastReport;
 
 namespace Nordetro.PROLandscape.Models

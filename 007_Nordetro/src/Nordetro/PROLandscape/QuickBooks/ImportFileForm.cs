@@ -113,16 +113,16 @@ namespace Nordetro.PROLandscape.QuickBooks
 
             // Settings string properties can be null when never saved, so null is treated as
             // empty.
-            var accessToken = Settings.Default.AccessToken ?? ""; // Use ?? "" for string defaults
-            var refreshToken = Settings.Default.RefreshToken ?? ""; // Use ?? "" for string defaults
-            var expiresAt = Settings.Default.ExpiresAt;
-            var refreshExpiresAt = Settings.Default.RefreshTokenExpiresIn;
+            var accessToken = Properties.Settings.Default.AccessToken ?? ""; // Use ?? "" for string defaults
+            var refreshToken = Properties.Settings.Default.RefreshToken ?? ""; // Use ?? "" for string defaults
+            var expiresAt = Properties.Settings.Default.ExpiresAt;
+            var refreshExpiresAt = Properties.Settings.Default.RefreshTokenExpiresIn;
 
             bool shouldConfigure = false;
             bool isValid = false;
             // Prefills the company ID so a user repeating the browser login only needs to paste
             // the new code.
-            EditBox_CompanyID.Text = Settings.Default.CompanyID;
+            EditBox_CompanyID.Text = Properties.Settings.Default.CompanyID;
             // Routes: no access token means a fresh login; an expired access token is refreshed
             // only when a refresh token exists and has not itself expired. A still-valid access
             // token goes straight to export.

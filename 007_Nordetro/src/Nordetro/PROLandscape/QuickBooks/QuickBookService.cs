@@ -37,8 +37,8 @@ namespace Nordetro.PROLandscape.QuickBooks
             if (authorizationCode != null)
             {
                 // Save the CompanyID to the settings
-                Settings.Default.CompanyID = companyId;
-                Settings.Default.Save();
+                Properties.Settings.Default.CompanyID = companyId;
+                Properties.Settings.Default.Save();
 
                 // Throws on a failed request or a response without both tokens, so callers must
                 // catch.
@@ -231,8 +231,8 @@ namespace Nordetro.PROLandscape.QuickBooks
             try
             {
                 // Retrieve OAuth token and realm ID from user's settings
-                string oauthToken = Settings.Default.AccessToken ?? "";
-                string realmID = Settings.Default.CompanyID ?? "";
+                string oauthToken = Properties.Settings.Default.AccessToken ?? "";
+                string realmID = Properties.Settings.Default.CompanyID ?? "";
 
                 var prepareResult = await PrepareInvoice(parent, invoiceData);
                 if (prepareResult.Success)
@@ -347,7 +347,7 @@ namespace Nordetro.PROLandscape.QuickBooks
                     {
                         // The income account id is looked up once and then stored in app settings
                         // for later runs.
-                        var incomeAccountRef = Settings.Default.IncomeAccountRef ?? "";
+                        var incomeAccountRef = Properties.Settings.Default.IncomeAccountRef ?? "";
                         if (string.IsNullOrEmpty(incomeAccountRef))
                         {
                             var itemToGetAccounts = new string[] { "Sales of Product Income" };
@@ -390,8 +390,8 @@ namespace Nordetro.PROLandscape.QuickBooks
             try
             {
                 // Retrieve OAuth token and realm ID from user's settings
-                string realmID = Settings.Default.CompanyID ?? "";
-                string oauthToken = Settings.Default.AccessToken ?? "";
+                string realmID = Properties.Settings.Default.CompanyID ?? "";
+                string oauthToken = Properties.Settings.Default.AccessToken ?? "";
                 string decodedToken = Encoding.UTF8.GetString(Convert.FromBase64String(oauthToken));
 
                 // Construct the request endpoint URL to retrieve customer details by customer ID
@@ -429,8 +429,8 @@ namespace Nordetro.PROLandscape.QuickBooks
             try
             {
                 // Retrieve OAuth token and realm ID from user's settings
-                string realmID = Settings.Default.CompanyID ?? "";
-                string oauthToken = Settings.Default.AccessToken ?? "";
+                string realmID = Properties.Settings.Default.CompanyID ?? "";
+                string oauthToken = Properties.Settings.Default.AccessToken ?? "";
                 string decodedToken = Encoding.UTF8.GetString(Convert.FromBase64String(oauthToken));
 
                 // Construct the request endpoint URL for adding a new customer
@@ -495,8 +495,8 @@ namespace Nordetro.PROLandscape.QuickBooks
             try
             {
                 // Retrieve OAuth token and realm ID from user's settings
-                string realmID = Settings.Default.CompanyID ?? "";
-                string oauthToken = Settings.Default.AccessToken ?? "";
+                string realmID = Properties.Settings.Default.CompanyID ?? "";
+                string oauthToken = Properties.Settings.Default.AccessToken ?? "";
                 string decodedToken = Encoding.UTF8.GetString(Convert.FromBase64String(oauthToken));
 
                 // Construct the request endpoint URL to retrieve item details by item ID
@@ -531,12 +531,12 @@ namespace Nordetro.PROLandscape.QuickBooks
             try
             {
                 // Ensure OAuth token and realm ID are set
-                string realmID = Settings.Default.CompanyID ?? "";
+                string realmID = Properties.Settings.Default.CompanyID ?? "";
 
                 // Construct the request endpoint URL to query for account IDs based on account names
                 string endpoint = $"{CreateInvoiceEndPoint}/v3/company/{realmID}/query";
 
-                string oauthToken = Settings.Default.AccessToken ?? "";
+                string oauthToken = Properties.Settings.Default.AccessToken ?? "";
                 string decodedToken = Encoding.UTF8.GetString(Convert.FromBase64String(oauthToken));
 
                 // Prepare the request headers
@@ -602,8 +602,8 @@ namespace Nordetro.PROLandscape.QuickBooks
             try
             {
                 // Retrieve OAuth token and realm ID from user's settings
-                string realmID = Settings.Default.CompanyID ?? "";
-                string oauthToken = Settings.Default.AccessToken ?? "";
+                string realmID = Properties.Settings.Default.CompanyID ?? "";
+                string oauthToken = Properties.Settings.Default.AccessToken ?? "";
 
                 string decodedToken = Encoding.UTF8.GetString(Convert.FromBase64String(oauthToken));
 
@@ -649,8 +649,8 @@ namespace Nordetro.PROLandscape.QuickBooks
             try
             {
                 // Retrieve OAuth token and realm ID from user's settings
-                string realmID = Settings.Default.CompanyID ?? "";
-                string oauthToken = Settings.Default.AccessToken ?? "";
+                string realmID = Properties.Settings.Default.CompanyID ?? "";
+                string oauthToken = Properties.Settings.Default.AccessToken ?? "";
                 string decodedToken = Encoding.UTF8.GetString(Convert.FromBase64String(oauthToken));
 
                 // Construct the request endpoint URL for the query
@@ -717,8 +717,8 @@ namespace Nordetro.PROLandscape.QuickBooks
             try
             {
                 // Retrieve OAuth token and realm ID from user's settings
-                string oauthToken = Settings.Default.AccessToken ?? "";
-                string realmID = Settings.Default.CompanyID ?? "";
+                string oauthToken = Properties.Settings.Default.AccessToken ?? "";
+                string realmID = Properties.Settings.Default.CompanyID ?? "";
 
                 string decodedToken = Encoding.UTF8.GetString(Convert.FromBase64String(oauthToken));
 
@@ -780,8 +780,8 @@ namespace Nordetro.PROLandscape.QuickBooks
             try
             {
                 // Retrieve OAuth token and realm ID from user's settings
-                string realmID = Settings.Default.CompanyID ?? "";
-                string oauthToken = Settings.Default.AccessToken ?? "";
+                string realmID = Properties.Settings.Default.CompanyID ?? "";
+                string oauthToken = Properties.Settings.Default.AccessToken ?? "";
 
                 string decodedToken = Encoding.UTF8.GetString(Convert.FromBase64String(oauthToken));
 
@@ -837,8 +837,8 @@ namespace Nordetro.PROLandscape.QuickBooks
             try
             {
                 // Retrieve OAuth token and realm ID from user's settings
-                string realmID = Settings.Default.CompanyID ?? "";
-                string oauthToken = Settings.Default.AccessToken ?? "";
+                string realmID = Properties.Settings.Default.CompanyID ?? "";
+                string oauthToken = Properties.Settings.Default.AccessToken ?? "";
 
                 string decodedToken = Encoding.UTF8.GetString(Convert.FromBase64String(oauthToken));
 

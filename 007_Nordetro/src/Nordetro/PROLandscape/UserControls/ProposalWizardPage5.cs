@@ -176,7 +176,7 @@ namespace Nordetro.PROLandscape.UserControls
                     customerNumber.Text = result.Result.CustomerNumber;
                     // Rebuilds the cover title from the customer's name each time, replacing any
                     // edited title.
-                    this.CoverPageTitle = LabelStrings.Label_CustomerProposalTitle + " " + result.Result.GetCustomerName( CustomerSortOption.LastName );
+                    this.CoverPageTitle = LabelStrings.Label_CustomerProposalTitle + " " + result.Result.GetCustomerName( CustomerSortOption.FirstMiddleLast );
                 }
             }
         }

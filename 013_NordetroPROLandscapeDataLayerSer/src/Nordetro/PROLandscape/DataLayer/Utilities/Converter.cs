@@ -103,7 +103,7 @@ namespace Nordetro.PROLandscape.DataLayer.Utilities
         /// constructor arguments through the service locator, so each key must match a constructor
         /// parameter name of the ICompany implementation.
         /// </summary>
-        public static Services.Models.ICompany ToCompany(IEntityCompany company)
+        public static Services.Models.ICompany ToCompany(this IEntityCompany company)
         {
             var args = new List<KeyValuePair<string, object>>();
             args.Add(new KeyValuePair<string, object>("CompanyId", company.CompanyId));
@@ -243,7 +243,7 @@ namespace Nordetro.PROLandscape.DataLayer.Utilities
         /// Builds the business quote from its header row. It also resolves the report file path the
         /// quote will print with.
         /// </summary>
-        public static IQuote ToQuote(IEntityQuoteHeader quoteHeader)
+        public static IQuote ToQuote(this IEntityQuoteHeader quoteHeader)
         {
             var args = new List<KeyValuePair<string, object>>();
             args.Add(new KeyValuePair<string, object>("QuoteId", quoteHeader.QuoteId));
@@ -311,7 +311,7 @@ namespace Nordetro.PROLandscape.DataLayer.Utilities
         /// Maps a quote back to its header row. Quote.Customer and quote.Company must not be null,
         /// since only their ids are stored.
         /// </summary>
-        public static IEntityQuoteHeader ToEntityQuoteHeader(IQuote quote)
+        public static IEntityQuoteHeader ToEntityQuoteHeader(this IQuote quote)
         {
             IEntityQuoteHeader item = null;
             using (var rep = ServiceLocator.Current.Get<IRepository>())
@@ -370,7 +370,7 @@ namespace Nordetro.PROLandscape.DataLayer.Utilities
         /// <summary>
         /// CustomerNumber is trimmed on load. It must not be null, or Trim throws.
         /// </summary>
-        public static ICustomer ToCustomer(IEntityCustomer customerEntity)
+        public static ICustomer ToCustomer(this IEntityCustomer customerEntity)
         {
             var args = new List<KeyValuePair<string, object>>();
             args.Add(new KeyValuePair<string, object>("CustomerId", customerEntity.CustomerId));
@@ -408,7 +408,7 @@ namespace Nordetro.PROLandscape.DataLayer.Utilities
         /// Copies the customer's Address and Contact parts into the flat row. CustomerName is
         /// written here, although ToCustomer does not read it back.
         /// </summary>
-        public static IEntityCustomer ToEntityCustomer(ICustomer source)
+        public static IEntityCustomer ToEntityCustomer(this ICustomer source)
         {
             var entity = EntityFactory.Get<IEntityCustomer>();
             entity.CustomerId = source.CustomerId;
@@ -448,7 +448,7 @@ namespace Nordetro.PROLandscape.DataLayer.Utilities
         /// back from the line value, to the product value, to the category value, and then to a
         /// fixed default.
         /// </summary>
-        public static IQuoteDetail ToQuoteDetail(IEntityQuoteDetail detail)
+        public static IQuoteDetail ToQuoteDetail(this IEntityQuoteDetail detail)
         {
             var args = new List<KeyValuePair<string, object>>();
             args.Add(new KeyValuePair<string, object>("ID", detail.ID));
@@ -561,7 +561,7 @@ namespace Nordetro.PROLandscape.DataLayer.Utilities
         /// Maps a quote line back to its row. Any value that equals what the line would inherit is
         /// stored as null, so it keeps following later product or category changes.
         /// </summary>
-        public static IEntityQuoteDetail ToEntityQuoteDetail(IQuoteDetail detail)
+        public static IEntityQuoteDetail ToEntityQuoteDetail(this IQuoteDetail detail)
         {
             var entity = EntityFactory.Get<IEntityQuoteDetail>();
             // A missing quantity is saved as 0.
@@ -692,7 +692,7 @@ namespace Nordetro.PROLandscape.DataLayer.Utilities
             return ServiceLocator.Current.Get<IReportPackage>(new ConstructorArgument("args", args));
         }
 
-        public static IGreenhouse ToGreenhouse(IEntityGreenhouse greenhouseEntity)
+        public static IGreenhouse ToGreenhouse(this IEntityGreenhouse greenhouseEntity)
         {
             var args = new List<KeyValuePair<string, object>>();
             args.Add(new KeyValuePair<string, object>("GreenhouseId", greenhouseEntity.GreenhouseId));
@@ -718,7 +718,7 @@ namespace Nordetro.PROLandscape.DataLayer.Utilities
 
             return ServiceLocator.Current.Get<IGreenhouse>(new ConstructorArgument("args", args));
         }
-        public static IEntityGreenhouse ToEntityGreenhouse(IGreenhouse source)
+        public static IEntityGreenhouse ToEntityGreenhouse(this IGreenhouse source)
         {
             var item = EntityFactory.Get<IEntityGreenhouse>();
             item.AreaLabel = source.AreaLabel;
@@ -752,7 +752,7 @@ namespace Nordetro.PROLandscape.DataLayer.Utilities
         /// <summary>
         /// Splits the item's PointF position into the separate PosX and PosY columns.
         /// </summary>
-        public static IEntityGreenhouseItem ToEntityGreenhouseItem(IGreenhouseItem source)
+        public static IEntityGreenhouseItem ToEntityGreenhouseItem(this IGreenhouseItem source)
         {
             var item = EntityFactory.Get<IEntityGreenhouseItem>();
             item.GreenhouseId = source.GreenhouseId;
@@ -882,7 +882,7 @@ namespace Nordetro.PROLandscape.DataLayer.Utilities
         /// <summary>
         /// Null positions are read as 0, so an item with no stored position appears at the origin.
         /// </summary>
-        public static IGreenhouseItem ToGreenhouseItem(IEntityGreenhouseItem item)
+        public static IGreenhouseItem ToGreenhouseItem(this IEntityGreenhouseItem item)
         {
             var args = new List<KeyValuePair<string, object>>();
             args.Add(new KeyValuePair<string, object>("GreenhouseItemId", item.GreenhouseItemID));
@@ -1094,7 +1094,7 @@ namespace Nordetro.PROLandscape.DataLayer.Utilities
             return ServiceLocator.Current.Get<ILaborRate>(new ConstructorArgument("args", args));
         }
 
-        public static IEntityWGQuoteDetail ToEntityWGQuoteDetail(IWGQuoteDetail source)
+        public static IEntityWGQuoteDetail ToEntityWGQuoteDetail(this IWGQuoteDetail source)
         {
             var item = EntityFactory.Get<IEntityWGQuoteDetail>();
             item.ItemId = source.ItemId;
@@ -1109,7 +1109,7 @@ namespace Nordetro.PROLandscape.DataLayer.Utilities
 
             return item;
         }
-        public static IWGQuoteDetail ToWGQuoteDetail(IEntityWGQuoteDetail source)
+        public static IWGQuoteDetail ToWGQuoteDetail(this IEntityWGQuoteDetail source)
         {
             var args = new List<KeyValuePair<string, object>>();
             args.Add(new KeyValuePair<string, object>("ItemId", source.ItemId));
@@ -1657,7 +1657,7 @@ namespace Nordetro.PROLandscape.DataLayer.Utilities
             return ServiceLocator.Current.Get<ISKUProduct>(new ConstructorArgument("args", args));
         }
 
-        public static IGreenhouseAssembly ToGreenhouseAssembly(IEntityGreenhouseItem item)
+        public static IGreenhouseAssembly ToGreenhouseAssembly(this IEntityGreenhouseItem item)
         {
             var args = new List<KeyValuePair<string, object>>();
             args.Add(new KeyValuePair<string, object>("GreenhouseItemId", item.GreenhouseItemID));

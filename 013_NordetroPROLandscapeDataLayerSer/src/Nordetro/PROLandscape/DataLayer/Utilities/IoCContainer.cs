@@ -5,8 +5,6 @@ using Nordetro.PROLandscape.Repositories.Models;
 using Nordetro.PROLandscape.Repositories.Models.ClassModels;
 using Ninject;
 using Ninject.Parameters;
-using Ninject.Planning.Bindings;
-using Ninject.Syntax;
 using System;
 using System.Linq;
 
@@ -121,7 +119,7 @@ namespace Nordetro.PROLandscape.DataLayer.Utilities
                 // The store is chosen once, when the kernel is built on first use of
                 // ServiceLocator; changing Settings.RepositoryTechnology later has no effect on
                 // this process, so the setting must be in place before the first DataFactory call.
-                if (Settings.RepositoryTechnology == RepositoryTechnology.Sql)
+                if (Settings.RepositoryTechnology == RepositoryTechnology.SQLServer)
                 {
                     kernel.Bind<IRepository>().To<SqlServerRepository>();
                 }

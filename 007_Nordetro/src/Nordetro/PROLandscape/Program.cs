@@ -1,0 +1,53 @@
+using System;
+using System.Windows.Forms;
+
+namespace Nordetro.PROLandscape
+{
+	/// <summary>
+	/// Starts PRO Landscape: logging, the registration/trial check, then the main window.
+	/// </summary>
+	internal static class Program
+	{
+		[STAThread]
+		private static void Main(string[] args)
+		{
+			Application.EnableVisualStyles();
+			Application.SetCompatibleTextRenderingDefault(false);
+
+			LogHolder.Initialize(Settings.loggingEnabled);
+			LogHolder.Information("Program.Main(" + LogHolder.FlattenArray(args) + ")");
+
+			if (CheckRegistration())
+			{
+				Application.Run(new MainForm(args));
+			}
+
+			LogHolder.Information("Program.Main: Done");
+		}
+
+		/// <summary>
+		/// True for a registered copy, a copy in its trial, or one that its registration file
+		/// lets run. Otherwise the registration dialog tells the user and the program ends.
+		/// </summary>
+		private static bool CheckRegistration()
+		{
+			using (Registration registration = new Registration())
+			{
+				if (registration.CheckSiteDays())
+				{
+					return true;
+				}
+
+				int days = 0;
+				bool inTrial = registration.GetSiteDays(ref days) > 0;
+				if (registration.GetRegistrationFile(inTrial))
+				{
+					return true;
+				}
+			}
+
+			Settings.DisplayRegistrationInfo();
+			return false;
+		}
+	}
+}

@@ -1,0 +1,53 @@
+using System.Linq;
+using Nordetro.PROLandscape.DataLayer.Services;
+using Nordetro.PROLandscape.DataLayer.Services.Models;
+using Nordetro.PROLandscape.DataLayer.Utilities;
+using Xunit;
+
+namespace DataLayer.Tests
+{
+    public class QuoteServiceTests : FreshDatabase
+    {
+        [Fact]
+        public void CreatedQuoteLoadsWithCustomerCompanyAndDetail()
+        {
+            int customerId, productId;
+            using (var customers = ServiceLocator.Current.Get<ICustomerService>())
+            {
+                var customer = DataFactory.Get<ICustomer>();
+                customer.CustomerNumber = "1";
+                customer.LastName = "Oak";
+                customerId = customers.InsertCustomer(customer).Result.CustomerId;
+            }
+            using (var products = ServiceLocator.Current.Get<IProductService>())
+            {
+                productId = ProductServiceTests.NewProduct(products, "Juniper");
+            }
+
+            using (var service = ServiceLocator.Current.Get<IQuoteService>())
+            {
+                var quote = DataFactory.Get<IQuote>();
+                quote.QuoteName = "Front yard";
+                quote.ReportTemplate = "Standard";
+                quote.Customer = ServiceLocator.Current.Get<ICustomerService>().GetCustomer(customerId).Result;
+                quote.Company = ServiceLocator.Current.Get<ICompanyService>().GetDefaultCompany().Result;
+                var created = service.CreateQuote(quote);
+                Assert.True(created.Success, string.Join("\n", created.Reasons));
+
+                var detail = DataFactory.Get<IQuoteDetail>();
+                detail.QuoteId = created.Result.QuoteId;
+                detail.ObjectId = productId;
+                detail.Quantity = 3;
+                var inserted = service.InsertQuoteDetail(detail);
+                Assert.True(inserted.Success, string.Join("\n", inserted.Reasons));
+
+                var loaded = service.GetQuote(created.Result.QuoteId);
+                Assert.True(loaded.Success, string.Join("\n", loaded.Reasons));
+                Assert.Equal("Front yard", loaded.Result.QuoteName);
+                Assert.Equal("Oak", loaded.Result.Customer.LastName);
+                Assert.Equal("My Company", loaded.Result.Company.CompanyName);
+                Assert.Equal(3, loaded.Result.Details.Single().Quantity);
+            }
+        }
+    }
+}

@@ -1,0 +1,89 @@
+using System;
+using System.Linq;
+using Battlehub.RTCommon;
+using Battlehub.RTEditor;
+using Battlehub.RTSL;
+using Battlehub.Utils;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using VALRARIX;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace VALRARIX.Tests
+{
+    /// <summary>Each test gets the editor services the scene components resolve, and an empty scene afterwards.</summary>
+    public abstract class SceneTest : IDisposable
+    {
+        protected readonly ContentMap Map;
+
+        protected SceneTest()
+        {
+            new GameObject("Editor").AddComponent<RuntimeEditor>();
+            new GameObject("Project").AddComponent<Project>();
+            Map = new GameObject("ContentMap").AddComponent<ContentMap>();
+        }
+
+        public void Dispose()
+        {
+            foreach (GameObject go in SceneManager.GetActiveScene().GetRootGameObjects()) UnityEngine.Object.DestroyImmediate(go);
+            IOC.ClearAll();
+        }
+
+        protected GameObject Exposed(string name, string objectId, string instanceId)
+        {
+            var go = new GameObject(name);
+            go.AddComponent<ExposeToEditor>();
+            Map.Register(go, objectId, instanceId);
+            return go;
+        }
+    }
+
+    public class SceneTests : SceneTest
+    {
+        [Fact]
+        public void ContentMapKeepsOneObjectPerInstanceId()
+        {
+            GameObject bench = Exposed("Bench", "42", "a");
+            GameObject tree = Exposed("Tree", "7", "a");
+
+            Assert.Same(tree, Map.GetObject("a"));
+            Assert.Equal("7", Map.GetObjectID("a"));
+            Assert.Null(Map.GetInstanceID(bench));
+
+            Map.Unregister(tree);
+            Assert.Null(Map.GetObject("a"));
+        }
+
+        [Fact]
+        public void RecordedTransformChangeGoesToXmlAndBack()
+        {
+            GameObject bench = Exposed("Bench", "42", "bench-1");
+            var recorder = new ChangesRecorder();
+            recorder.BeginRecord();
+            bench.transform.localPosition = new Vector3(2.5f, 0, -1);
+
+            Changes changes = recorder.GetChanges();
+            string xml = new ChangesGroup(new[] { changes }).ToXml();
+            Assert.Contains("<Position>2.5,0,-1</Position>", xml);
+            Assert.Contains("InstanceID=\"bench-1\"", xml);
+
+            ChangesGroup read = xml.FromXml<ChangesGroup>();
+            ChangeRecord change = read.Group.Single().Changed.Single();
+            Assert.Equal("42", change.ObjectID);
+            bench.transform.localPosition = Vector3.zero;
+            change.Records.OfType<TransformRecord>().Single().Apply(bench, Map);
+            Assert.Equal(new Vector3(2.5f, 0, -1), bench.transform.localPosition);
+        }
+
+        [Fact]
+        public void UnchangedObjectsAreNotRecorded()
+        {
+            Exposed("Bench", "42", "bench-1");
+            var recorder = new ChangesRecorder();
+            recorder.BeginRecord();
+            Assert.True(recorder.GetChanges().IsEmpty);
+        }
+    }
+}
