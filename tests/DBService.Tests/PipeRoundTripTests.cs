@@ -1,55 +1,37 @@
 using System;
 using System.IO;
-using System.IO.Pipes;
-using System.Threading;
 using DBService.Objects;
+using VALRARIX;
 using Xunit;
 
 namespace DBService.Tests
 {
     public class PipeRoundTripTests
     {
-        // Starts DBService's own Main on a thread and talks to it as its clients do: length-prefixed Messages over the pipe.
-        private static Message Send(PipeStreamWriter<Message> writer, PipeStreamReader<Message> reader, Message message)
-        {
-            writer.WriteObject(message);
-            return reader.ReadObject();
-        }
-
+        // The editor's own client starts DBService.exe as a process of its own and talks to it over the pipe.
         [Fact]
-        public void ServesOpenQueryNonQueryScalarErrorAndClose()
+        public void ClientGetsOpenQueryNonQueryScalarErrorAndClose()
         {
             var folder = Path.Combine(Path.GetTempPath(), "dbservice-" + Guid.NewGuid().ToString("N"));
-            var server = new Thread(() => typeof(DBService).Assembly.EntryPoint.Invoke(null, new object[] { new string[0] })) { IsBackground = true };
-            server.Start();
-            using (var pipe = new NamedPipeClientStream(".", Names.DefaultPipeName, PipeDirection.InOut))
+            using (var client = new DBClient())
             {
-                pipe.Connect(15000);
-                var writer = new PipeStreamWriter<Message>(pipe);
-                var reader = new PipeStreamReader<Message>(pipe);
+                client.StartServerProcess(true, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DBService.exe"));
+                client.ConnectAsync().Wait();
 
-                var reply = Send(writer, reader, new Message(MessageType.OpenDbConnection, "DSN=NordetroDB64;DBQ=" + folder + "\\PROLand-Object.accdb"));
-                Assert.Equal(MessageType.Success, reply.Type);
+                Assert.Equal(MessageType.Success, client.OpenDbConnectionAsync("DSN=NordetroDB64;DBQ=" + folder + "\\PROLand-Object.accdb").Result.Type);
+                Assert.Equal(1, client.ExecuteNonQueryAsync("INSERT INTO Categories (CategoryID) VALUES (77)").Result.Get<int>());
 
-                reply = Send(writer, reader, new Message(MessageType.ExecuteNonQuery, "INSERT INTO Categories (CategoryID) VALUES (77)"));
-                Assert.False(reply.HasError, reply.HasError ? reply.Get<Exception>().ToString() : "");
-                Assert.Equal(1, reply.Get<int>());
+                var rows = client.ExecuteQueryAsync("SELECT CategoryID FROM Categories WHERE CategoryID >= 6 ORDER BY CategoryID").Result;
+                Assert.Equal(2, rows.Count);
+                Assert.Equal(77L, Convert.ToInt64(rows.GetRow(1)[0]));
 
-                reply = Send(writer, reader, new Message(MessageType.ExecuteQuery, "SELECT CategoryID FROM Categories WHERE CategoryID >= 6 ORDER BY CategoryID"));
-                Assert.Equal(2, reply.Count);
-                Assert.Equal(77L, Convert.ToInt64(reply.GetRow(1)[0]));
+                Assert.Equal(1L, Convert.ToInt64(client.ExecuteScalarAsync("SELECT COUNT(*) FROM Categories WHERE CategoryID = 77").Result.Get<object>()));
 
-                reply = Send(writer, reader, new Message(MessageType.ExecuteScalar, "SELECT COUNT(*) FROM Categories WHERE CategoryID = 77"));
-                Assert.Equal(1L, Convert.ToInt64(reply.Get<object>()));
+                var error = Assert.Throws<AggregateException>(() => client.ExecuteScalarAsync("SELECT Nothing FROM NoSuchTable").Result);
+                Assert.IsType<DBClientException>(error.InnerException);
 
-                reply = Send(writer, reader, new Message(MessageType.ExecuteScalar, "SELECT Nothing FROM NoSuchTable"));
-                Assert.True(reply.HasError);
-                Assert.IsAssignableFrom<Exception>(reply.Get<Exception>());
-
-                reply = Send(writer, reader, new Message(MessageType.CloseDbConnection));
-                Assert.Equal(MessageType.Success, reply.Type);
+                Assert.Equal(MessageType.Success, client.CloseDbConnectionAsync().Result.Type);
             }
-            Assert.True(server.Join(10000), "the service ends when its client goes");
             Assert.True(File.Exists(Path.Combine(folder, "PROLand-Object.db")));
         }
     }

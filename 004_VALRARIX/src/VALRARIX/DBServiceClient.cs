@@ -106,7 +106,9 @@ namespace VALRARIX
 		{
 			// Waits up to 10 seconds for the ready signal. On timeout the writer and reader are
 			// never created and later sends fail.
-			if (m_ewh.WaitOne(10 /*seconds*/ * 1000))
+			// Mono keeps named events inside one process, so there the pipe's own Connect timeout
+			// waits for the service instead.
+			if (Environment.OSVersion.Platform != PlatformID.Win32NT || m_ewh.WaitOne(10 /*seconds*/ * 1000))
 			{
 				lock (m_syncRoot)
 				{
@@ -128,7 +130,9 @@ namespace VALRARIX
 			lock (m_syncRoot)
 			{
 				m_writer.WriteObject(message);
-				m_pipe.WaitForPipeDrain();
+				// Mono has no pipe drain (PlatformNotSupportedException); its writes are already flushed
+				if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+					m_pipe.WaitForPipeDrain();
 				message = m_reader.ReadObject();
 			}
 			if (message.HasError)
