@@ -17,6 +17,10 @@ namespace Nordetro.PROLandscape
 			LogHolder.Initialize(Settings.loggingEnabled);
 			LogHolder.Information("Program.Main(" + LogHolder.FlattenArray(args) + ")");
 
+			// The report layouts store their connection strings encrypted, which the FastReport stand-in can't read,
+			// so it opens the quote database for them.
+			FastReport.Data.OdbcDataConnection.UnreadableStringFallback = Settings.QuoteDatabaseConnectionString;
+
 			if (CheckRegistration())
 			{
 				Application.Run(new MainForm(args));

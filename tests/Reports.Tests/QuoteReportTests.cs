@@ -1,0 +1,93 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using FastReport;
+using FastReport.Data;
+using Microsoft.Win32;
+using Nordetro.PROLandscape;
+using Nordetro.PROLandscape.Repositories;
+using Nordetro.PROLandscape.Repositories.Models;
+using Xunit;
+
+namespace Reports.Tests
+{
+    /// <summary>A quote saved through the repositories, printed by a report class through the FastReport stand-in.</summary>
+    public class QuoteReportTests : IDisposable
+    {
+        private const string SettingsKey = @"Software\Nordetro\Pro Landscape\26.0\Settings";
+        private readonly object savedPath;
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "reports-tests", Guid.NewGuid().ToString("N"));
+
+        public QuoteReportTests()
+        {
+            using (var key = Registry.CurrentUser.OpenSubKey(SettingsKey))
+                savedPath = key?.GetValue("DatabasePath");
+            Directory.CreateDirectory(folder);
+            Settings.DatabasePath = folder;
+            Environment.SetEnvironmentVariable("ODBCSYSINI", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database"));
+            OdbcDataConnection.UnreadableStringFallback = Settings.QuoteDatabaseConnectionString;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+        }
+
+        public void Dispose()
+        {
+            using (var key = Registry.CurrentUser.CreateSubKey(SettingsKey))
+            {
+                if (savedPath == null) key.DeleteValue("DatabasePath", false);
+                else key.SetValue("DatabasePath", savedPath);
+            }
+            Directory.Delete(folder, true);
+        }
+
+        [Fact]
+        public void QuoteStandard_PrintsTheSavedQuotesLinesAndTotals()
+        {
+            int quoteId;
+            using (var repository = new SqlServerRepository())
+            {
+                var customer = EntityFactory.Get<IEntityCustomer>();
+                customer.CustomerNumber = "C-7";
+                customer.FirstName = "Ann";
+                customer.LastName = "Lee";
+                int customerId = repository.InsertCustomer(customer);
+
+                var header = EntityFactory.Get<IEntityQuoteHeader>();
+                header.CustomerId = customerId;
+                header.CompanyId = repository.GetDefaultCompanyId();
+                header.QuoteNumber = "Q-1";
+                header.QuoteDate = new DateTime(2026, 4, 1);
+                header.TaxRate = 8.25;
+                quoteId = repository.InsertQuoteHeader(header);
+                AddLine(repository, quoteId, 1, "RB-5", 3, 100m, true);
+                AddLine(repository, quoteId, 2, "LB-1", 1, 250m, false);
+            }
+
+            var report = new Quote_Standard();
+            report.SetParameterValue("ParamQuoteID", quoteId);
+            report.Prepare();
+
+            var texts = report.PreparedPages.SelectMany(p => p.Items).Select(i => i.Text).ToList();
+            Assert.Contains("RB-5", texts);
+            Assert.Contains("LB-1", texts);
+            Assert.Contains("Ann Lee", texts);
+            // Taxable 3 x 100, exempt 250, tax 8.25% of 300, total 300 + 250 + 24.75.
+            Assert.Contains("$300.00", texts);
+            Assert.Contains("$24.75", texts);
+            Assert.Contains("$574.75", texts);
+        }
+
+        private static void AddLine(SqlServerRepository repository, int quoteId, int row, string sku, double quantity, decimal price, bool taxable)
+        {
+            var detail = EntityFactory.Get<IEntityQuoteDetail>();
+            detail.QuoteId = quoteId;
+            detail.RowNumber = row;
+            detail.SKU = sku;
+            detail.Quantity = quantity;
+            detail.NetPrice = price;
+            detail.TaxStatusMaterial = taxable;
+            repository.InsertQuoteDetail(detail);
+        }
+    }
+}
