@@ -1,7 +1,7 @@
 // Stand-ins for the small Unity asset libraries VALRARIX calls: TriLib (model loader: reads OBJ files, other formats
-// report an error), glTFast and VGltf (glTF import/export: not available, they report failure), the SketchUp C SDK
+// report an error), VGltf (glTF export: not available, it reports failure; glTFast is in Gltf.cs), the SketchUp C SDK
 // (native; the stand-in reports that the SDK is missing), ProceduralToolkit (roof sketches), StandaloneFileBrowser
-// (no dialogs: no path chosen), FFmpegOut (no recording), PostProcessing, Battlehub AutoUI and InstanceIDToColor.
+// (no dialogs: the paths a host queues as the user's picks, else cancelled), FFmpegOut (no recording), PostProcessing, Battlehub AutoUI and InstanceIDToColor.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -133,46 +133,6 @@ namespace TriLibCore.Utils { internal static class Marker { } }
 namespace TriLibCore.General { internal static class Marker { } }
 namespace TriLibCore.Gltf { internal static class Marker { } }
 
-namespace GLTFast
-{
-    public enum NameImportMethod { Original, OriginalUnique }
-    public class ImportSettings { public bool GenerateMipMaps { get; set; } public int AnisotropicFilterLevel { get; set; } public NameImportMethod NodeNameMethod { get; set; } }
-    public class SourceMaterial { public float alphaCutoff = 0.5f; }
-
-    /// <summary>glTF importer: not available here, Load reports failure.</summary>
-    public class GltfImport : IDisposable
-    {
-        public int MaterialCount => 0;
-        public Task<bool> Load(string path, ImportSettings importSettings = null) { Debug.LogError("glTFast is not available: cannot load " + path); return Task.FromResult(false); }
-        public SourceMaterial GetSourceMaterial(int index) => new SourceMaterial();
-        public Task<bool> InstantiateMainSceneAsync(Transform parent) => Task.FromResult(false);
-        public void Dispose() { }
-    }
-}
-
-namespace GLTFast.Logging
-{
-    public class CollectingLogger { public readonly List<string> Items = new List<string>(); public void LogAll() { foreach (string s in Items) Debug.Log(s); } }
-}
-
-namespace GLTFast.Export
-{
-    using GLTFast.Logging;
-    public enum GltfFormat { Json, Binary }
-    public enum FileConflictResolution { Abort, Overwrite }
-    public class ExportSettings { public GltfFormat Format { get; set; } public FileConflictResolution FileConflictResolution { get; set; } }
-    public class GameObjectExportSettings { public bool OnlyActiveInHierarchy { get; set; } = true; public bool DisabledComponents { get; set; } }
-
-    /// <summary>glTF exporter: not available here, saving reports failure.</summary>
-    public class GameObjectExport
-    {
-        readonly CollectingLogger m_logger;
-        public GameObjectExport(ExportSettings exportSettings = null, GameObjectExportSettings gameObjectExportSettings = null, object materialExport = null, object deferAgent = null, CollectingLogger logger = null) { m_logger = logger; }
-        public bool AddScene(GameObject[] gameObjects, string name = null) => gameObjects.Length > 0;
-        public Task<bool> SaveToFileAndDispose(string path) { m_logger?.Items.Add("glTFast is not available: " + path + " not written"); return Task.FromResult(false); }
-    }
-}
-
 namespace VGltf
 {
     public class GltfContainer
@@ -194,13 +154,17 @@ namespace VGltf.Unity
 
 namespace SFB
 {
-    /// <summary>Native file dialogs: none here, so no path is chosen (the callbacks get an empty choice).</summary>
+    /// <summary>Native file dialogs: none here. The user's answers are taken from UserChoices in turn (a host
+    /// example puts there the paths its user picks); with none left the dialog is cancelled (an empty choice).</summary>
     public static class StandaloneFileBrowser
     {
-        public static void OpenFilePanelAsync(string title, string directory, string extension, bool multiselect, Action<string[]> cb) => cb(new string[0]);
-        public static void OpenFilePanelAsync(string title, string directory, ExtensionFilter[] extensions, bool multiselect, Action<string[]> cb) => cb(new string[0]);
-        public static void OpenFolderPanelAsync(string title, string directory, bool multiselect, Action<string[]> cb) => cb(new string[0]);
-        public static void SaveFilePanelAsync(string title, string directory, string defaultName, string extension, Action<string> cb) => cb("");
+        public static readonly Queue<string> UserChoices = new Queue<string>();
+        static string Choose(string title) { string path = UserChoices.Count > 0 ? UserChoices.Dequeue() : ""; Debug.Log("[" + title + "] " + (path == "" ? "cancelled" : path)); return path; }
+        static string[] ChooseMany(string title) { string path = Choose(title); return path == "" ? new string[0] : new[] { path }; }
+        public static void OpenFilePanelAsync(string title, string directory, string extension, bool multiselect, Action<string[]> cb) => cb(ChooseMany(title));
+        public static void OpenFilePanelAsync(string title, string directory, ExtensionFilter[] extensions, bool multiselect, Action<string[]> cb) => cb(ChooseMany(title));
+        public static void OpenFolderPanelAsync(string title, string directory, bool multiselect, Action<string[]> cb) => cb(ChooseMany(title));
+        public static void SaveFilePanelAsync(string title, string directory, string defaultName, string extension, Action<string> cb) => cb(Choose(title));
     }
 }
 

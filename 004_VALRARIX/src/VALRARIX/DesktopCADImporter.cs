@@ -300,8 +300,8 @@ namespace VALRARIX
                     rsm.RaiseEvent(false, SceneManagerEvent.ImportCAD, null);
                 }
                 
-                string changeFilePath = System.IO.Path.Combine(path, "3dChanges.xml");
-                // Without a 3dChanges.xml file, import ends here and the callback runs once.
+                string changeFilePath = System.IO.Path.Combine(path, "3dchanges.xml");
+                // Without a 3dchanges.xml file, import ends here and the callback runs once.
                 if (!File.Exists(changeFilePath))
                 {
                     if (callback != null)

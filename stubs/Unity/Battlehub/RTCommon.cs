@@ -761,7 +761,7 @@ namespace Battlehub.Utils
         public static string ToXml<T>(this T obj) => ToXml(obj, System.Xml.Formatting.None);
         public static string ToXml<T>(this T obj, System.Xml.Formatting formatting)
         {
-            using (var sw = new System.IO.StringWriter())
+            using (var sw = new Utf8StringWriter())
             using (var xw = new System.Xml.XmlTextWriter(sw) { Formatting = formatting })
             {
                 new System.Xml.Serialization.XmlSerializer(typeof(T)).Serialize(xw, obj);
@@ -773,6 +773,8 @@ namespace Battlehub.Utils
             using (var sr = new System.IO.StringReader(xml)) return (T)new System.Xml.Serialization.XmlSerializer(typeof(T)).Deserialize(sr);
         }
         public static T FromXml<T>(this System.IO.Stream stream) => (T)new System.Xml.Serialization.XmlSerializer(typeof(T)).Deserialize(stream);
+        /// <summary>The text is declared UTF-8, the encoding it is written to files in and read back from streams.</summary>
+        class Utf8StringWriter : System.IO.StringWriter { public override System.Text.Encoding Encoding => System.Text.Encoding.UTF8; }
     }
 
 }

@@ -126,7 +126,10 @@ namespace Battlehub.RTEditor
         protected virtual void Awake() => IOC.Register<IWindowManager>(this);
         protected virtual void OnDestroy() => IOC.Unregister<IWindowManager>(this);
         public bool RegisterWindow(CustomWindowDescriptor desc) { if (m_descriptors.ContainsKey(desc.TypeName)) return false; m_descriptors[desc.TypeName] = desc; return true; }
-        public void OverrideDefaultLayout(Func<IWindowManager, LayoutInfo> build, string activate = null) { }
+        Func<IWindowManager, LayoutInfo> m_defaultLayout; string m_defaultActivate;
+        public void OverrideDefaultLayout(Func<IWindowManager, LayoutInfo> build, string activate = null) { m_defaultLayout = build; m_defaultActivate = activate; }
+        /// <summary>Lays out the default windows (as overridden), as the editor does when it opens.</summary>
+        public void SetDefaultLayout() => SetLayout(m_defaultLayout ?? (wm => wm.CreateLayoutInfo(wm.CreateWindow(RuntimeWindowType.Scene.ToString()), null)), m_defaultActivate);
         public void OverrideWindow(string name, WindowDescriptor d) => m_descriptors[name] = new CustomWindowDescriptor { TypeName = name, Descriptor = d };
         public void OverrideTools(Transform contentPrefab) { }
         public void SetLayout(Func<IWindowManager, LayoutInfo> build, string activate = null) { build?.Invoke(this); AfterLayout?.Invoke(this); }
@@ -166,12 +169,37 @@ namespace Battlehub.RTEditor
         }
         public T CreateDialogWindow<T>(string name, string header, DialogAction<DialogCancelArgs> ok, DialogAction<DialogCancelArgs> cancel = null, float minWidth = 250, float minHeight = 250, float pw = 700, float ph = 400, bool canResize = true) where T : Component =>
             CreateDialogWindow(name, header, ok, cancel, minWidth, minHeight, pw, ph, canResize).GetComponentInChildren<T>(true);
-        public Transform CreateDialogWindow(string name, string header, DialogAction<DialogCancelArgs> ok, DialogAction<DialogCancelArgs> cancel = null, float minWidth = 250, float minHeight = 250, float pw = 700, float ph = 400, bool canResize = true) => CreateWindow(name, out _);
-        public void MessageBox(string header, string text, DialogAction<DialogCancelArgs> ok = null) => Debug.Log(header + ": " + text);
+        /// <summary>A dialog holding the window: its OK and Cancel run the actions given (Dialog.Close).</summary>
+        public Transform CreateDialogWindow(string name, string header, DialogAction<DialogCancelArgs> ok, DialogAction<DialogCancelArgs> cancel = null, float minWidth = 250, float minHeight = 250, float pw = 700, float ph = 400, bool canResize = true)
+        {
+            var dialog = new GameObject(header).AddComponent<Dialog>();
+            dialog.transform.SetParent(transform, false);
+            dialog.OkAction = ok;
+            dialog.CancelAction = cancel;
+            Transform content = CreateWindow(name, out _);
+            content.SetParent(dialog.transform, false);
+            dialog.Content = content;
+            return content;
+        }
+        /// <summary>No dialogs are drawn: each is logged, and the user's answers are taken from UserAnswers in turn
+        /// (a host example puts them there: the text typed into a prompt, or the caption of the button pressed);
+        /// with none left the dialog stays unanswered. A message box is closed with OK.</summary>
+        public static readonly Queue<string> UserAnswers = new Queue<string>();
+        static void Answer(string header, string text, params KeyValuePair<string, DialogAction<DialogCancelArgs>>[] buttons)
+        {
+            Debug.Log(header + ": " + text);
+            if (UserAnswers.Count == 0) return;
+            string answer = UserAnswers.Dequeue();
+            var pressed = buttons.FirstOrDefault(b => b.Key == answer);
+            Debug.Log(header + ": " + (pressed.Key != null ? "[" + answer + "]" : "typed \"" + answer + "\", [" + buttons[0].Key + "]"));
+            (pressed.Value ?? (pressed.Key != null ? null : buttons[0].Value))?.Invoke(null, new DialogCancelArgs { Text = pressed.Key != null ? null : answer });
+        }
+        static KeyValuePair<string, DialogAction<DialogCancelArgs>> B(string text, DialogAction<DialogCancelArgs> action) => new KeyValuePair<string, DialogAction<DialogCancelArgs>>(text, action);
+        public void MessageBox(string header, string text, DialogAction<DialogCancelArgs> ok = null) { Debug.Log(header + ": " + text); ok?.Invoke(null, new DialogCancelArgs()); }
         public void MessageBox(Sprite icon, string header, string text, DialogAction<DialogCancelArgs> ok = null) => MessageBox(header, text, ok);
-        public void Confirmation(string header, string text, DialogAction<DialogCancelArgs> ok, DialogAction<DialogCancelArgs> cancel, string okText = "OK", string cancelText = "Cancel") => Debug.Log(header + ": " + text);
-        public void Confirmation(string header, string text, DialogAction<DialogCancelArgs> ok, DialogAction<DialogCancelArgs> cancel, DialogAction<DialogCancelArgs> alt, string okText = "OK", string cancelText = "Cancel", string altText = "Close") => Debug.Log(header + ": " + text);
-        public void Prompt(string header, string text, DialogAction<DialogCancelArgs> ok = null, DialogAction<DialogCancelArgs> cancel = null, string okText = "OK", string cancelText = "Cancel") => Debug.Log(header + ": " + text);
+        public void Confirmation(string header, string text, DialogAction<DialogCancelArgs> ok, DialogAction<DialogCancelArgs> cancel, string okText = "OK", string cancelText = "Cancel") => Answer(header, text, B(okText, ok), B(cancelText, cancel));
+        public void Confirmation(string header, string text, DialogAction<DialogCancelArgs> ok, DialogAction<DialogCancelArgs> cancel, DialogAction<DialogCancelArgs> alt, string okText = "OK", string cancelText = "Cancel", string altText = "Close") => Answer(header, text, B(okText, ok), B(cancelText, cancel), B(altText, alt));
+        public void Prompt(string header, string text, DialogAction<DialogCancelArgs> ok = null, DialogAction<DialogCancelArgs> cancel = null, string okText = "OK", string cancelText = "Cancel") => Answer(header, text, B(okText, ok), B(cancelText, cancel));
         public void ForceLayoutUpdate() { }
     }
 

@@ -1,11 +1,13 @@
 // Stand-in for Battlehub RTSL (runtime save/load: IProject and its async operations) and Battlehub Storage
-// (the runtime asset database). The project keeps its values, folders and saved objects in memory; scene files
-// of the real runtime cannot be made here, so asset database loads and saves do nothing.
+// (the runtime asset database). The project keeps its values, folders and saved objects in memory; the asset
+// database keeps scenes as plain XML files (the runtime's own serialized form cannot be made here).
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using System.Globalization;
+using System.Xml.Linq;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Object = UnityEngine.Object;
@@ -145,7 +147,16 @@ namespace Battlehub.RTSL
         public ProjectAsyncOperation DeleteProject(string project) { m_projects.Remove(project); return ProjectAsyncOperation.Done(new ProjectAsyncOperation()); }
         public ProjectAsyncOperation ExportProject(string project, string targetPath) => ProjectAsyncOperation.Done(new ProjectAsyncOperation(), new Error(Error.E_InvalidOperation, "Export is not available"));
         public ProjectAsyncOperation ImportProject(string project, string sourcePath, bool overwrite = false) => ProjectAsyncOperation.Done(new ProjectAsyncOperation(), new Error(Error.E_InvalidOperation, "Import is not available"));
-        public ProjectAsyncOperation CreateNewScene() { ClearScene(); NewSceneCreated?.Invoke(Error.NoError); return ProjectAsyncOperation.Done(new ProjectAsyncOperation()); }
+        /// <summary>A new scene holds a directional light, as RTSL's new scene does.</summary>
+        public ProjectAsyncOperation CreateNewScene()
+        {
+            ClearScene();
+            var sun = new GameObject("Directional Light");
+            sun.AddComponent<Light>().type = LightType.Directional;
+            sun.AddComponent<Battlehub.RTCommon.ExposeToEditor>();
+            NewSceneCreated?.Invoke(Error.NoError);
+            return ProjectAsyncOperation.Done(new ProjectAsyncOperation());
+        }
         public ProjectAsyncOperation ClearScene()
         {
             foreach (GameObject go in SceneManager.GetActiveScene().GetRootGameObjects())
@@ -154,9 +165,12 @@ namespace Battlehub.RTSL
         }
         public string GetExt(Type type) => type == typeof(Scene) ? ".rtscene" : type == typeof(GameObject) ? ".rtprefab" : ".rt" + type.Name.ToLowerInvariant();
         public AssetItem ToAssetItem(Object obj) => obj != null && m_assets.TryGetValue(obj, out AssetItem a) ? a : null;
+        /// <summary>Assets (textures, materials, meshes) are kept as copies, as RTSL keeps them serialized: destroying the
+        /// saved object leaves what Load gives back.</summary>
+        static object Copy(object obj) => obj is Object o && !(o is GameObject) && !(o is Component) ? Instantiate(o) : obj;
         public ProjectAsyncOperation<AssetItem[]> Save(string path, object obj)
         {
-            m_store[path] = obj;
+            m_store[path] = Copy(obj);
             var item = new AssetItem { Name = System.IO.Path.GetFileName(path), Ext = obj is Object o ? GetExt(o.GetType()) : "", ItemGUID = Guid.NewGuid(), Value = obj };
             if (obj is Object uo) m_assets[uo] = item;
             return ProjectAsyncOperation.Done(new ProjectAsyncOperation<AssetItem[]> { Result = new[] { item } });
@@ -168,7 +182,7 @@ namespace Battlehub.RTSL
         }
         public ProjectAsyncOperation<Object[]> Load(string path, Type type) =>
             m_store.TryGetValue(path, out object v) && v is Object o
-                ? ProjectAsyncOperation.Done(new ProjectAsyncOperation<Object[]> { Result = new[] { o } })
+                ? ProjectAsyncOperation.Done(new ProjectAsyncOperation<Object[]> { Result = new[] { (Object)Copy(o) } })
                 : ProjectAsyncOperation.Done(new ProjectAsyncOperation<Object[]> { Result = new Object[0] }, new Error(Error.E_NotFound, path));
         public ProjectAsyncOperation<ProjectItem[]> Delete(ProjectItem[] items)
         {
@@ -220,20 +234,153 @@ namespace Battlehub.Storage
     public interface IIDMap<TID> { void Reset(); }
     public interface IAssetDatabaseInternalUtils<TID, TFID> { IIDMap<TID> RootAssetMap { get; } }
 
-    /// <summary>The runtime asset database: its .3dscene content is made by the Battlehub runtime, not available here.</summary>
+    /// <summary>The runtime asset database (Battlehub Storage). Its own serialized form (generated surrogates) is not
+    /// here: an asset is kept as plain XML of what the scene's objects hold (hierarchy, transform, mesh, materials
+    /// with their colour and main texture, light, terrain heights, editor exposure) in the file named by the asset's
+    /// path, beside a .meta file (its id and name). LoadAssetAsync rebuilds the objects under AssetsRoot.</summary>
     public class RuntimeAssetDatabase : IAssetDatabase, IAssetDatabaseInternalUtils<Guid, string>
     {
         public static IAssetDatabase Instance { get; set; } = new RuntimeAssetDatabase();
         class Map : IIDMap<Guid> { public void Reset() { } }
+        readonly Dictionary<Guid, string> m_assets = new Dictionary<Guid, string>();
+        string m_projectPath;
         public Guid RootID { get; } = Guid.NewGuid();
-        public Transform AssetsRoot { get; } = new GameObject("Assets Root").transform;
+        public Transform AssetsRoot { get; } = new GameObject("Assets Root") { layer = LayerMask.NameToLayer("StorageIgnore") }.transform;
         public IIDMap<Guid> RootAssetMap { get; } = new Map();
-        public Guid[] GetChildren(Guid id) => new Guid[0];
+        public Guid[] GetChildren(Guid id) => id == RootID ? m_assets.Keys.ToArray() : new Guid[0];
         public Task RegisterExternalAssetsAsync(IDictionary<Guid, object> assets) => Task.FromResult(0);
-        public Task LoadProjectAsync(string projectPath) => Task.FromResult(0);
-        public Task UnloadProjectAsync(bool destroy = true) => Task.FromResult(0);
-        public Task CreateAssetAsync(object obj, string path, byte[] thumbnail) => throw new NotSupportedException("The Battlehub runtime asset database is not available");
-        public Task LoadAssetAsync(Guid id) => throw new NotSupportedException("The Battlehub runtime asset database is not available");
+        public Task LoadProjectAsync(string projectPath)
+        {
+            m_projectPath = projectPath;
+            System.IO.Directory.CreateDirectory(projectPath);
+            m_assets.Clear();
+            foreach (string meta in System.IO.Directory.GetFiles(projectPath, "*.meta", System.IO.SearchOption.AllDirectories))
+                m_assets[Guid.Parse(System.IO.File.ReadAllLines(meta)[0])] = meta.Substring(0, meta.Length - ".meta".Length);
+            return Task.FromResult(0);
+        }
+        public Task UnloadProjectAsync(bool destroy = true)
+        {
+            foreach (Transform child in AssetsRoot.Cast<Transform>().ToArray()) Object.DestroyImmediate(child.gameObject);
+            m_assets.Clear();
+            m_projectPath = null;
+            return Task.FromResult(0);
+        }
+        public Task CreateAssetAsync(object obj, string path, byte[] thumbnail)
+        {
+            if (!(obj is Scene scene)) throw new NotSupportedException("Only scenes are kept here");
+            int ignore = LayerMask.NameToLayer("StorageIgnore");
+            var root = new XElement("Scene", scene.GetRootGameObjects().Where(g => g.layer != ignore).Select(Write));
+            root.Save(path);
+            Guid id = Guid.NewGuid();
+            System.IO.File.WriteAllLines(path + ".meta", new[] { id.ToString(), System.IO.Path.GetFileName(path) });
+            m_assets[id] = path;
+            return Task.FromResult(0);
+        }
+        public Task LoadAssetAsync(Guid id)
+        {
+            foreach (XElement e in XElement.Load(m_assets[id]).Elements("GameObject")) Read(e, AssetsRoot);
+            return Task.FromResult(0);
+        }
+
+        static string F(IEnumerable<float> values) => string.Join(" ", values.Select(v => v.ToString("R", CultureInfo.InvariantCulture)));
+        static float[] F(XAttribute a) => a == null || a.Value.Length == 0 ? new float[0] : a.Value.Split(' ').Select(v => float.Parse(v, CultureInfo.InvariantCulture)).ToArray();
+        static IEnumerable<float> V(Vector3 v) { yield return v.x; yield return v.y; yield return v.z; }
+        static Vector3 V3(float[] f, int i = 0) => new Vector3(f[i], f[i + 1], f[i + 2]);
+
+        static XElement Write(GameObject go)
+        {
+            Transform t = go.transform;
+            var e = new XElement("GameObject", new XAttribute("name", go.name), new XAttribute("layer", go.layer), new XAttribute("active", go.activeSelf),
+                new XAttribute("position", F(V(t.localPosition))), new XAttribute("rotation", F(new[] { t.localRotation.x, t.localRotation.y, t.localRotation.z, t.localRotation.w })),
+                new XAttribute("scale", F(V(t.localScale))));
+            if (go.GetComponent<Battlehub.RTCommon.ExposeToEditor>() != null) e.Add(new XElement("ExposeToEditor"));
+            Mesh mesh = go.GetComponent<MeshFilter>()?.sharedMesh;
+            if (mesh != null)
+                e.Add(new XElement("Mesh", new XAttribute("name", mesh.name), new XAttribute("vertices", F(mesh.vertices.SelectMany(V))),
+                    new XAttribute("normals", F(mesh.normals.SelectMany(V))), new XAttribute("uv", F(mesh.uv.SelectMany(u => new[] { u.x, u.y }))),
+                    Enumerable.Range(0, mesh.subMeshCount).Select(i => new XElement("Triangles", string.Join(" ", mesh.GetTriangles(i))))));
+            Renderer renderer = go.GetComponent<MeshRenderer>();
+            if (renderer != null)
+                e.Add(new XElement("MeshRenderer", renderer.sharedMaterials.Select(m => m == null ? new XElement("Material") : new XElement("Material",
+                    new XAttribute("name", m.name), new XAttribute("shader", m.shader?.name ?? ""), new XAttribute("color", F(new[] { m.color.r, m.color.g, m.color.b, m.color.a })),
+                    m.mainTexture is Texture2D tex ? new XElement("MainTexture", new XAttribute("name", tex.name), Convert.ToBase64String(tex.EncodeToPNG())) : null))));
+            Light light = go.GetComponent<Light>();
+            if (light != null)
+                e.Add(new XElement("Light", new XAttribute("type", light.type), new XAttribute("intensity", F(new[] { light.intensity })), new XAttribute("color", F(new[] { light.color.r, light.color.g, light.color.b, light.color.a }))));
+            TerrainData data = go.GetComponent<Terrain>()?.terrainData;
+            if (data != null)
+            {
+                int r = data.heightmapResolution;
+                float[,] h = data.GetHeights(0, 0, r, r);
+                e.Add(new XElement("Terrain", new XAttribute("size", F(V(data.size))), new XAttribute("resolution", r), new XAttribute("heights", F(h.Cast<float>()))));
+            }
+            foreach (Transform child in t) e.Add(Write(child.gameObject));
+            return e;
+        }
+
+        static void Read(XElement e, Transform parent)
+        {
+            var go = new GameObject((string)e.Attribute("name")) { layer = (int)e.Attribute("layer") };
+            go.transform.SetParent(parent, false);
+            float[] r = F(e.Attribute("rotation"));
+            go.transform.localPosition = V3(F(e.Attribute("position")));
+            go.transform.localRotation = new Quaternion(r[0], r[1], r[2], r[3]);
+            go.transform.localScale = V3(F(e.Attribute("scale")));
+            XElement m = e.Element("Mesh");
+            if (m != null)
+            {
+                float[] v = F(m.Attribute("vertices")), n = F(m.Attribute("normals")), uv = F(m.Attribute("uv"));
+                var mesh = new Mesh { name = (string)m.Attribute("name") };
+                mesh.vertices = Enumerable.Range(0, v.Length / 3).Select(i => V3(v, i * 3)).ToArray();
+                mesh.normals = Enumerable.Range(0, n.Length / 3).Select(i => V3(n, i * 3)).ToArray();
+                mesh.uv = Enumerable.Range(0, uv.Length / 2).Select(i => new Vector2(uv[i * 2], uv[i * 2 + 1])).ToArray();
+                XElement[] subs = m.Elements("Triangles").ToArray();
+                mesh.subMeshCount = subs.Length;
+                for (int i = 0; i < subs.Length; i++)
+                    mesh.SetTriangles(subs[i].Value.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(int.Parse).ToArray(), i);
+                go.AddComponent<MeshFilter>().sharedMesh = mesh;
+            }
+            XElement mr = e.Element("MeshRenderer");
+            if (mr != null)
+                go.AddComponent<MeshRenderer>().sharedMaterials = mr.Elements("Material").Select(x =>
+                {
+                    if (x.Attribute("name") == null) return null;
+                    float[] c = F(x.Attribute("color"));
+                    var mat = new Material(Shader.Find((string)x.Attribute("shader"))) { name = (string)x.Attribute("name"), color = new Color(c[0], c[1], c[2], c[3]) };
+                    XElement tex = x.Element("MainTexture");
+                    if (tex != null)
+                    {
+                        var t2 = new Texture2D(1, 1) { name = (string)tex.Attribute("name") };
+                        t2.LoadImage(Convert.FromBase64String(tex.Value));
+                        mat.mainTexture = t2;
+                    }
+                    return mat;
+                }).ToArray();
+            XElement l = e.Element("Light");
+            if (l != null)
+            {
+                Light light = go.AddComponent<Light>();
+                float[] c = F(l.Attribute("color"));
+                light.type = (LightType)Enum.Parse(typeof(LightType), (string)l.Attribute("type"));
+                light.intensity = F(l.Attribute("intensity"))[0];
+                light.color = new Color(c[0], c[1], c[2], c[3]);
+            }
+            XElement te = e.Element("Terrain");
+            if (te != null)
+            {
+                int res = (int)te.Attribute("resolution");
+                float[] h = F(te.Attribute("heights"));
+                var data = new TerrainData { heightmapResolution = res, size = V3(F(te.Attribute("size"))) };
+                var heights = new float[res, res];
+                for (int i = 0; i < h.Length; i++) heights[i / res, i % res] = h[i];
+                data.SetHeights(0, 0, heights);
+                go.AddComponent<Terrain>().terrainData = data;
+                go.AddComponent<TerrainCollider>().terrainData = data;
+            }
+            if (e.Element("ExposeToEditor") != null) go.AddComponent<Battlehub.RTCommon.ExposeToEditor>();
+            foreach (XElement child in e.Elements("GameObject")) Read(child, go.transform);
+            go.SetActive((bool)e.Attribute("active"));
+        }
     }
 }
 

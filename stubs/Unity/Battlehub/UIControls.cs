@@ -237,8 +237,11 @@ namespace Battlehub.UIControls.DockPanels
             if (content != null) content.SetParent(transform, false);
             m_tabs.Add(tab);
         }
+        /// <summary>Replaces the region's tabs (and their content) by the layout's.</summary>
         public void Build(LayoutInfo layout)
         {
+            foreach (Tab old in m_tabs) { if (old.Content != null) Destroy(old.Content.gameObject); Destroy(old.gameObject); }
+            m_tabs.Clear();
             foreach (LayoutInfo l in layout.Flatten())
             {
                 Tab t = l.Tab ?? new GameObject("Tab").AddComponent<Tab>();

@@ -1,5 +1,5 @@
 // Stand-in for UnityEngine's runtime services: Debug (to the console), Application (folders, quit with wantsToQuit),
-// PlayerPrefs (kept in an XML file under persistentDataPath), Resources (nothing is packed: loads return null),
+// PlayerPrefs (kept in an XML file under persistentDataPath), Resources (nothing is packed: plain materials/meshes),
 // Input/Screen/Cursor (no device: nothing pressed), QualitySettings, SystemInfo, GL, LayerMask, ScriptableObject,
 // the serialization and execution attributes, UnityEvent/UnityAction and the Rendering enums the code names.
 using System;
@@ -56,14 +56,18 @@ namespace UnityEngine
         public static event Action<string, string, LogType> logMessageReceived;
         public static void OpenURL(string url) { }
 
-        /// <summary>Asks each wantsToQuit handler, as the player does; if none refuses, raises quitting and ends the process.</summary>
+        /// <summary>Asks each wantsToQuit handler, as the player does; if none refuses, the player quits at the end of
+        /// the frame (the caller's method goes on): PlayerLoop.RunFrame then raises quitting and saves PlayerPrefs.</summary>
         public static void Quit() => Quit(0);
         public static void Quit(int exitCode)
         {
             if (wantsToQuit != null && wantsToQuit.GetInvocationList().Cast<Func<bool>>().Any(h => !h())) return;
+            PlayerLoop.quitCode = exitCode;
+        }
+        internal static void EndPlayer()
+        {
             quitting?.Invoke();
             PlayerPrefs.Save();
-            Environment.Exit(exitCode);
         }
         internal static void Log(string message) => logMessageReceived?.Invoke(message, "", LogType.Log);
     }
@@ -106,11 +110,15 @@ namespace UnityEngine
         }
     }
 
+    /// <summary>The project's Resources assets are not here: a material or mesh asked for is a plain new one of that
+    /// name (default shader; no vertices), other assets are not found.</summary>
     public static class Resources
     {
         public static Object Load(string path) => null;
-        public static Object Load(string path, Type type) => null;
-        public static T Load<T>(string path) where T : Object => null;
+        public static Object Load(string path, Type type) =>
+            type == typeof(Material) ? new Material(Shader.Find("Standard")) { name = Path.GetFileName(path) } :
+            type == typeof(Mesh) ? new Mesh { name = Path.GetFileName(path) } : (Object)null;
+        public static T Load<T>(string path) where T : Object => Load(path, typeof(T)) as T;
         public static T[] LoadAll<T>(string path) where T : Object => new T[0];
         public static Object[] LoadAll(string path) => new Object[0];
         public static T[] FindObjectsOfTypeAll<T>() where T : Object => Object.FindObjectsOfType<T>(true);
@@ -190,7 +198,7 @@ namespace UnityEngine
 
     public struct LayerMask
     {
-        static readonly string[] s_names = { "Default", "TransparentFX", "Ignore Raycast", "", "Water", "UI" };
+        static readonly string[] s_names = { "Default", "TransparentFX", "Ignore Raycast", "", "Water", "UI", "", "", "Terrain", "StorageIgnore" };
         int m_Mask;
         public int value { get => m_Mask; set => m_Mask = value; }
         public static implicit operator int(LayerMask m) => m.m_Mask;
