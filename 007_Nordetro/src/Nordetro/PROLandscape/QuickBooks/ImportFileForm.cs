@@ -143,7 +143,7 @@ namespace Nordetro.PROLandscape.QuickBooks
             // configure view and no export runs.
             if (isValid)
             {
-                var result = await service.RefreshAccessTokenAsync(refreshToken);
+                var result = await service.RefreshAccessTokenAsync(System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(refreshToken)));
                 if(!result.Item1)
                     ConfigureQuickBooks();
             }

@@ -117,7 +117,7 @@ public class RestClientHelper
                 // Call the RefreshAccessTokenAsync method
                 var (tokenRefreshResult, accessToken, refreshToken, expiresAt, refreshExpiresIn) = await quickBookService.RefreshAccessTokenAsync(refreshTokenString);
 
-                if (!tokenRefreshResult)
+                if (tokenRefreshResult)
                 {
                     // Save access token to user settings
                     TokenManager tokenManager = new();

@@ -66,7 +66,7 @@ namespace Nordetro.PROLandscape.Forms
 			}
 			titleLabel.Text = Titles[index];
 			backButton.Enabled = index > 0;
-			nextButton.Text = (index == pages.Length - 1) ? LabelStrings.Label_Finish : LabelStrings.Label_Next;
+			nextButton.Text = (index == pages.Length - 1) ? "Finish" : LabelStrings.Label_Next;
 			if (index == 1)
 			{
 				page3.SetFocus();

@@ -93,7 +93,7 @@ namespace Nordetro.PROLandscape.Forms
 					break;
 			}
 			backButton.Enabled = index > 0;
-			nextButton.Text = (index == LastPage) ? LabelStrings.Label_Finish : LabelStrings.Label_Next;
+			nextButton.Text = (index == LastPage) ? "Finish" : LabelStrings.Label_Next;
 		}
 
 		private void OnBack(object sender, EventArgs e)
