@@ -992,10 +992,11 @@ namespace Nordetro.PROLandscape.Models
             CategoryAttribute cAttr = descriptor.Attributes[typeof(CategoryAttribute)] as CategoryAttribute;
 
             // Each field name must match the private field of that attribute class in the
-            // framework in use. If a lookup returns null, SetValue throws a
-            // NullReferenceException.
-            FieldInfo fieldName = dnAttr.GetType().GetField("_displayName", BindingFlags.NonPublic | BindingFlags.Instance);
-            FieldInfo fieldDescription = dAttr.GetType().GetField("description", BindingFlags.NonPublic | BindingFlags.Instance);
+            // framework in use (.NET Framework's, else Mono's).
+            FieldInfo fieldName = dnAttr.GetType().GetField("_displayName", BindingFlags.NonPublic | BindingFlags.Instance)
+                ?? dnAttr.GetType().GetField("<DisplayNameValue>k__BackingField", BindingFlags.NonPublic | BindingFlags.Instance); // Mono's name
+            FieldInfo fieldDescription = dAttr.GetType().GetField("description", BindingFlags.NonPublic | BindingFlags.Instance)
+                ?? dAttr.GetType().GetField("<DescriptionValue>k__BackingField", BindingFlags.NonPublic | BindingFlags.Instance); // Mono's name
             FieldInfo fieldCategory = cAttr.GetType().GetField("categoryValue", BindingFlags.NonPublic | BindingFlags.Instance);
 
             fieldName.SetValue(dnAttr, displayName);
@@ -1016,7 +1017,8 @@ namespace Nordetro.PROLandscape.Models
                 PropertyDescriptor descriptor = TypeDescriptor.GetProperties(this)[propertyName];
                 BrowsableAttribute dAttr = descriptor.Attributes[typeof(BrowsableAttribute)] as BrowsableAttribute;
 
-                FieldInfo fieldBrowsable = dAttr.GetType().GetField("browsable", BindingFlags.NonPublic | BindingFlags.Instance);
+                FieldInfo fieldBrowsable = dAttr.GetType().GetField("browsable", BindingFlags.NonPublic | BindingFlags.Instance)
+                    ?? dAttr.GetType().GetField("<Browsable>k__BackingField", BindingFlags.NonPublic | BindingFlags.Instance); // Mono's name
 
                 fieldBrowsable.SetValue(dAttr, show);
             }
