@@ -53,6 +53,12 @@ namespace PROLandscape.Tests
 
         private void Start()
         {
+            // On the one thread that runs the program's windows in these tests (see FormsJob).
+            FormsJob.OnUiThread(StartOnThisThread);
+        }
+
+        private void StartOnThisThread()
+        {
             var timer = new Timer { Interval = 500 };
             int ticks = 0;
             timer.Tick += (sender, e) =>

@@ -1,0 +1,432 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Nordetro.PROLandscape;
+using Nordetro.PROLandscape.DataLayer.Services;
+using Nordetro.PROLandscape.DataLayer.Services.Models;
+using Nordetro.PROLandscape.DataLayer.Services.Models.ClassModels;
+using Nordetro.PROLandscape.DataLayer.Utilities;
+using Nordetro.PROLandscape.Forms;
+using Xunit;
+
+namespace PROLandscape.Tests
+{
+    /// <summary>One test per job of the main window that goes through the forms of issue 7.</summary>
+    public class FormsJobsTests : FormsJob
+    {
+        private static Func<Form, bool> PickQuote(string name)
+        {
+            return On<ChooseQuote>(f => { SelectRow(Find<DataGridView>(f, "quoteGrid"), 6, name); Click(f, "okButton"); });
+        }
+
+        private static QuoteForm Editor()
+        {
+            return (QuoteForm)Main.MdiChildren.Single(c => c is QuoteForm);
+        }
+
+        private static object Cell(QuoteForm editor, int row, int cell)
+        {
+            return Find<DataGridView>(editor, "detailGrid").Rows[row].Cells[cell].Value;
+        }
+
+        [Fact]
+        public void StartupDialogOpensAnExistingQuote()
+        {
+            int id = NewQuote("Front Yard");
+
+            var errors = Run(null,
+                On<StartupDialog>(f => Click(f, "openButton")),
+                PickQuote("Front Yard"),
+                WhenIdle(() => Assert.Equal(id, Editor().QuoteId)));
+
+            Assert.Empty(errors);
+        }
+
+        [Fact]
+        public void NewProposalRunsTheWizardAndOpensTheQuote()
+        {
+            NewCustomer("Adams");
+
+            var errors = Run("newToolStripMenuItem",
+                On<ProposalWizard>(f =>
+                {
+                    Find<DataGridView>(f, "customerGrid").Rows[0].Selected = true;
+                    Click(f, "nextButton");      // customer
+                    Click(f, "nextButton");      // project: there is none
+                    Find<TextBox>(f, "proposalName").Text = "Back Yard";
+                    Click(f, "nextButton");      // general
+                    Click(f, "nextButton");      // notes
+                    Click(f, "nextButton");      // cover page: finish
+                }),
+                WhenIdle(() => Assert.Equal(Quotes().Single().QuoteId, Editor().QuoteId)));
+
+            Assert.Empty(errors);
+            Assert.Equal("Back Yard", Quotes().Single().Name);
+        }
+
+        [Fact]
+        public void ProposalFromAProjectTakesTheItemsOfTheChosenLayers()
+        {
+            IPrice maple = NewProduct("Red Maple", "5 gal", 40m);
+            IPrice paver = NewProduct("Paver", "each", 4m, 5);
+            NewCustomer("Adams");
+            NewProject("Back Yard", Item(maple, "Trees"), Item(maple, "Trees"), Item(paver, "Patio"));
+
+            var errors = Run("newToolStripMenuItem",
+                On<ProposalWizard>(f =>
+                {
+                    Find<DataGridView>(f, "customerGrid").Rows[0].Selected = true;
+                    Click(f, "nextButton");
+                    Find<CheckBox>(f, "useProjectCheck").Checked = false;
+                    Click(f, "nextButton");      // project "Back Yard"
+                    Click(f, "nextButton");      // general: named after the project
+                    Click(f, "nextButton");
+                    Click(f, "nextButton");
+                    var layers = Find<CheckedListBox>(f, "layerList");
+                    layers.SetItemChecked(layers.Items.IndexOf("Patio"), false);
+                    Click(f, "nextButton");      // layers: finish
+                }),
+                WhenIdle(() =>
+                {
+                    Assert.Equal(1, Find<DataGridView>(Editor(), "detailGrid").Rows.Count);
+                    Assert.Equal(2.0, Cell(Editor(), 0, 5));
+                }));
+
+            Assert.Empty(errors);
+            Assert.Equal("Back Yard", Quotes().Single().Name);
+        }
+
+        [Fact]
+        public void OpenShowsTheChosenQuoteInTheEditor()
+        {
+            int id = NewQuote("Front Yard");
+
+            var errors = Run("openToolStripMenuItem",
+                PickQuote("Front Yard"),
+                WhenIdle(() =>
+                {
+                    Assert.Equal(id, Editor().QuoteId);
+                    Assert.Equal("Red Maple", Cell(Editor(), 0, 3));
+                    Assert.Equal(80m, Cell(Editor(), 0, 10));
+                }));
+
+            Assert.Empty(errors);
+        }
+
+        [Fact]
+        public void EditorSavesAddedAndRemovedLinesAndAnOverriddenTotal()
+        {
+            int id = NewQuote("Front Yard");
+            NewProduct("Boxwood", "1 gal", 12m, 2);
+            Settings.ShowOverrideWarning = false;
+
+            var errors = Run("openToolStripMenuItem",
+                PickQuote("Front Yard"),
+                WhenIdle(() => Tool("addProductsButton")),
+                On<SearchForm>(f =>
+                {
+                    f.ProductList.Add(new ProductService().GetProduct(new FavoriteService().GetProductIdByName("Boxwood").Result).Result);
+                    f.DialogResult = DialogResult.OK;
+                }),
+                WhenIdle(() => { Find<DataGridView>(Editor(), "detailGrid").Rows[0].Selected = true; Tool("deleteItemButton"); }),
+                Answer(DialogResult.Yes),
+                WhenIdle(() => Tool("overrideButton")),
+                On<OverrideDialog>(f => { Find<NumericUpDown>(f, "_totalTB").Value = 99m; Click(f, "_okButton"); }),
+                WhenIdle(() => Tool("saveButton")));
+
+            Assert.Empty(errors);
+            var quote = new QuoteService().GetQuote(id).Result;
+            Assert.Equal("Boxwood", quote.Details.Single().Description);
+            Assert.Equal(12m, quote.Details.Single().ListPrice);
+            Assert.Equal(99m, quote.QuoteTotal);
+        }
+
+        private static void Tool(string button)
+        {
+            Find<ToolStrip>(Editor(), "toolStrip").Items[button].PerformClick();
+        }
+
+        [Fact]
+        public void DuplicateCopiesTheChosenQuoteUnderANewName()
+        {
+            NewQuote("Front Yard");
+
+            var errors = Run("duplicateToolStripMenuItem",
+                PickQuote("Front Yard"),
+                On<DuplicateProposal>(f => { Find<TextBox>(f, "_proposalName").Text = "Front Yard 2"; Click(f, "_okButton"); }));
+
+            Assert.Empty(errors);
+            Assert.Equal(new[] { "Front Yard", "Front Yard 2" }, Quotes().Select(q => q.Name).OrderBy(n => n));
+        }
+
+        [Fact]
+        public void DeleteRemovesTheChosenQuote()
+        {
+            NewQuote("Side Yard");
+
+            var errors = Run("deleteToolStripMenuItem",
+                On<ChooseQuote>(f => { SelectRow(Find<DataGridView>(f, "quoteGrid"), 6, "Side Yard"); Click(f, "okButton"); }),
+                Answer(DialogResult.Yes));
+
+            Assert.Empty(errors);
+            Assert.Empty(Quotes());
+        }
+
+        [Fact]
+        public void PrintReportsPreviewsTheChosenReportOfTheQuote()
+        {
+            NewQuote("Front Yard");
+
+            var errors = Run("printReportsToolStripMenuItem",
+                PickQuote("Front Yard"),
+                On<PrintProposal>(f =>
+                {
+                    var reports = Find<CheckedListBox>(f, "_reportList");
+                    reports.SetItemChecked(0, true);
+                    Click(f, "_okButton");
+                }),
+                WhenIdle(() => Assert.Single(Main.MdiChildren.OfType<ReportPreview>())));
+
+            Assert.Empty(errors);
+        }
+
+        [Fact]
+        public void ExportDatabaseWritesTheBackupOfEachDatabase()
+        {
+            NewQuote("Front Yard");
+            string folder = Path.Combine(Folder, "Export");
+
+            var errors = Run("databaseToolStripMenuItem1",
+                On<ExportDatabase>(f => { Find<TextBox>(f, "folderText").Text = folder; Click(f, "okButton"); }),
+                Answer(DialogResult.OK));
+
+            Assert.Empty(errors);
+            Assert.Equal(new[] { "V26_0_PROLand-Object.bak", "V26_0_PROLand-Quote.bak" }, Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(n => n));
+        }
+
+        [Fact]
+        public void CompanySetupAddsACompany()
+        {
+            var errors = Run("companySetupToolStripMenuItem",
+                On<CompanySelection>(f => Click(f, "AddCompany")),
+                On<CompanySetup>(f => { Find<TextBox>(f, "CompanyName").Text = "Green Co"; Find<TextBox>(f, "City").Text = "Guelph"; Click(f, "okButton"); }),
+                On<CompanySelection>(f => Click(f, "cancelButton")));
+
+            Assert.Empty(errors);
+            var company = new CompanyService().GetCompany("Green Co");
+            Assert.True(company.Success);
+            Assert.Equal("Guelph", company.Result.Address.City);
+        }
+
+        [Fact]
+        public void ProposalSetupWizardSavesTheDefaultCompany()
+        {
+
+            var errors = Run("proposalSetupWizardToolStripMenuItem",
+                On<ProposalSetupWizard>(f =>
+                {
+                    Find<TextBox>(f, "CompanyName").Text = "Green Co";
+                    Click(f, "nextButton");
+                    Click(f, "nextButton");
+                    Click(f, "nextButton");
+                }));
+
+            Assert.Empty(errors);
+            Assert.Equal("Green Co", new CompanyService().GetDefaultCompany().Result.CompanyName);
+        }
+
+        [Fact]
+        public void PriceListsShowThePricesOfTheChosenGroup()
+        {
+            IPrice maple = NewProduct("Red Maple", "5 gal", 40m, 1);
+            NewProject("Back Yard", Item(maple, "Trees"));
+            AddFavorite("Shade", maple);
+
+            Func<DataGridView, bool> listsMaple = g => g.Rows.Count == 1 && (string)g.Rows[0].Cells[1].Value == "Red Maple";
+            var errors = Run("toolsPriceListByCategory",
+                On<PriceByCategoryForm>(f => { var t = Find<TreeView>(f, "categoryTree"); t.SelectedNode = t.Nodes[0].Nodes[0]; }),
+                On<PriceByCategoryForm>(f => { Assert.True(listsMaple(Find<DataGridView>(f, "priceGrid"))); f.Close(); }));
+            errors.AddRange(Run("byProjectToolStripMenuItem",
+                On<PriceByProjectForm>(f => Find<ListBox>(f, "projectList").SelectedIndex = 0),
+                On<PriceByProjectForm>(f => { Assert.True(listsMaple(Find<DataGridView>(f, "priceGrid"))); f.Close(); })));
+            errors.AddRange(Run("byFavoritesToolStripMenuItem",
+                On<PriceByFavoritesForm>(f => { var t = Find<TreeView>(f, "folderTree"); t.SelectedNode = t.Nodes[0]; }),
+                On<PriceByFavoritesForm>(f => { Assert.True(listsMaple(Find<DataGridView>(f, "priceGrid"))); f.Close(); })));
+
+            Assert.Empty(errors);
+        }
+
+        [Fact]
+        public void PriceAdjustmentsAddASizeToTheCheckedCategory()
+        {
+            NewProduct("Red Maple", "5 gal", 40m, 1);
+
+            var errors = Run("priceAdjustmentsToolStripMenuItem",
+                On<PriceAdjustmentForm>(f =>
+                {
+                    Find<TabControl>(f, "PriceAdjustControl").SelectedTab = Find<TabPage>(f, "PlantSizesTab");
+                    var tree = Find<TreeView>(f, "categorySizeTree");
+                    tree.Nodes[0].Checked = true;
+                    tree.SelectedNode = tree.Nodes[0];
+                    Click(f, "addSizeBtn");
+                }),
+                On<EditSize>(f => { Find<TextBox>(f, "sizeText").Text = "10 gal"; Click(f, "okButton"); }),
+                On<PriceAdjustmentForm>(f => Click(f, "cancelBtn")));
+
+            Assert.Empty(errors);
+            Assert.Contains(new ProductService().GetSizesByProduct(new FavoriteService().GetProductIdByName("Red Maple").Result).Result, s => s.SizeOrUnit == "10 gal");
+        }
+
+        [Fact]
+        public void EditAssembliesAddsTheChosenCatalogueItem()
+        {
+            IPrice maple = NewProduct("Red Maple", "5 gal", 40m, 1);
+            NewPicture(maple);
+            using (var service = new GreenhouseService())
+            {
+                service.AddGreenhouseAssembly("Tree kit");
+            }
+
+            var errors = Run("editAssembliesToolStripMenuItem",
+                On<EditAssemblies>(f => { Find<ListBox>(f, "assemblyList").SelectedIndex = 0; ((ToolStripDropDownItem)Find<ToolStrip>(f, "assemblyToolBar").Items["addBtn"]).DropDownItems["addItemBtn"].PerformClick(); }),
+                On<SelectItemByCategory>(f =>
+                {
+                    var t = Find<TreeView>(f, "categoryTree");
+                    t.SelectedNode = t.Nodes[0].Nodes[0];
+                }),
+                On<SelectItemByCategory>(f => { Find<DataGridView>(f, "priceGrid").Rows[0].Selected = true; Click(f, "okButton"); }),
+                On<EditAssemblies>(f => f.Close()));
+
+            Assert.Empty(errors);
+            using (var service = new GreenhouseService())
+            {
+                int id = service.GetAssemblyList().Result.Single().GreenhouseId;
+                Assert.Equal(maple.PriceId, service.GetGreenhouseItems(id).Result.Single().PriceId);
+            }
+        }
+
+        [Fact]
+        public void OrganizeFavoritesMovesAnItemToTheChosenFolder()
+        {
+            IPrice maple = NewProduct("Red Maple", "5 gal", 40m, 1);
+            AddFavorite("Shade", maple);
+            int sun = AddFolder("Sun");
+
+            var errors = Run("organizeFavoritesToolStripMenuItem",
+                On<OrganizeFavoritesForm>(f =>
+                {
+                    var tree = Find<TreeView>(f, "favoritesTree");
+                    tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "Shade").Nodes[0];
+                    Click(f, "moveBtn");
+                }),
+                On<MoveFolder>(f =>
+                {
+                    var tree = Find<TreeView>(f, "folderTree");
+                    tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "Sun");
+                    Click(f, "okButton");
+                }),
+                On<OrganizeFavoritesForm>(f => f.Close()));
+
+            Assert.Empty(errors);
+            Assert.Single(new FavoriteService().GetDetailsForFolder(sun).Result);
+        }
+
+        [Fact]
+        public void PdfBookletJoinsTheChosenFilesInOrder()
+        {
+            string a = MakePdf("a.pdf", 2), b = MakePdf("b.pdf", 1), booklet = Path.Combine(Folder, "booklet.pdf");
+
+            Assert.Equal(3, PDFBooketCreator.CreateBooklet(new[] { a, b }, booklet));
+            var errors = Run("pDFBookletCreatorToolStripMenuItem", On<PDFBooketCreator>(f => f.Close()));
+
+            Assert.Empty(errors);
+            Assert.Equal(3, PdfSharp.Pdf.IO.PdfReader.Open(booklet, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import).PageCount);
+        }
+
+        [Fact]
+        public void AboutShowsTheVersion()
+        {
+            var errors = Run("aboutPROLandscapeReportViewerToolStripMenuItem",
+                On<About>(f => { Assert.Contains("Version 26", Find<Label>(f, "infoLabel").Text); f.Close(); }));
+
+            Assert.Empty(errors);
+        }
+
+        // Data of these tests, made through the data layer's services.
+
+        private static IGreenhouseItem Item(IPrice price, string layer)
+        {
+            var item = DataFactory.Get<IGreenhouseItem>();
+            item.ObjectId = price.ObjectId;
+            item.PriceId = price.PriceId;
+            item.Size = price.SizeOrUnit;
+            item.Layer = layer;
+            return item;
+        }
+
+        /// <summary>A design of the planner (GeneratedBy 0) with the given items.</summary>
+        private static int NewProject(string name, params IGreenhouseItem[] items)
+        {
+            using (var service = new GreenhouseService())
+            {
+                service.AddGreenhouseAssembly(name);
+                int id = service.GetAssemblyList().Result.Single(a => a.Name == name).GreenhouseId;
+                var greenhouse = service.GetGreenhouse(id).Result;
+                greenhouse.GeneratedBy = GreenhouseType.Planner;
+                Assert.True(service.UpdateGreenhouse(greenhouse).Success);
+                foreach (var item in items)
+                {
+                    item.GreenhouseId = id;
+                    Assert.True(service.InsertGreenhouseItem(item).Success);
+                }
+                return id;
+            }
+        }
+
+        private static int AddFolder(string name)
+        {
+            using (var service = new FavoriteService())
+            {
+                var folder = DataFactory.Get<IFavoriteFolder>();
+                folder.Name = name;
+                return service.InsertFavoriteFolder(folder).Result.FolderId;
+            }
+        }
+
+        private static void AddFavorite(string folder, IPrice price)
+        {
+            using (var service = new FavoriteService())
+            {
+                var detail = DataFactory.Get<IFavoriteDetail>();
+                detail.FolderId = AddFolder(folder);
+                detail.ObjectId = price.ObjectId;
+                detail.PictureId = NewPicture(price);
+                Assert.True(service.InsertFavoriteDetail(detail).Success);
+            }
+        }
+
+        private static int NewPicture(IPrice price)
+        {
+            var picture = DataFactory.Get<INordetroPicture>();
+            picture.ObjectId = price.ObjectId;
+            picture.PictureIndex = 1;
+            picture.PictureFileName = "maple.jpg";
+            return new ProductService().InsertPicture(picture).Result.PictureId;
+        }
+
+        private string MakePdf(string name, int pages)
+        {
+            string path = Path.Combine(Folder, name);
+            using (var document = new PdfSharp.Pdf.PdfDocument())
+            {
+                for (int i = 0; i < pages; i++)
+                {
+                    document.AddPage();
+                }
+                document.Save(path);
+            }
+            return path;
+        }
+    }
+}
