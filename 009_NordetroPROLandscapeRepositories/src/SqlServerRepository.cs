@@ -267,6 +267,8 @@ namespace Nordetro.PROLandscape.Repositories
         public bool Restore(string backupPath)
         {
             var dbPath = Settings.DatabasePath;
+            // The backups are named after the database version (see Backup).
+            var version = GetDatabaseVersion();
             var conString = Settings.SqlServerMasterConnectionString;
             var success = false;
 
@@ -363,14 +365,14 @@ end
                     // before, those paths are free for the new files.
                     using (var comm = new SqlCommand("RESTORE DATABASE [PROLand-Object] FROM DISK = @disk WITH MOVE 'PROLand-Object' TO @data, MOVE 'PROLand-Object_log' TO @log", conn))
                     {
-                        comm.Parameters.AddWithValue("@disk", Path.Combine(backupPath, "PROLand-Object.bak"));
+                        comm.Parameters.AddWithValue("@disk", Path.Combine(backupPath, $"V{version.Major}_{version.Minor}_PROLand-Object.bak"));
                         comm.Parameters.AddWithValue("@data", Path.Combine(dbPath, "PROLand-Object.mdf"));
                         comm.Parameters.AddWithValue("@log", Path.Combine(dbPath, "PROLand-Object_log.ldf"));
                         comm.ExecuteNonQuery();
                     }
                     using (var comm = new SqlCommand("RESTORE DATABASE [PROLand-Quote] FROM DISK = @disk WITH MOVE 'PROLand-Quote' TO @data, MOVE 'PROLand-Quote_log' TO @log", conn))
                     {
-                        comm.Parameters.AddWithValue("@disk", Path.Combine(backupPath, "PROLand-Quote.bak"));
+                        comm.Parameters.AddWithValue("@disk", Path.Combine(backupPath, $"V{version.Major}_{version.Minor}_PROLand-Quote.bak"));
                         comm.Parameters.AddWithValue("@data", Path.Combine(dbPath, "PROLand-Quote.mdf"));
                         comm.Parameters.AddWithValue("@log", Path.Combine(dbPath, "PROLand-Quote_log.ldf"));
                         comm.ExecuteNonQuery();
@@ -380,7 +382,7 @@ end
                     // missing database.
                     using (var comm = new SqlCommand("RESTORE DATABASE [PROLand-Greenhouse] FROM DISK = @disk WITH MOVE 'PROLand-Greenhouse' TO @data, MOVE 'PROLand-Greenhouse_log' TO @log", conn))
                     {
-                        comm.Parameters.AddWithValue("@disk", Path.Combine(backupPath, "PROLand-Greenhouse.bak"));
+                        comm.Parameters.AddWithValue("@disk", Path.Combine(backupPath, $"V{version.Major}_{version.Minor}_PROLand-Greenhouse.bak"));
                         comm.Parameters.AddWithValue("@data", Path.Combine(dbPath, "PROLand-Greenhouse.mdf"));
                         comm.Parameters.AddWithValue("@log", Path.Combine(dbPath, "PROLand-Greenhouse_log.ldf"));
                         comm.ExecuteNonQuery();
@@ -409,6 +411,8 @@ end
         public void RestorePrimary(string backupPath)
         {
             var dbPath = Settings.DatabasePath;
+            // The backups are named after the database version (see Backup).
+            var version = GetDatabaseVersion();
             var conString = Settings.SqlServerMasterConnectionString;
 
             try
@@ -443,7 +447,7 @@ end
                         comm.ExecuteNonQuery();
                     using (var comm = new SqlCommand("RESTORE DATABASE [PROLand-Object] FROM DISK = @disk WITH MOVE 'PROLand-Object' TO @data, MOVE 'PROLand-Object_log' TO @log", conn))
                     {
-                        comm.Parameters.AddWithValue("@disk", Path.Combine(backupPath, "PROLand-Object.bak"));
+                        comm.Parameters.AddWithValue("@disk", Path.Combine(backupPath, $"V{version.Major}_{version.Minor}_PROLand-Object.bak"));
                         comm.Parameters.AddWithValue("@data", Path.Combine(dbPath, "PROLand-Object.mdf"));
                         comm.Parameters.AddWithValue("@log", Path.Combine(dbPath, "PROLand-Object_log.ldf"));
                         comm.ExecuteNonQuery();
@@ -464,6 +468,8 @@ end
         public void RestoreQuote(string backupPath)
         {
             var dbPath = Settings.DatabasePath;
+            // The backups are named after the database version (see Backup).
+            var version = GetDatabaseVersion();
             var conString = Settings.SqlServerMasterConnectionString;
             try
             {
@@ -495,7 +501,7 @@ end
                         comm.ExecuteNonQuery();
                     using (var comm = new SqlCommand("RESTORE DATABASE [PROLand-Quote] FROM DISK = @disk WITH MOVE 'PROLand-Quote' TO @data, MOVE 'PROLand-Quote_log' TO @log", conn))
                     {
-                        comm.Parameters.AddWithValue("@disk", Path.Combine(backupPath, "PROLand-Quote.bak"));
+                        comm.Parameters.AddWithValue("@disk", Path.Combine(backupPath, $"V{version.Major}_{version.Minor}_PROLand-Quote.bak"));
                         comm.Parameters.AddWithValue("@data", Path.Combine(dbPath, "PROLand-Quote.mdf"));
                         comm.Parameters.AddWithValue("@log", Path.Combine(dbPath, "PROLand-Quote_log.ldf"));
                         comm.ExecuteNonQuery();

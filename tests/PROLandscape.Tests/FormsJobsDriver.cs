@@ -31,6 +31,7 @@ namespace PROLandscape.Tests
         private readonly string backupPath = Settings.BackupPath;
         private readonly bool isVirgin = Settings.IsVirgin;
         private readonly bool firstTimeUse = Settings.FirstTimeUse;
+        private readonly bool showOverrideWarning = Settings.ShowOverrideWarning;
         protected readonly string Folder = Path.Combine(Path.GetTempPath(), "FormsJobs", Guid.NewGuid().ToString("N"));
 
         protected FormsJob()
@@ -55,6 +56,7 @@ namespace PROLandscape.Tests
             Settings.BackupPath = backupPath;
             Settings.IsVirgin = isVirgin;
             Settings.FirstTimeUse = firstTimeUse;
+            Settings.ShowOverrideWarning = showOverrideWarning;
             try { Directory.Delete(Folder, true); } catch (IOException) { }
         }
 

@@ -56,9 +56,6 @@ namespace Repositories.Tests
             Repository.DeleteCustomer(kept);
             int later = Repository.InsertCustomer(NewCustomer("C-2", "Bob", "Ray"));
 
-            // Backup writes V<major>_<minor>_PROLand-Quote.bak; RestoreQuote reads PROLand-Quote.bak.
-            var version = Repository.GetDatabaseVersion();
-            System.IO.File.Copy(System.IO.Path.Combine(backups, $"V{version.Major}_{version.Minor}_PROLand-Quote.bak"), System.IO.Path.Combine(backups, "PROLand-Quote.bak"));
             Repository.RestoreQuote(backups);
 
             Assert.Equal("Ann", Repository.GetCustomer(kept).FirstName);
