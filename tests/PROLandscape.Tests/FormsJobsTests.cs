@@ -206,6 +206,96 @@ namespace PROLandscape.Tests
         }
 
         [Fact]
+        public void ImportDatabaseRestoresTheExportedData()
+        {
+            int id = NewQuote("Front Yard");
+            string folder = Path.Combine(Folder, "Export");
+            Func<Form, bool> import = On<ImportDatabase>(f => { Find<TextBox>(f, "folderText").Text = folder; Click(f, "okButton"); });
+
+            var errors = Run("databaseToolStripMenuItem1",
+                On<ExportDatabase>(f => { Find<TextBox>(f, "folderText").Text = folder; Click(f, "okButton"); }),
+                Answer(DialogResult.OK));
+            int customerId = new QuoteService().GetQuote(id).Result.Customer.CustomerId;
+            Assert.True(new QuoteService().DeleteProposal(id).Success);
+            Assert.True(new CustomerService().DeleteCustomer(customerId).Success);
+            errors.AddRange(Run("databaseToolStripMenuItem", import, Answer(DialogResult.OK)));
+
+            Assert.Empty(errors);
+            Assert.Equal("Front Yard", Quotes().Single().Name);
+            Assert.Equal("Adams", new CustomerService().GetCustomer(customerId).Result.LastName);
+        }
+
+        [Fact]
+        public void CustomerListAddsEditsAndDeletesACustomer()
+        {
+            Func<CustomerSelection, DataGridView> grid = f => Find<DataGridView>(f, "customerGrid");
+            Func<string> city = () => new CustomerService().GetCustomer("C-7").Result.Address.City;
+
+            var errors = Run("customerListToolStripMenuItem",
+                On<CustomerSelection>(f => Click(f, "addCustomer")),
+                On<CustomerEdit>(f =>
+                {
+                    Find<TextBox>(f, "FirstNameTB").Text = "Ann";
+                    Find<TextBox>(f, "LastNameTB").Text = "Baker";
+                    Find<TextBox>(f, "CustomerNumberTB").Text = "C-7";
+                    Click(f, "OKBtn");
+                }),
+                On<CustomerSelection>(f => { SelectRow(grid(f), 4, "C-7"); CellClick(grid(f), 1); }),
+                On<CustomerEdit>(f => { Find<TextBox>(f, "CityTB").Text = "Guelph"; Click(f, "OKBtn"); }),
+                On<CustomerSelection>(f => { Assert.Equal("Guelph", city()); SelectRow(grid(f), 4, "C-7"); CellClick(grid(f), 2); }),
+                Answer(DialogResult.Yes),
+                On<CustomerSelection>(f => Click(f, "closeButton")));
+
+            Assert.Empty(errors);
+            Assert.Empty(new CustomerService().GetCustomers().Result);
+        }
+
+        /// <summary>Clicks the cell of the grid's first selected row, as the user does.</summary>
+        private static void CellClick(DataGridView grid, int cell)
+        {
+            typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(grid, new object[] { new DataGridViewCellEventArgs(cell, grid.SelectedRows[0].Index) });
+        }
+
+        [Fact]
+        public void BackupDatabaseWritesTheBackupFiles()
+        {
+            foreach (string file in Directory.GetFiles(Settings.BackupPath))
+            {
+                File.Delete(file);
+            }
+
+            var errors = Run("backupDatabaseToolStripMenuItem", Answer(DialogResult.Yes), Answer(DialogResult.OK));
+
+            Assert.Empty(errors);
+            Assert.Equal(new[] { "V26_0_PROLand-Greenhouse.bak", "V26_0_PROLand-Object.bak", "V26_0_PROLand-Quote.bak" }, Directory.GetFiles(Settings.BackupPath).Select(Path.GetFileName).OrderBy(n => n));
+        }
+
+        [Fact]
+        public void WindowMenuArrangesTheOpenQuotes()
+        {
+            NewQuote("Front Yard");
+            NewQuote("Back Yard", "Baker");
+            Func<Form[]> editors = () => Main.MdiChildren.OfType<QuoteForm>().ToArray();
+
+            var errors = Run("openToolStripMenuItem",
+                PickQuote("Front Yard"),
+                WhenIdle(() => MenuItem("openToolStripMenuItem").PerformClick()),
+                PickQuote("Back Yard"),
+                WhenIdle(() =>
+                {
+                    MenuItem("tileVerticallyToolStripMenuItem").PerformClick();
+                    Assert.Equal(editors()[0].Top, editors()[1].Top);
+                    Assert.NotEqual(editors()[0].Left, editors()[1].Left);
+                    MenuItem("cascadeToolStripMenuItem").PerformClick();
+                    Assert.NotEqual(editors()[0].Top, editors()[1].Top);
+                    Assert.NotEqual(editors()[0].Left, editors()[1].Left);
+                }));
+
+            Assert.Empty(errors);
+        }
+
+        [Fact]
         public void CompanySetupAddsACompany()
         {
             var errors = Run("companySetupToolStripMenuItem",
