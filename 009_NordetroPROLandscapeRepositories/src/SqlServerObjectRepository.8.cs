@@ -650,7 +650,7 @@ namespace Nordetro.PROLandscape.Repositories
                 }
             }
         }
-        void AppendSunlight(ref string query, IEntitySearchCriteria criteria, ref bool bwhere)
+        internal static void AppendSunlight(ref string query, IEntitySearchCriteria criteria, ref bool bwhere)
         {
             // check to make sure the all sunlight selection is false.
             if ((criteria.SunlightSelection & (uint)SUN_INDEX.ALLSUN_SELECTED) == 0 && (criteria.SunlightSelection & (int)SUN_INDEX.ALLSUN) != 0)
@@ -695,7 +695,7 @@ namespace Nordetro.PROLandscape.Repositories
             }
         }
 
-        void AppendFlowerSeason(ref string query, IEntitySearchCriteria criteria, ref bool bwhere)
+        internal static void AppendFlowerSeason(ref string query, IEntitySearchCriteria criteria, ref bool bwhere)
         {
             // check to make sure the all flower seasons selection is false.
             if ((criteria.FlowerSeasonSelection & (uint)FLOWER_SEASON_INDEX.ALLFLOWER_SEASON_SELECTED) == 0 && (criteria.FlowerSeasonSelection & (int)FLOWER_SEASON_INDEX.ALLFLOWER_SEASON) != 0)
@@ -781,7 +781,7 @@ namespace Nordetro.PROLandscape.Repositories
         /// Each selected colour adds a substring test on FlowerColor, and the tests are joined with
         /// "or".
         /// </summary>
-        void AppendFlowerColor(ref string query, IEntitySearchCriteria criteria, ref bool bwhere)
+        internal static void AppendFlowerColor(ref string query, IEntitySearchCriteria criteria, ref bool bwhere)
         {
             // check to make sure the all flower colors selection is false.
             if ((criteria.FlowerColorSelection & (uint)FLOWER_COLOR_INDEX.ALLFLOWER_COLOR_SELECTED) == 0 && (criteria.FlowerColorSelection & (int)FLOWER_COLOR_INDEX.ALLFLOWER_COLOR) != 0)
@@ -865,7 +865,7 @@ namespace Nordetro.PROLandscape.Repositories
             }
         }
 
-        void AppendClimateZones(ref string query, IEntitySearchCriteria criteria, ref bool bwhere)
+        internal static void AppendClimateZones(ref string query, IEntitySearchCriteria criteria, ref bool bwhere)
         {
             // check to make sure the all climate zones selection is false.
             if ((criteria.ClimateZonesSelection & (uint)CLIMATE_ZONE_INDEX.ALLCLIMATE_ZONE_SELECTED) == 0 && (criteria.ClimateZonesSelection & (int)CLIMATE_ZONE_INDEX.CLIMATE_ZONE) != 0)
@@ -963,7 +963,7 @@ namespace Nordetro.PROLandscape.Repositories
         /// Each tolerance that is set adds its own "= 1" test, and these are and-ed, so a plant
         /// must meet every selected tolerance.
         /// </summary>
-        void AppendTolerances(ref string query, IEntitySearchCriteria criteria, ref bool bwhere)
+        internal static void AppendTolerances(ref string query, IEntitySearchCriteria criteria, ref bool bwhere)
         {
             if (criteria.DeerToleranceSelection)
             {
@@ -1012,7 +1012,7 @@ namespace Nordetro.PROLandscape.Repositories
         /// Maps a size index to a fixed number. For example, index 4 gives 36 and index 13 gives
         /// 600. Any index outside 0 to 13 returns 0.
         /// </summary>
-        private double TranslateSizeIndex(int index)
+        internal static double TranslateSizeIndex(int index)
         {
             double result = 0;
             switch (index)
