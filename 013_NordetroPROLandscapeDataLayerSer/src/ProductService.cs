@@ -979,10 +979,11 @@ namespace Nordetro.PROLandscape.DataLayer.Services
         {
             try
             {
-                // A fresh entity comes from the locator and only the nine price fields below are
-                // copied onto it. Any other field keeps whatever the new instance defaults to, and
-                // UpdatePriceSpecial decides which stored row it applies to.
-                Repositories.Models.IEntityPrice entityPrice = ServiceLocator.Current.Get<Repositories.Models.IEntityPrice>();
+                // A fresh entity comes from the repositories' factory and only the SKU, by which
+                // UpdatePriceSpecial finds the stored rows, and the nine price fields below are
+                // copied onto it. Any other field keeps whatever the new instance defaults to.
+                Repositories.Models.IEntityPrice entityPrice = EntityFactory.Get<Repositories.Models.IEntityPrice>();
+                entityPrice.SKU = priceUpdate.SKU;
                 entityPrice.SizeOrUnit = priceUpdate.SizeOrUnit;
                 entityPrice.ListPrice = priceUpdate.ListPrice;
                 entityPrice.NetPrice = priceUpdate.NetPrice;

@@ -17,7 +17,7 @@ namespace DataLayer.Tests
                 var reports = service.GetQuoteReportList();
                 Assert.True(reports.Success, string.Join("\n", reports.Reasons));
                 Assert.Contains(reports.Result, r => r.Name == "Standard");
-                Assert.Equal("Prompt_CoverPage.frx", service.GetReport("Cover Page").Result.Template);
+                Assert.Equal("Prompt_CoverPage.plr", service.GetReport("Cover Page").Result.Template);
 
                 Assert.True(service.SetReportLocale(3082).Success);
                 Assert.Equal(3082, service.ReportLocale.Result);

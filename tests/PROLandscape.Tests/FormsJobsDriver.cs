@@ -32,6 +32,8 @@ namespace PROLandscape.Tests
         private readonly bool isVirgin = Settings.IsVirgin;
         private readonly bool firstTimeUse = Settings.FirstTimeUse;
         private readonly bool showOverrideWarning = Settings.ShowOverrideWarning;
+        private readonly string defaultTemplates = Settings.DefaultTemplates;
+        private readonly int climateZone = Settings.ClimateZone;
         protected readonly string Folder = Path.Combine(Path.GetTempPath(), "FormsJobs", Guid.NewGuid().ToString("N"));
 
         protected FormsJob()
@@ -57,6 +59,8 @@ namespace PROLandscape.Tests
             Settings.IsVirgin = isVirgin;
             Settings.FirstTimeUse = firstTimeUse;
             Settings.ShowOverrideWarning = showOverrideWarning;
+            Settings.DefaultTemplates = defaultTemplates;
+            Settings.ClimateZone = climateZone;
             try { Directory.Delete(Folder, true); } catch (IOException) { }
         }
 
@@ -127,6 +131,12 @@ namespace PROLandscape.Tests
         /// Returns the texts of message boxes no step took.
         /// </summary>
         protected static List<string> Run(string menuItem, params Func<Form, bool>[] steps)
+        {
+            return Start(menuItem == null ? new string[0] : new[] { "-embedding" }, menuItem, steps);
+        }
+
+        /// <summary>As Run, with the program started on the command line (the planner's starts).</summary>
+        protected static List<string> Start(string[] commandLine, string menuItem, params Func<Form, bool>[] steps)
         {
             var errors = Errors = new List<string>();
             Exception failure = null;
@@ -208,7 +218,7 @@ namespace PROLandscape.Tests
                     };
                     timer.Start();
                     // The program's own start: its registration check, then the main window.
-                    typeof(MainForm).Assembly.EntryPoint.Invoke(null, new object[] { menuItem == null ? new string[0] : new[] { "-embedding" } });
+                    typeof(MainForm).Assembly.EntryPoint.Invoke(null, new object[] { commandLine });
                     timer.Stop();
                 }
                 catch (Exception ex)
@@ -263,6 +273,38 @@ namespace PROLandscape.Tests
                 Later(f, () => act((T)f));
                 return true;
             };
+        }
+
+        /// <summary>A step for the file dialog on top (Mono's own form): it chooses the file at the path.</summary>
+        protected static Func<Form, bool> ChooseFile(string path)
+        {
+            return f =>
+            {
+                if (f == null || f.GetType().Name != "DialogForm") return false;
+                object dialog = Field(f, "owner");
+                Later(f, () =>
+                {
+                    ((ComboBox)Field(dialog, "fileNameComboBox")).Text = path;
+                    ((Button)Field(dialog, "openSaveButton")).PerformClick();
+                });
+                return true;
+            };
+        }
+
+        private static object Field(object owner, string name)
+        {
+            for (Type type = owner.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
+                if (field != null) return field.GetValue(owner);
+            }
+            throw new MissingFieldException(owner.GetType().Name, name);
+        }
+
+        /// <summary>A step that picks the quote of the name in the ChooseQuote dialog.</summary>
+        protected static Func<Form, bool> PickQuote(string name)
+        {
+            return On<Nordetro.PROLandscape.Forms.ChooseQuote>(f => { SelectRow(Find<DataGridView>(f, "quoteGrid"), 6, name); Click(f, "okButton"); });
         }
 
         /// <summary>A step that waits until no dialog is open, then acts (e.g. on MDI children).</summary>

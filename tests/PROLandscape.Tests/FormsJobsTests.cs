@@ -15,11 +15,6 @@ namespace PROLandscape.Tests
     /// <summary>One test per job of the main window that goes through the forms of issue 7.</summary>
     public class FormsJobsTests : FormsJob
     {
-        private static Func<Form, bool> PickQuote(string name)
-        {
-            return On<ChooseQuote>(f => { SelectRow(Find<DataGridView>(f, "quoteGrid"), 6, name); Click(f, "okButton"); });
-        }
-
         private static QuoteForm Editor()
         {
             return (QuoteForm)Main.MdiChildren.Single(c => c is QuoteForm);
@@ -91,6 +86,25 @@ namespace PROLandscape.Tests
                 {
                     Assert.Equal(1, Find<DataGridView>(Editor(), "detailGrid").Rows.Count);
                     Assert.Equal(2.0, Cell(Editor(), 0, 5));
+                }));
+
+            Assert.Empty(errors);
+            Assert.Equal("Back Yard", Quotes().Single().Name);
+        }
+
+        [Fact]
+        public void InstantProposalOfThePlannerOpensTheQuoteAndPreviewsTheDefaultReports()
+        {
+            IPrice maple = NewProduct("Red Maple", "5 gal", 40m);
+            int customer = NewCustomer("Adams");
+            int project = NewProject("Back Yard", Item(maple, "Trees"), Item(maple, "Trees"));
+            Settings.DefaultTemplates = "Cover Page / Material List";
+
+            var errors = Start(new[] { "/instant:" + customer + ":" + project }, null,
+                WhenIdle(() =>
+                {
+                    Assert.Equal(Quotes().Single().QuoteId, Editor().QuoteId);
+                    Assert.Equal(2, Main.MdiChildren.OfType<ReportPreview>().Count());
                 }));
 
             Assert.Empty(errors);

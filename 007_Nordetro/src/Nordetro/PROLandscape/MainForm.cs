@@ -3023,8 +3023,9 @@ namespace Nordetro.PROLandscape
 			try
 			{
 				// Only items whose ContainsZone accepts the current climate zone are exported, and
-				// the count shown reflects that filter.
-				int zone = Settings.ClimateZone;
+				// the count shown reflects that filter. Settings keep zone N at bit N, ContainsZone
+				// takes it at bit N-1.
+				int zone = Settings.ClimateZone >> 1;
 				int count = 0;
 
 				using (IProductService service = Utilities.ServiceLocator.Current.Get<IProductService>())
