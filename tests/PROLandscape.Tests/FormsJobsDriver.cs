@@ -135,8 +135,19 @@ namespace PROLandscape.Tests
             return Start(menuItem == null ? new string[0] : new[] { "-embedding" }, menuItem, steps);
         }
 
+        /// <summary>Types the keys into the main window (a job with no menu item) and plays the steps.</summary>
+        protected static List<string> Run(Keys keys, params Func<Form, bool>[] steps)
+        {
+            return Play(new[] { "-embedding" }, keys.ToString(), () => PressKeys(keys), steps);
+        }
+
         /// <summary>As Run, with the program started on the command line (the planner's starts).</summary>
         protected static List<string> Start(string[] commandLine, string menuItem, params Func<Form, bool>[] steps)
+        {
+            return Play(commandLine, menuItem, () => MenuItem(menuItem).PerformClick(), steps);
+        }
+
+        private static List<string> Play(string[] commandLine, string menuItem, Action start, Func<Form, bool>[] steps)
         {
             var errors = Errors = new List<string>();
             Exception failure = null;
@@ -195,7 +206,7 @@ namespace PROLandscape.Tests
                             if (Main.Visible && top == null)
                             {
                                 clicked = true;
-                                Main.BeginInvoke(new Action(() => MenuItem(menuItem).PerformClick()));
+                                Main.BeginInvoke(start);
                             }
                         }
                         else if (step < steps.Length)
@@ -317,6 +328,49 @@ namespace PROLandscape.Tests
                 return true;
             };
         }
+
+        /// <summary>
+        /// Types the keys (e.g. Keys.Control | Keys.Alt | Keys.L) into the main window as the user
+        /// does: through the X server (XTEST), with the pointer over the main window, so that Mono
+        /// raises KeyDown/KeyUp and Control.ModifierKeys reports the modifiers held. Needs libXtst
+        /// (Debian libxtst6).
+        /// </summary>
+        private static void PressKeys(Keys keys)
+        {
+            var center = Main.PointToScreen(new System.Drawing.Point(Main.ClientSize.Width / 2, Main.ClientSize.Height / 2));
+            var names = new[] { Keys.Control, Keys.Alt, Keys.Shift }.Where(m => (keys & m) == m)
+                .Select(m => m == Keys.Control ? "Control_L" : m == Keys.Alt ? "Alt_L" : "Shift_L").ToList();
+            names.Add(((char)(keys & Keys.KeyCode)).ToString());
+            IntPtr display = XOpenDisplay(null);
+            XTestFakeMotionEvent(display, -1, center.X, center.Y, UIntPtr.Zero);
+            // Modifiers down, the key down and up, modifiers up: the key's KeyUp sees the modifiers.
+            foreach (bool press in new[] { true, false })
+            {
+                foreach (string name in press ? names : Enumerable.Reverse(names))
+                {
+                    XTestFakeKeyEvent(display, XKeysymToKeycode(display, XStringToKeysym(name)), press, UIntPtr.Zero);
+                }
+            }
+            XCloseDisplay(display);
+        }
+
+        [System.Runtime.InteropServices.DllImport("libX11.so.6")]
+        private static extern IntPtr XOpenDisplay(string name);
+
+        [System.Runtime.InteropServices.DllImport("libX11.so.6")]
+        private static extern int XCloseDisplay(IntPtr display);
+
+        [System.Runtime.InteropServices.DllImport("libX11.so.6")]
+        private static extern IntPtr XStringToKeysym(string name);
+
+        [System.Runtime.InteropServices.DllImport("libX11.so.6")]
+        private static extern byte XKeysymToKeycode(IntPtr display, IntPtr keysym);
+
+        [System.Runtime.InteropServices.DllImport("libXtst.so.6")]
+        private static extern int XTestFakeKeyEvent(IntPtr display, uint keycode, bool press, UIntPtr delay);
+
+        [System.Runtime.InteropServices.DllImport("libXtst.so.6")]
+        private static extern int XTestFakeMotionEvent(IntPtr display, int screen, int x, int y, UIntPtr delay);
 
         protected static T Find<T>(Control parent, string name) where T : Control
         {

@@ -3290,7 +3290,8 @@ namespace Nordetro.PROLandscape
 		/// <param name="e"></param>
 		private void OnKeyUp(object sender, KeyEventArgs e)
 		{
-			if ((e.KeyValue == 'r') || (e.KeyValue == 'R'))
+			// KeyCode, not KeyValue: Mono's KeyValue keeps the modifier bits (Ctrl+Alt+R is not 'R' there).
+			if (((int)e.KeyCode == 'r') || ((int)e.KeyCode == 'R'))
 			{
 				// Control.ModifierKeys gives the modifier state at the moment the key is released.
 				// Ctrl+Alt+R opens registration and Ctrl+Alt+L opens the log settings.
@@ -3300,7 +3301,7 @@ namespace Nordetro.PROLandscape
 					register.ShowDialog();
 				}
 			}
-			else if ((e.KeyValue == 'l') || (e.KeyValue == 'L'))
+			else if (((int)e.KeyCode == 'l') || ((int)e.KeyCode == 'L'))
 			{
 				if (((ModifierKeys & Keys.Control) != 0) && ((ModifierKeys & Keys.Alt) != 0))
 				{
