@@ -304,6 +304,19 @@ namespace PROLandscape.Tests
                     MenuItem("cascadeToolStripMenuItem").PerformClick();
                     Assert.NotEqual(editors()[0].Top, editors()[1].Top);
                     Assert.NotEqual(editors()[0].Left, editors()[1].Left);
+                    MenuItem("tileHorizontallyToolStripMenuItem").PerformClick();
+                    Assert.Equal(editors()[0].Left, editors()[1].Left);
+                    Assert.NotEqual(editors()[0].Top, editors()[1].Top);
+                    editors()[0].WindowState = FormWindowState.Minimized;
+                }),
+                // The icon, moved away, goes back to the bottom left (where Mono shows it on the screen).
+                WhenIdle(() => editors()[0].Location = new System.Drawing.Point(200, 100)),
+                WhenIdle(() => MenuItem("arrangeIconsToolStripMenuItem").PerformClick()),
+                WhenIdle(() =>
+                {
+                    var client = Main.Controls.OfType<MdiClient>().Single();
+                    var icon = client.PointToClient(editors()[0].PointToScreen(System.Drawing.Point.Empty));
+                    Assert.True(icon.X < 10 && icon.Y > client.ClientSize.Height - 40, icon.ToString());
                 }));
 
             Assert.Empty(errors);

@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -87,37 +86,6 @@ namespace PROLandscape.Tests
             Assert.Empty(errors);
             Assert.Contains("Trial: ", before);
             Assert.EndsWith("Not registered; the trial has ended.", after);
-        }
-
-        [Fact]
-        public void WindowMenuTilesHorizontallyAndArrangesIcons()
-        {
-            NewQuote("Front Yard");
-            NewQuote("Back Yard", "Baker");
-            Func<Form[]> editors = () => Main.MdiChildren.OfType<QuoteForm>().ToArray();
-
-            var errors = Run("openToolStripMenuItem",
-                PickQuote("Front Yard"),
-                WhenIdle(() => MenuItem("openToolStripMenuItem").PerformClick()),
-                PickQuote("Back Yard"),
-                WhenIdle(() =>
-                {
-                    MenuItem("tileHorizontallyToolStripMenuItem").PerformClick();
-                    Assert.Equal(editors()[0].Left, editors()[1].Left);
-                    Assert.NotEqual(editors()[0].Top, editors()[1].Top);
-                    editors()[0].WindowState = FormWindowState.Minimized;
-                }),
-                // The icon, moved away, goes back to the bottom left (where Mono shows it on the screen).
-                WhenIdle(() => editors()[0].Location = new Point(200, 100)),
-                WhenIdle(() => MenuItem("arrangeIconsToolStripMenuItem").PerformClick()),
-                WhenIdle(() =>
-                {
-                    var client = Main.Controls.OfType<MdiClient>().Single();
-                    Point icon = client.PointToClient(editors()[0].PointToScreen(Point.Empty));
-                    Assert.True(icon.X < 10 && icon.Y > client.ClientSize.Height - 40, icon.ToString());
-                }));
-
-            Assert.Empty(errors);
         }
     }
 }
