@@ -206,7 +206,11 @@ namespace PROLandscape.Tests
                             if (Main.Visible && top == null)
                             {
                                 clicked = true;
-                                Main.BeginInvoke(start);
+                                // A handler's exception would be lost in BeginInvoke (Mono): it is the job's error.
+                                Main.BeginInvoke(new Action(() =>
+                                {
+                                    try { start(); } catch (Exception ex) { errors.Add(ex.ToString()); }
+                                }));
                             }
                         }
                         else if (step < steps.Length)
@@ -424,6 +428,37 @@ namespace PROLandscape.Tests
                 Assert.True(added.Success, string.Join("\n", added.Reasons));
                 return added.Result;
             }
+        }
+
+        protected static int AddFolder(string name)
+        {
+            using (var service = new FavoriteService())
+            {
+                var folder = DataFactory.Get<IFavoriteFolder>();
+                folder.Name = name;
+                return service.InsertFavoriteFolder(folder).Result.FolderId;
+            }
+        }
+
+        protected static void AddFavorite(string folder, IPrice price)
+        {
+            using (var service = new FavoriteService())
+            {
+                var detail = DataFactory.Get<IFavoriteDetail>();
+                detail.FolderId = AddFolder(folder);
+                detail.ObjectId = price.ObjectId;
+                detail.PictureId = NewPicture(price);
+                Assert.True(service.InsertFavoriteDetail(detail).Success);
+            }
+        }
+
+        protected static int NewPicture(IPrice price)
+        {
+            var picture = DataFactory.Get<INordetroPicture>();
+            picture.ObjectId = price.ObjectId;
+            picture.PictureIndex = 1;
+            picture.PictureFileName = "maple.jpg";
+            return new ProductService().InsertPicture(picture).Result.PictureId;
         }
 
         /// <summary>A saved quote of one line for a new customer; returns its id.</summary>

@@ -501,37 +501,6 @@ namespace PROLandscape.Tests
             }
         }
 
-        private static int AddFolder(string name)
-        {
-            using (var service = new FavoriteService())
-            {
-                var folder = DataFactory.Get<IFavoriteFolder>();
-                folder.Name = name;
-                return service.InsertFavoriteFolder(folder).Result.FolderId;
-            }
-        }
-
-        private static void AddFavorite(string folder, IPrice price)
-        {
-            using (var service = new FavoriteService())
-            {
-                var detail = DataFactory.Get<IFavoriteDetail>();
-                detail.FolderId = AddFolder(folder);
-                detail.ObjectId = price.ObjectId;
-                detail.PictureId = NewPicture(price);
-                Assert.True(service.InsertFavoriteDetail(detail).Success);
-            }
-        }
-
-        private static int NewPicture(IPrice price)
-        {
-            var picture = DataFactory.Get<INordetroPicture>();
-            picture.ObjectId = price.ObjectId;
-            picture.PictureIndex = 1;
-            picture.PictureFileName = "maple.jpg";
-            return new ProductService().InsertPicture(picture).Result.PictureId;
-        }
-
         private string MakePdf(string name, int pages)
         {
             string path = Path.Combine(Folder, name);

@@ -134,7 +134,7 @@ namespace Nordetro.PROLandscape.DataLayer.Services.Models.ClassModels
                 { "Note", Note },
                 { "DefaultReportTemplate", DefaultReportTemplate },
                 { "CompanyNameOnQuote", CompanyNameOnQuote },
-                { "CompanyLogo", (byte[])new ImageConverter().ConvertTo(CompanyLogo, typeof(byte[])) },
+                { "CompanyLogo", new ImageConverter().ConvertTo(CompanyLogo, typeof(byte[])) as byte[] ?? new byte[0] },
                 { "LogoFileName", LogoFileName },
                 { "GSTRate", GSTRate },
                 { "PSTRate", PSTRate },

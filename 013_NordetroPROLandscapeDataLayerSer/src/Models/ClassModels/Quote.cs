@@ -344,7 +344,7 @@ namespace Nordetro.PROLandscape.DataLayer.Services.Models.ClassModels
         private byte[] ConvertImage(Image x)
         {
             ImageConverter converter = new ImageConverter();
-            return (byte[])converter.ConvertTo(x, typeof(byte[]));
+            return converter.ConvertTo(x, typeof(byte[])) as byte[] ?? new byte[0];
         }
 
         private static Image ConvertFromBytes(byte[] bytes)

@@ -45,6 +45,8 @@ namespace Nordetro.PROLandscape.Forms
             this.openFileDialog.FileName = this.exportFolderPicker.Text;
             this.openFileDialog.Filter = "Favorite Export File (*.fex)|*.fex|All Files (*.*)|*.*";
             this.openFileDialog.CheckPathExists = true;
+            // Off, so a new, not yet existing export file can be chosen.
+            this.openFileDialog.CheckFileExists = false;
            
             if (this.openFileDialog.ShowDialog() == DialogResult.OK)
             {

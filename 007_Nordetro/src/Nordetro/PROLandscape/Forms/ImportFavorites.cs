@@ -239,8 +239,8 @@ namespace Nordetro.PROLandscape.Forms
                 IFavoriteFolder favoriteFolder = DataFactory.Get<IFavoriteFolder>();
                 favoriteFolder.Name = folderName;
                 // The parent id is looked up, not copied. This needs the parent folder to have
-                // been imported earlier in the same run.
-                favoriteFolder.ParentId = folderTranslation[parentId];
+                // been imported earlier in the same run; a top-level folder (-1) has none.
+                favoriteFolder.ParentId = parentId == -1 ? (int?)null : folderTranslation[parentId];
 
                 // Insert the folder and keep track of database FolderId to be equal to the one just inserted.
                 IServiceResult<IFavoriteFolder> insertFolderResult = service.InsertFavoriteFolder(favoriteFolder);

@@ -1,0 +1,172 @@
+using System;
+using System.Configuration;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using Newtonsoft.Json.Linq;
+using Nordetro.PROLandscape;
+using Nordetro.PROLandscape.DataLayer.Services;
+using Nordetro.PROLandscape.DataLayer.Services.Models;
+using Nordetro.PROLandscape.DataLayer.Utilities;
+using Nordetro.PROLandscape.Forms;
+using Nordetro.PROLandscape.QuickBooks;
+using Nordetro.PROLandscape.Repositories.Models;
+using Nordetro.PROLandscape.UserControls;
+using Xunit;
+
+namespace PROLandscape.Tests
+{
+    /// <summary>One test per job of the main window that writes or reads a quote or favorites file.</summary>
+    public class QuoteFileJobsTests : FormsJob
+    {
+        [Fact]
+        public void ExportQuoteWritesTheChosenQuoteAsJson()
+        {
+            NewQuote("Front Yard");
+            string path = Path.Combine(Folder, "Export", "Front Yard.plqe");
+
+            var errors = Run("exportQuoteMenu",
+                On<ChooseQuoteForExport>(f =>
+                {
+                    SelectRow(Find<DataGridView>(f, "quoteGrid"), 6, "Front Yard");
+                    Find<PickerControl>(f, "exportFile").Text = path;
+                    Click(f, "okButton");
+                }));
+
+            Assert.Empty(errors);
+            JObject quote = JObject.Parse(File.ReadAllText(path));
+            Assert.Equal("Front Yard", (string)quote["QuoteName"]);
+            Assert.Equal("Adams", (string)quote["Customer"]["LastName"]);
+            Assert.Equal("Red Maple", (string)quote["Details"].Single()["Description"]);
+        }
+
+        [Fact]
+        public void ImportQuoteAddsTheQuoteWithANewCustomerAndOpensIt()
+        {
+            int id = NewQuote("Front Yard");
+            string path = Path.Combine(Folder, "Front Yard.plqe");
+            File.WriteAllText(path, new QuoteService().GetQuote(id).Result.ToJson().ToString());
+
+            var errors = Run("importQuoteMenu",
+                ChooseFile(path),
+                WhenIdle(() => Assert.NotEqual(id, ((QuoteForm)Main.MdiChildren.Single()).QuoteId)));
+
+            Assert.Empty(errors);
+            var imported = Quotes().Single(q => q.QuoteId != id);
+            Assert.Equal("Front Yard", imported.Name);
+            var customer = new CustomerService().GetCustomer(new QuoteService().GetQuote(imported.QuoteId).Result.Customer.CustomerId).Result;
+            Assert.Equal("Adams", customer.LastName);
+            Assert.NotEqual("C-Adams", customer.CustomerNumber);
+            Assert.Equal("Red Maple", new QuoteService().GetQuote(imported.QuoteId).Result.Details.Single().Description);
+        }
+
+        [Fact]
+        public void ExportFavoritesWritesEachFavoriteWithItsFolder()
+        {
+            AddFavorite("Shade", NewProduct("Red Maple", "5 gal", 40m));
+            string path = Path.Combine(Folder, "Favorites.fex");
+
+            var errors = Run("favoritesToolStripMenuItem1",
+                On<ExportFavorites>(f => Find<Button>(f, "selectionButton").PerformClick()),
+                ChooseFile(path),
+                On<ExportFavorites>(f => Click(f, "okBtn")));
+
+            Assert.Empty(errors);
+            XElement favorite = XDocument.Load(path).Root.Elements("Favorite").Single();
+            Assert.Equal("Shade", (string)favorite.Element("FolderName"));
+            Assert.Equal("-1", (string)favorite.Element("ParentID"));
+            Assert.Equal("Red Maple", (string)favorite.Element("CommonName"));
+            Assert.Equal("maple.jpg", (string)favorite.Element("PictureFileName"));
+        }
+
+        [Fact]
+        public void ImportFavoritesAddsTheFolderAndItsFavorite()
+        {
+            NewPicture(NewProduct("Red Maple", "5 gal", 40m));
+            string path = Path.Combine(Folder, "Favorites.fex");
+            new XElement("Favorites", new XElement("Favorite",
+                new XElement("FolderID", 7), new XElement("ParentID", -1), new XElement("FolderName", "Shade"),
+                new XElement("FolderDate", "5/4/2026 10:00 AM"), new XElement("CommonName", "Red Maple"),
+                new XElement("PictureFileName", "maple.jpg"), new XElement("FavoriteDate", "5/4/2026 10:00 AM"),
+                new XElement("PLPID", 0), new XElement("PLOID", 0))).Save(path);
+
+            var errors = Run("favoritesToolStripMenuItem",
+                On<ImportFavorites>(f => { Find<PickerControl>(f, "favoritesFilePicker").Text = path; Click(f, "okBtm"); }));
+
+            Assert.Empty(errors);
+            using (var service = new FavoriteService())
+            {
+                var folder = service.GetRootFavoritesFolders().Result.Single();
+                Assert.Equal("Shade", folder.Name);
+                Assert.Equal("Red Maple", service.GetDetailsForFolder(folder.FolderId).Result.Single().CommonName);
+            }
+        }
+
+        [Fact]
+        public async Task QuickBooksExportSendsTheChosenQuoteAsInvoice()
+        {
+            NewQuote("Front Yard");
+            var server = new QuickBooksStandIn.Server(QuickBooksSettings.Port);
+            server.Start();
+            try
+            {
+                // Signed in earlier: the export reuses the saved tokens (no browser).
+                string realm = Guid.NewGuid().ToString("N");
+                using (var web = new WebClient())
+                {
+                    string code = (string)JObject.Parse(web.DownloadString(server.Prefix + "connect/oauth2?client_id=PROLandscape&realmId=" + realm))["code"];
+                    Assert.True(await new QuickBookService().LoginAsync(code, realm));
+                }
+
+                var errors = Run("quickBooksToolStripMenuItem",
+                    PickQuote("Front Yard"),
+                    On<ExportTypeDialog>(f => Click(f, "okButton")),
+                    WhenDone(f => { Assert.Equal("Invoice Created", Find<Label>(f, "labelSubTitle").Text); Click(f, "okButton"); }));
+
+                Assert.Empty(errors);
+                var invoice = server.Entities(realm, "Invoice").Single();
+                Assert.Equal(80m, (decimal)invoice["TotalAmt"]);
+                Assert.Equal("Adams, Ann", (string)server.Entities(realm, "Customer").Single()["DisplayName"]);
+            }
+            finally
+            {
+                server.Stop();
+            }
+        }
+
+        /// <summary>
+        /// QuickBookService reads its appSettings once. Under Mono this test domain's appSettings come back empty
+        /// once the data layer has stored a price, so they are read as the test assembly loads.
+        /// </summary>
+        internal static class QuickBooksSettings
+        {
+            internal static int Port;
+
+            [System.Runtime.CompilerServices.ModuleInitializer]
+            internal static void Read()
+            {
+                Port = new Uri(ConfigurationManager.AppSettings["CreateInvoiceEndPoint"]).Port;
+                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(QuickBookService).TypeHandle);
+            }
+        }
+
+        /// <summary>A step for the QuickBooks export once it has ended (its OK enabled).</summary>
+        private static Func<Form, bool> WhenDone(Action<ImportFileForm> act)
+        {
+            var on = On(act);
+            return f => f is ImportFileForm && Find<Button>(f, "okButton").Enabled && on(f);
+        }
+    }
+}
+
+namespace System.Runtime.CompilerServices
+{
+    /// <summary>The compiler's module-initializer mark, which net48 lacks.</summary>
+    [AttributeUsage(AttributeTargets.Method, Inherited = false)]
+    internal sealed class ModuleInitializerAttribute : Attribute
+    {
+    }
+}
