@@ -16,7 +16,8 @@ export ODBCSYSINI="$PWD/bin/Database"
 log=$(mktemp)
 set +e
 # One test project at a time: the programs keep their settings in the one (Mono) registry.
-xvfb-run -a dotnet test Suite.sln --no-build -nologo -m:1 2>&1 | tee "$log"
+# -noreset: the X server stays up between the host programs that the tests start one after another.
+xvfb-run -a -s "-screen 0 1280x1024x24 -noreset" dotnet test Suite.sln --no-build -nologo -m:1 2>&1 | tee "$log"
 rc=${PIPESTATUS[0]}
 set -e
 passed=$(grep -oE 'Passed: +[0-9]+' "$log" | awk '{s+=$2} END {print s+0}')
