@@ -67,6 +67,10 @@ namespace Nordetro.PROLandscape.UserControls
         /// While true, the change handlers return without saving.
         /// </summary>
         private bool _loading;
+        /// <summary>
+        /// True while Mono raises EnabledChanged, whose Control.OnEnabledChanged calls Refresh.
+        /// </summary>
+        private bool _repaintOnly;
         private PictureBox _picBox;
         private Label _seasonLabel;
         private ComboBox _seasonCombo;
@@ -396,8 +400,24 @@ namespace Nordetro.PROLandscape.UserControls
             }
         }
 
+        /// <summary>
+        /// Mono's Control.OnEnabledChanged calls Refresh when the form is disabled and enabled
+        /// around each dialog, where .NET only repaints; then the panel only repaints too.
+        /// </summary>
+        protected override void OnEnabledChanged(EventArgs e)
+        {
+            _repaintOnly = true;
+            try { base.OnEnabledChanged(e); } finally { _repaintOnly = false; }
+        }
+
         public override void Refresh()
         {
+            if (_repaintOnly)
+            {
+                base.Refresh();
+                return;
+            }
+
             // _loading stays true for the whole reload so that setting controls here does not
             // trigger the change handlers, which would write the half-loaded values back to the
             // service.
@@ -2547,7 +2567,12 @@ namespace Nordetro.PROLandscape.UserControls
                 {
                     var prices = ServiceHandler.Process(service.GetPricesByProduct(ProductId));
 
+                    // Mono's Rows.Clear commits the current cell even when it is not being edited,
+                    // which would write the old row back over the prices just read; .NET commits
+                    // only edits.
+                    priceGrid.CellValueChanged -= OnCellValueChanged;
                     priceGrid.Rows.Clear();
+                    priceGrid.CellValueChanged += OnCellValueChanged;
 
                     foreach (var price in prices)
                     {

@@ -49,6 +49,11 @@ namespace Nordetro.PROLandscape.UserControls
         private bool loading;
 
         /// <summary>
+        /// True while Mono raises EnabledChanged, whose Control.OnEnabledChanged calls Refresh.
+        /// </summary>
+        private bool repaintOnly;
+
+        /// <summary>
         /// The progress controls stay hidden until Refresh starts a load. The view stays hidden
         /// until EndAddItem runs.
         /// </summary>
@@ -161,12 +166,28 @@ namespace Nordetro.PROLandscape.UserControls
         }
 
         /// <summary>
+        /// Mono's Control.OnEnabledChanged calls Refresh when the form is disabled and enabled
+        /// around each dialog, where .NET only repaints; then the panel only repaints too.
+        /// </summary>
+        protected override void OnEnabledChanged(EventArgs e)
+        {
+            this.repaintOnly = true;
+            try { base.OnEnabledChanged(e); } finally { this.repaintOnly = false; }
+        }
+
+        /// <summary>
         /// Loads the subcategory settings into the controls, then starts a background task to fill
         /// the product view. Callers must set Favorite, FolderId or SubcategoryId before calling
         /// it.
         /// </summary>
         public override void Refresh()
         {
+            if (this.repaintOnly)
+            {
+                base.Refresh();
+                return;
+            }
+
             try
             {
                 this.progressBar.Visible = true;

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Nordetro.PROLandscape.DataLayer.Services;
 using Nordetro.PROLandscape.DataLayer.Services.Models;
 using Nordetro.PROLandscape.DataLayer.Services.Models.ClassModels;
+using Nordetro.PROLandscape.DataLayer.Utilities;
 using Nordetro.PROLandscape.Exceptions;
 using Nordetro.PROLandscape.Repositories.Models;
 
@@ -26,7 +27,8 @@ namespace Nordetro.PROLandscape.Utilities {
                 product = ServiceHandler.Process(service.GetProduct(productId));
                 subcategory = ServiceHandler.Process(service.GetSubcategory(product.SubcategoryId));
                 int rateId = product.RateId ?? subcategory.RateId ?? 0;
-                laborRate = ServiceHandler.Process(service.GetLaborRate(rateId));
+                // A rate that is not there (an info result without one) is a blank rate, as in ProposalEngine.
+                laborRate = service.GetLaborRate(rateId).Result ?? DataFactory.Get<ILaborRate>();
             }
         }
 
