@@ -375,6 +375,22 @@ namespace PROLandscape.Tests
         }
 
         [Fact]
+        public void PriceListOfAllObjectsSavesAnEditedListPrice()
+        {
+            IPrice maple = NewProduct("Red Maple", "5 gal", 40m);
+            NewProduct("Paver", "each", 4m, 5);
+
+            var errors = Run("allObjectsToolStripMenuItem",
+                On<ObjectPriceForm>(f => SelectRow(Find<DataGridView>(f, "productGrid"), 1, "Red Maple")),
+                On<ObjectPriceForm>(f => Find<DataGridView>(f, "priceGrid").Rows[0].Cells[3].Value = 55m),
+                On<ObjectPriceForm>(f => { Find<DataGridView>(f, "productGrid").ClearSelection(); SelectRow(Find<DataGridView>(f, "productGrid"), 1, "Paver"); }),
+                On<ObjectPriceForm>(f => { Assert.Equal("4.00", string.Format("{0:F2}", Find<DataGridView>(f, "priceGrid").Rows[0].Cells[3].Value)); f.Close(); }));
+
+            Assert.Empty(errors);
+            Assert.Equal(55m, new ProductService().GetPrice(maple.PriceId).Result.ListPrice);
+        }
+
+        [Fact]
         public void PriceAdjustmentsAddASizeToTheCheckedCategory()
         {
             NewProduct("Red Maple", "5 gal", 40m, 1);
