@@ -90,15 +90,15 @@ namespace PROLandscape.Tests
         internal static void OnUiThread(Action act)
         {
             Exception failure = null;
-            using (var done = new ManualResetEventSlim())
+            var done = new ManualResetEventSlim();
+            UiThread.Add(() =>
             {
-                UiThread.Add(() =>
-                {
-                    try { act(); } catch (Exception ex) { failure = ex; }
-                    done.Set();
-                });
-                done.Wait();
-            }
+                try { act(); } catch (Exception ex) { failure = ex; }
+                done.Set();
+            });
+            // A job whose windows never close (Mono may not end a dialog that is closed) fails
+            // here rather than holding up the run.
+            if (!done.Wait(TimeSpan.FromMinutes(3))) throw new TimeoutException("the job's windows did not close");
             if (failure != null) throw new Exception(failure.Message, failure);
         }
 
