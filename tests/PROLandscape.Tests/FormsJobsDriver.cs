@@ -138,16 +138,17 @@ namespace PROLandscape.Tests
         /// <summary>Types the keys into the main window (a job with no menu item) and plays the steps.</summary>
         protected static List<string> Run(Keys keys, params Func<Form, bool>[] steps)
         {
-            return Play(new[] { "-embedding" }, keys.ToString(), () => PressKeys(keys), steps);
+            return Play(new[] { "-embedding" }, () => PressKeys(keys), steps);
         }
 
         /// <summary>As Run, with the program started on the command line (the planner's starts).</summary>
         protected static List<string> Start(string[] commandLine, string menuItem, params Func<Form, bool>[] steps)
         {
-            return Play(commandLine, menuItem, () => MenuItem(menuItem).PerformClick(), steps);
+            return Play(commandLine, menuItem == null ? null : (Action)(() => MenuItem(menuItem).PerformClick()), steps);
         }
 
-        private static List<string> Play(string[] commandLine, string menuItem, Action start, Func<Form, bool>[] steps)
+        /// <summary>Starts the program with the command line, does the start act (none: the job is the start itself) and plays the steps.</summary>
+        private static List<string> Play(string[] commandLine, Action start, Func<Form, bool>[] steps)
         {
             var errors = Errors = new List<string>();
             Exception failure = null;
@@ -158,8 +159,8 @@ namespace PROLandscape.Tests
                     Main = null;
                     var earlier = Application.OpenForms.Cast<Form>().ToList();
                     int step = 0;
-                    // Without a menu item the job is the start itself (its startup dialog).
-                    bool clicked = menuItem == null;
+                    // Without a start act the job is the start itself (its startup dialog).
+                    bool clicked = start == null;
                     DateTime deadline = DateTime.Now.AddSeconds(60);
                     var timer = new System.Windows.Forms.Timer { Interval = 150 };
                     timer.Tick += (s, e) =>
@@ -190,7 +191,7 @@ namespace PROLandscape.Tests
                         }
                         Form top = Top();
                         // A message of the program's start (e.g. its first backup) is not the job's.
-                        if (top != null && IsMessageBox(top) && (!clicked || (menuItem == null && step == 0)))
+                        if (top != null && IsMessageBox(top) && (!clicked || (start == null && step == 0)))
                         {
                             top.Close();
                             return;
