@@ -44,7 +44,7 @@ namespace VALRARIX.Host
             typeof(RegisterTools), typeof(RegisterEditors), typeof(RegisterSceneViewOverride),
             typeof(ContentMap), typeof(ContentStorageGltFast), typeof(AssetPack3DScene), typeof(ChangesImporter), typeof(ChangesExporter),
             typeof(DesktopCADImporter), typeof(DesktopPL3DImporter), typeof(MobileCADImporter), typeof(DesktopModelImporter),
-            typeof(GltFastGLBExporter), typeof(ProBuilderToolMeshEditorSync),
+            typeof(GltFastGLBExporter), typeof(ProBuilderToolMeshEditorSync), typeof(GroupingModelOverride),
         };
 
         static readonly MainThreadContext s_mainThread = new MainThreadContext();
@@ -60,8 +60,9 @@ namespace VALRARIX.Host
             string work = Path.Combine(Path.GetTempPath(), "valrarix-host-" + Guid.NewGuid().ToString("N").Substring(0, 8));
             Directory.CreateDirectory(work);
             Application.persistentDataPath = Path.Combine(work, "PersistentData");
-            // DBService.exe (started by DBServiceClient) keeps its SQL Server catalogs as SQLite files here.
-            Samples.DataFolder = Path.Combine(work, "Data");
+            // DBService.exe (started by DBServiceClient) keeps its SQL Server catalogs as SQLite files here: the user's own
+            // folder if SQLCLIENT_DATA_FOLDER names one, else a fresh one.
+            Samples.DataFolder = Environment.GetEnvironmentVariable("SQLCLIENT_DATA_FOLDER") ?? Path.Combine(work, "Data");
             Environment.SetEnvironmentVariable("SQLCLIENT_DATA_FOLDER", Samples.DataFolder);
             AnswerMessageBoxes();
             int t = Array.IndexOf(args, "--try");
@@ -228,6 +229,8 @@ namespace VALRARIX.Host
 
         static void NewScene(string work)
         {
+            Import("MenuFile/Import 3D Model", Samples.Obj(Path.Combine(work, "Bench.obj"), "Bench", 2, 0.5f, 1));
+            PrintScene("before New Scene");
             Battlehub.RTEditor.WindowManager.UserAnswers.Enqueue("Don't Save");
             Click("MenuFile/New Scene");
             Battlehub.RTEditor.WindowManager.UserAnswers.Clear();
@@ -293,6 +296,7 @@ namespace VALRARIX.Host
         static void Pl3d(string work)
         {
             string path = Samples.Pl3d(Path.Combine(work, "photo.pl3d"));
+            Samples.SeedPlants(Path.Combine(work, "pl3d"));
             Import("MenuFile/Import ImageEditor 3D", path);
             PrintScene("MenuFile/Import ImageEditor 3D " + Path.GetFileName(path));
         }
@@ -378,6 +382,7 @@ namespace VALRARIX.Host
             Click("MenuEdit/Grouping/Group");
             WaitIdle();
             PrintScene("MenuEdit/Grouping/Group");
+            Console.WriteLine("  Seating holds " + string.Join(", ", Find("Seating").GetComponents<Component>().Select(c => c.GetType().Name)));
             Editor.Selection.activeGameObject = Find("Seating");
             Click("MenuEdit/Grouping/UnGroup");
             WaitIdle();

@@ -8,7 +8,8 @@ namespace VALRARIX.Host.Tests
     /// <summary>Each test starts the host example as the README does and tries one job behind the licence check.</summary>
     public class HostJobTests
     {
-        static string Run(params string[] args)
+        /// <summary>Runs the host; a catalogue folder, if given, is where its SQL Server stand-in keeps the catalogs.</summary>
+        static string Run(string catalogue, params string[] args)
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(dir, "Directory.Build.props"))) dir = Path.GetDirectoryName(dir);
@@ -16,6 +17,7 @@ namespace VALRARIX.Host.Tests
             {
                 WorkingDirectory = Path.Combine(dir, "bin"), UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true,
             };
+            if (catalogue != null) psi.EnvironmentVariables["SQLCLIENT_DATA_FOLDER"] = catalogue;
             using (Process p = Process.Start(psi))
             {
                 var errors = new System.Text.StringBuilder();
@@ -30,7 +32,7 @@ namespace VALRARIX.Host.Tests
 
         static string Try(string job)
         {
-            string output = Run("--try", job);
+            string output = Run(null, "--try", job);
             Assert.DoesNotContain("job " + job + " failed", output);
             return output.Substring(output.IndexOf("== job " + job));
         }
@@ -38,31 +40,33 @@ namespace VALRARIX.Host.Tests
         [Fact]
         public void StartRunsTheLicenceCheckWhichRefusesAndQuits()
         {
-            string output = Run();
+            string output = Run(null);
             Assert.Contains("[MessageBox \"PRO Landscape+\"] Error starting the 3D Editor", output);
             Assert.DoesNotContain("== Tries of the jobs", output);
         }
 
         [Fact]
-        public void StartOpensThePlannerFolderOfTheCommandLineBeforeTheLicenceCheck()
+        public void StartOpensThePlannerFolderOfTheCommandLineWithItsCataloguePlantsBeforeTheLicenceCheck()
         {
-            string folder = Path.Combine(Path.GetTempPath(), "valrarix-open-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
-            const string box = "v 0 0 0\nv 10 0 0\nv 10 5 0\nv 0 5 0\nf 1 2 3 4\n";
-            File.WriteAllText(Path.Combine(folder, "_terrain.obj"), "o _terrain\n" + box);
-            File.WriteAllText(Path.Combine(folder, "_buildings.obj"), "o _buildings\n" + box);
+            // A first run's planner job puts its plant in the catalogue and leaves its Planner folder.
+            string catalogue = Path.Combine(Path.GetTempPath(), "valrarix-catalogue-" + Guid.NewGuid().ToString("N"));
+            string folder = System.Text.RegularExpressions.Regex.Match(Run(catalogue, "--try", "planner"), "MenuFile/Import Planner 3D (.*): ").Groups[1].Value;
 
-            string output = Run("-open", "\"" + folder + "\"");
+            string output = Run(catalogue, "-open", "\"" + folder + "\"");
 
             string firstScene = output.Substring(output.IndexOf("first scene"));
             Assert.Contains("_buildings.obj at", firstScene);
             Assert.Contains("[terrain 33x33", firstScene);
+            Assert.Contains("Red Maple at (0.00, 0.03, 8.89)", firstScene);
         }
 
         [Fact]
-        public void NewSceneHasTheDefaultTerrainAndSun()
+        public void NewSceneDropsTheSceneForTheDefaultTerrainAndSun()
         {
             string output = Try("new-scene");
+            Assert.Contains("Bench.obj at", output);
+            output = output.Substring(output.IndexOf("MenuFile/New Scene:"));
+            Assert.DoesNotContain("Bench.obj", output);
             Assert.Contains("Directional Light at (0.00, 30.00, 0.00) [light Directional]", output);
             Assert.Contains("Terrain at (-100.00, 0.00, -100.00) [terrain 257x257", output);
         }
@@ -103,6 +107,7 @@ namespace VALRARIX.Host.Tests
             string output = Try("pl3d");
             Assert.Contains("Background Image at (5.08, 0.00, 7.62)", output);
             Assert.Contains("Ground Level Image at (5.08, 0.00, 3.81)", output);
+            Assert.Matches(@"Red Maple\S* at \(2\.54, 0\.00, 3\.81\)", output);
         }
 
         [Fact]
@@ -146,6 +151,8 @@ namespace VALRARIX.Host.Tests
         {
             string output = Try("edit");
             Assert.Matches(@"Seating at \([^)]*\) children 2", output);
+            Assert.Contains("Seating holds Transform, ExposeToEditor, ContentItemInstance, ScaleComponent", output);
+            Assert.DoesNotContain("Seating", output.Substring(output.IndexOf("MenuEdit/Grouping/UnGroup:")));
             Assert.Contains("Seat.obj(Clone) at", output);
             Assert.Contains("Table.obj (inactive) at", output);
         }

@@ -25,7 +25,9 @@ namespace VALRARIX
     [DefaultExecutionOrder(-80)]
     public class ContentManager : MonoBehaviour, IContentManager
     {
-        private Dictionary<string, ContentCacheInfo> m_pathToCacheInfo;
+        // Empty until the cache is read (Start waits while the editor is busy), so content that the
+        // start-up import loads before then is cached too.
+        private Dictionary<string, ContentCacheInfo> m_pathToCacheInfo = new Dictionary<string, ContentCacheInfo>();
         private IProject m_project;
         private IRTE m_editor;
         private IResourcePreviewUtility m_previewUtility;

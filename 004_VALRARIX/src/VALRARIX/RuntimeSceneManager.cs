@@ -202,12 +202,8 @@ namespace VALRARIX
                 }
             }
 
-            // Only at start-up is a fresh Unity scene made; later calls save the scene that is
-            // already active.
-            if (firstRun)
-            {
-                m_project.CreateNewScene();
-            }
+            // A fresh Unity scene is made at start-up and for each later new scene.
+            m_project.CreateNewScene();
           
             CADPath = "";
             var path = GetCADImportPathFromCommandLine();

@@ -19,9 +19,9 @@ namespace VALRARIX{
         public SQLServerDatabase(string server, string database){
 
             connectionString = @"Data Source=.\" + server + ";Database=" + database + ";Trusted_Connection=True;";
-            // When no port is found, this returns "", and that empty string is used unless one of
-            // the overrides below replaces it.
-            connectionString = SqlConnectionUtil.CreateConnectionStringWithPort(connectionString);
+            // When no port is found, this returns "", and the string without a port is kept.
+            string connectionStringWithPort = SqlConnectionUtil.CreateConnectionStringWithPort(connectionString);
+            if (connectionStringWithPort.Length > 0) connectionString = connectionStringWithPort;
             // A configured editor string takes precedence over both the registry-derived string
             // and the LocalDB fallbacks.
             if (RegistryAccess.SqlConnectionString3DEditor.Length > 0) {

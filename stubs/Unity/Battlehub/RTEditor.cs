@@ -510,7 +510,7 @@ namespace Battlehub.RTEditor.Models
         void SeparateAndRecord(GameObject[] gameObjects);
     }
 
-    /// <summary>Group, ungroup, merge and separate the selection (merge combines the meshes under one object).</summary>
+    /// <summary>Group, ungroup (the emptied group goes), merge and separate the selection (merge combines the meshes under one object).</summary>
     public class GroupingModel : MonoBehaviour, IGroupingModel
     {
         protected IRTE Editor => IOC.Resolve<IRTE>();
@@ -522,7 +522,7 @@ namespace Battlehub.RTEditor.Models
         public virtual bool CanMerge(GameObject[] gos) => gos != null && gos.Length > 0;
         public virtual bool CanSeparate(GameObject[] gos) => gos != null && gos.Length > 0;
         public void GroupAndRecord(GameObject[] gos, string groupName, bool local = false) => Group(gos, groupName, null, local && gos.Length > 0 ? gos[0].transform.parent : null);
-        public void UngroupAndRecord(GameObject[] gos) { foreach (GameObject g in gos.Where(CanUngroup)) foreach (Transform c in g.transform.Cast<Transform>().ToArray()) c.SetParent(g.transform.parent, true); }
+        public void UngroupAndRecord(GameObject[] gos) { foreach (GameObject g in gos.Where(CanUngroup)) { foreach (Transform c in g.transform.Cast<Transform>().ToArray()) c.SetParent(g.transform.parent, true); Destroy(g); } }
         public void MergeAndRecord(GameObject[] gos) => Merge(gos);
         public void MergeOptimizedAndRecord(GameObject[] gos) => Merge(gos);
         public void SeparateAndRecord(GameObject[] gos) => Separate(gos, true);

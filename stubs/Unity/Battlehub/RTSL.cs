@@ -157,10 +157,11 @@ namespace Battlehub.RTSL
             NewSceneCreated?.Invoke(Error.NoError);
             return ProjectAsyncOperation.Done(new ProjectAsyncOperation());
         }
+        /// <summary>The scene's objects go at once, so what is made next (a new scene's terrain) does not meet them.</summary>
         public ProjectAsyncOperation ClearScene()
         {
             foreach (GameObject go in SceneManager.GetActiveScene().GetRootGameObjects())
-                if (go.GetComponentInChildren<Battlehub.RTCommon.ExposeToEditor>(true) != null) Destroy(go);
+                if (go.GetComponentInChildren<Battlehub.RTCommon.ExposeToEditor>(true) != null) DestroyImmediate(go);
             return ProjectAsyncOperation.Done(new ProjectAsyncOperation());
         }
         public string GetExt(Type type) => type == typeof(Scene) ? ".rtscene" : type == typeof(GameObject) ? ".rtprefab" : ".rt" + type.Name.ToLowerInvariant();
