@@ -3,7 +3,7 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 need=()
-for p in mono-complete xvfb xauth libxtst6 unixodbc libsqliteodbc gcc; do
+for p in mono-complete xvfb xauth libxtst6 unixodbc libsqliteodbc gcc libx11-dev; do
   dpkg -s "$p" >/dev/null 2>&1 || need+=("$p")
 done
 if [ ${#need[@]} -gt 0 ]; then

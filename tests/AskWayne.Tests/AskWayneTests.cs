@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
@@ -12,11 +13,14 @@ namespace AskWayne.Tests
 {
     public class AskWayneTests
     {
-        // Starts AskWayne.exe as PRO Landscape does, in its own home and temp folders; the page address it
-        // loads is read back from the browser's history in its user data folder.
+        // Starts AskWayne.exe as PRO Landscape does, from bin/ (beside the user32 stand-in), in its own home and temp
+        // folders; the page address it loads is read back from the browser's history in its user data folder.
         private static Process Start(string home, string argument)
         {
-            var info = new ProcessStartInfo("mono", $"\"{typeof(Form1).Assembly.Location}\" {argument}") { UseShellExecute = false };
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "Directory.Build.props")))
+                dir = Path.GetDirectoryName(dir);
+            var info = new ProcessStartInfo("mono", $"\"{Path.Combine(dir, "bin", "AskWayne.exe")}\" {argument}") { UseShellExecute = false };
             info.EnvironmentVariables["HOME"] = home;
             info.EnvironmentVariables["TMPDIR"] = home;
             info.EnvironmentVariables.Remove("XDG_DATA_HOME");
@@ -54,6 +58,89 @@ namespace AskWayne.Tests
                 foreach (var process in new[] { first, second })
                     if (process != null && !process.HasExited)
                         process.Kill();
+            }
+            Directory.Delete(home, true);
+        }
+
+        [DllImport("libX11.so.6")]
+        static extern IntPtr XOpenDisplay(IntPtr name);
+
+        [DllImport("libX11.so.6")]
+        static extern IntPtr XDefaultRootWindow(IntPtr display);
+
+        [DllImport("libX11.so.6")]
+        static extern int XQueryTree(IntPtr display, IntPtr window, out IntPtr root, out IntPtr parent, out IntPtr children, out int count);
+
+        [DllImport("libX11.so.6")]
+        static extern int XFetchName(IntPtr display, IntPtr window, out string name);
+
+        [DllImport("libX11.so.6")]
+        static extern int XGetGeometry(IntPtr display, IntPtr window, out IntPtr root, out int x, out int y, out int width, out int height, out int border, out int depth);
+
+        [DllImport("libX11.so.6")]
+        static extern int XMoveResizeWindow(IntPtr display, IntPtr window, int x, int y, int width, int height);
+
+        [DllImport("libX11.so.6")]
+        static extern IntPtr XInternAtom(IntPtr display, string name, bool onlyIfExists);
+
+        [DllImport("libX11.so.6")]
+        static extern int XSendEvent(IntPtr display, IntPtr window, bool propagate, IntPtr mask, long[] xevent);
+
+        [DllImport("libX11.so.6")]
+        static extern int XFlush(IntPtr display);
+
+        // The program's window as the X server has it: the root's child named "Ask Wayne".
+        private static IntPtr Window(IntPtr display)
+        {
+            for (int i = 0; i < 300; i++, Thread.Sleep(100))
+            {
+                XQueryTree(display, XDefaultRootWindow(display), out _, out _, out IntPtr children, out int count);
+                for (int c = 0; c < count; c++)
+                {
+                    IntPtr window = Marshal.ReadIntPtr(children, c * IntPtr.Size);
+                    if (XFetchName(display, window, out string name) != 0 && name == "Ask Wayne")
+                        return window;
+                }
+            }
+            return IntPtr.Zero;
+        }
+
+        [Fact]
+        public void MovedAndResizedByTheWindowManagerItKeepsRunningAndOpensThereNextTime()
+        {
+            string home = Path.Combine(Path.GetTempPath(), "AskWayneTest" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(home);
+            IntPtr display = XOpenDisplay(IntPtr.Zero);
+            var program = Start(home, "proposal");
+            try
+            {
+                // The window manager (or xdotool windowmove/windowsize) moves and resizes the window.
+                IntPtr window = Window(display);
+                Thread.Sleep(2000);
+                XMoveResizeWindow(display, window, 123, 45, 500, 400);
+                XFlush(display);
+                Thread.Sleep(3000);
+                Assert.False(program.HasExited, "AskWayne ended when its window was moved");
+
+                // Closed from the window manager: WM_DELETE_WINDOW, an X ClientMessage (type 33, format 32).
+                var close = new long[24];
+                close[0] = 33;
+                close[4] = (long)window;
+                close[5] = (long)XInternAtom(display, "WM_PROTOCOLS", false);
+                close[6] = 32;
+                close[7] = (long)XInternAtom(display, "WM_DELETE_WINDOW", false);
+                XSendEvent(display, window, false, IntPtr.Zero, close);
+                XFlush(display);
+                Assert.True(program.WaitForExit(20000), "AskWayne closes");
+
+                program = Start(home, "proposal");
+                XGetGeometry(display, Window(display), out _, out int x, out int y, out int width, out int height, out _, out _);
+                Assert.Equal(new Rectangle(123, 45, 500, 400), new Rectangle(x, y, width, height));
+            }
+            finally
+            {
+                if (!program.HasExited)
+                    program.Kill();
             }
             Directory.Delete(home, true);
         }
