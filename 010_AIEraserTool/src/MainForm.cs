@@ -48,6 +48,8 @@ namespace AIEraserTool
             toolStrip1.RenderMode = ToolStripRenderMode.System;
             trackBarBrushSize.BackColor = toolStrip1.BackColor;
             ToolStripControlHost host = new ToolStripControlHost(trackBarBrushSize);
+            // The designer hides the slider; .NET's host shows the control it is given, Mono's does not.
+            trackBarBrushSize.Visible = true;
             // The brush size slider is inserted at toolbar index 7, right after the brush size
             // label and before the separator that comes before Reset Zoom. Changing the designer
             // item order moves it.
