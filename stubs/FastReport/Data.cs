@@ -68,18 +68,23 @@ namespace FastReport.Data
     }
 
     /// <summary>An ODBC connection through System.Data.Odbc (unixODBC on Linux). FastReport's own encryption of a
-    /// stored string can't be read by the stand-in: such a connection opens UnreadableStringFallback, which the host
-    /// sets. An Access file named by DBQ is read from the SQLite file of the same name (.db), which the SQLite ODBC
-    /// driver takes as Database.</summary>
+    /// stored string can't be read by the stand-in, nor can a string that is no connection string (a placeholder):
+    /// such a connection opens the string UnreadableStringFallback, which the host sets, gives for the database the
+    /// connection's name names (Object, Greenhouse, otherwise Quote). An Access file named by DBQ is read from the
+    /// SQLite file of the same name (.db), which the SQLite ODBC driver takes as Database.</summary>
     public class OdbcDataConnection : DataConnectionBase
     {
-        public static string UnreadableStringFallback;
+        public static Func<string, string> UnreadableStringFallback;
 
         internal override DataTable Fetch(string selectCommand, IEnumerable<object> values)
         {
             var connectionString = ConnectionString;
-            if (connectionString.StartsWith("rijcmlq"))
-                connectionString = UnreadableStringFallback ?? throw new InvalidOperationException("The connection " + Name + " is stored encrypted and was given no other string.");
+            if (connectionString.StartsWith("rijcmlq") || !connectionString.Contains("="))
+            {
+                var name = Name.ToLower();
+                var database = name.Contains("object") ? "Object" : name.Contains("greenhouse") ? "Greenhouse" : "Quote";
+                connectionString = UnreadableStringFallback?.Invoke(database) ?? throw new InvalidOperationException("The connection " + Name + " can't be read and was given no other string.");
+            }
             if (connectionString.IndexOf("Database=", StringComparison.OrdinalIgnoreCase) < 0)
                 connectionString = Regex.Replace(connectionString, @"DBQ=([^;]*)\.accdb", "$0;Database=$1.db", RegexOptions.IgnoreCase);
             using (var connection = new OdbcConnection(connectionString))

@@ -18,8 +18,9 @@ namespace Nordetro.PROLandscape
 			LogHolder.Information("Program.Main(" + LogHolder.FlattenArray(args) + ")");
 
 			// The report layouts store their connection strings encrypted, which the FastReport stand-in can't read,
-			// so it opens the quote database for them.
-			FastReport.Data.OdbcDataConnection.UnreadableStringFallback = Settings.QuoteDatabaseConnectionString;
+			// so it opens the database the connection is named after for them.
+			FastReport.Data.OdbcDataConnection.UnreadableStringFallback = database => database == "Object" ? Settings.ObjectDatabaseConnectionString
+				: database == "Greenhouse" ? Settings.GreenhouseDatabaseConnectionString : Settings.QuoteDatabaseConnectionString;
 
 			if (CheckRegistration())
 			{
