@@ -1,6 +1,7 @@
 // Stand-in for FastReport .NET's report objects, bands, page and Variant (FastReport is a renderer and is not
 // served). Each object keeps its layout XML element; the engine reads the attributes it lays out.
 using System;
+using System.Drawing;
 using System.Globalization;
 using System.Xml.Linq;
 
@@ -39,8 +40,47 @@ namespace FastReport
     }
 
     public class ComponentBase : Base { }
-    public class ReportComponentBase : ComponentBase { }
-    public class BandBase : ReportComponentBase { }
+
+    public class ReportComponentBase : ComponentBase
+    {
+        public Color FillColor
+        {
+            get => PreparedPage.ParseColor(Attr("Fill.Color"));
+            set => Xml.SetAttributeValue("Fill.Color", Border.Text(value));
+        }
+
+        public Border Border => new Border(this);
+    }
+
+    /// <summary>An object's border, kept in its layout attributes.</summary>
+    public class Border
+    {
+        private readonly Base owner;
+
+        internal Border(Base owner)
+        {
+            this.owner = owner;
+        }
+
+        public Color Color
+        {
+            get => PreparedPage.ParseColor(owner.Attr("Border.Color"), Color.Black);
+            set => owner.Xml.SetAttributeValue("Border.Color", Text(value));
+        }
+
+        internal static string Text(Color color) => color.A == 255 ? $"{color.R}, {color.G}, {color.B}" : $"{color.A}, {color.R}, {color.G}, {color.B}";
+    }
+
+    public class BandBase : ReportComponentBase
+    {
+        /// <summary>The band starts a page each time it prints again.</summary>
+        public bool StartNewPage
+        {
+            get => Flag("StartNewPage");
+            set => Xml.SetAttributeValue("StartNewPage", value);
+        }
+    }
+
     public class ReportTitleBand : BandBase { }
     public class PageHeaderBand : BandBase { }
     public class GroupHeaderBand : BandBase { }
@@ -49,7 +89,23 @@ namespace FastReport
     public class ChildBand : BandBase { }
     public class ReportSummaryBand : BandBase { }
     public class PageFooterBand : BandBase { }
-    public class TextObject : ReportComponentBase { }
+
+    public class TextObject : ReportComponentBase
+    {
+        public Font Font
+        {
+            get => PreparedPage.ParseFont(Attr("Font"));
+            set => Xml.SetAttributeValue("Font", string.Format(CultureInfo.InvariantCulture, "{0}, {1}pt{2}", value.OriginalFontName ?? value.Name, value.Size,
+                value.Style == FontStyle.Regular ? "" : ", style=" + value.Style));
+        }
+
+        public Color TextColor
+        {
+            get => PreparedPage.ParseColor(Attr("TextFill.Color"), Color.Black);
+            set => Xml.SetAttributeValue("TextFill.Color", Border.Text(value));
+        }
+    }
+
     public class LineObject : ReportComponentBase { }
     public class ShapeObject : ReportComponentBase { }
     public class PictureObject : ReportComponentBase { }

@@ -68,6 +68,9 @@ namespace FastReport
             return null;
         }
 
+        /// <summary>The named objects of the layout: pages, bands and report objects.</summary>
+        public IEnumerable<Base> AllObjects => objects.Values;
+
         public Base FindObject(string name)
         {
             return objects.TryGetValue(name, out var item) ? item : null;

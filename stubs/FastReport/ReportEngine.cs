@@ -7,6 +7,7 @@ using System.Drawing;
 using System.Globalization;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Xml.Linq;
 using FastReport.Data;
 
@@ -20,6 +21,7 @@ namespace FastReport.Engine
         private ReportPage page;
         private PreparedPage current;
         private float y, left, bottom;
+        private readonly HashSet<string> shown = new HashSet<string>();
 
         public ReportEngine(Report report)
         {
@@ -151,7 +153,12 @@ namespace FastReport.Engine
                 height = Math.Max(height, Base.Float(item, "Top") + size.Height + 2);
             }
             var isPageBand = band.Name.LocalName == "PageHeaderBand" || band.Name.LocalName == "ReportTitleBand";
-            if (!isPageBand && y + height > bottom && current.Items.Count > 0)
+            // A band that can break keeps to this page when all that falls below it is empty text.
+            if (y + height > bottom && Base.Flag(band, "CanBreak") && band.Elements().All(e => !Base.Flag(e, "Visible", true)
+                || !Base.Flag(e, "CanGrow") && y + Base.Float(e, "Top") + Base.Float(e, "Height") <= bottom || e.Name.LocalName == "TextObject" && Text(e) == ""))
+                height = bottom - y;
+            var again = Base.Flag(band, "StartNewPage") && !shown.Add(name);
+            if (!isPageBand && (y + height > bottom || again) && current.Items.Count > 0)
             {
                 EndPage();
                 NewPage(null);
@@ -221,7 +228,17 @@ namespace FastReport.Engine
                     result.Append(text[i]);
                     continue;
                 }
-                result.Append(Format(element, report.Calc(text.Substring(i + 1, end - i - 1))));
+                var value = report.Calc(text.Substring(i + 1, end - i - 1));
+                // Members after the brackets, as in [Date].Month.Day.Year, print those members of the value, joined by dots.
+                var members = Regex.Match(text.Substring(end + 1), @"^(\.[A-Za-z]\w*)+").Value.Split(new[] { '.' }, StringSplitOptions.RemoveEmptyEntries)
+                    .Select(m => value?.GetType().GetProperty(m)).ToList();
+                if (members.Count > 0 && members.All(m => m != null))
+                {
+                    result.Append(string.Join(".", members.Select(m => Format(element, m.GetValue(value)))));
+                    end += members.Sum(m => m.Name.Length + 1);
+                }
+                else
+                    result.Append(Format(element, value));
                 i = end;
             }
             return result.ToString();
