@@ -157,7 +157,7 @@ namespace Nordetro.PROLandscape.Forms
         {
             // Settings.DefaultTemplates is a '/'-separated list of report names and is re-read for
             // every report added. Empty segments are dropped and each entry is trimmed, so
-            // "Quote_Standard / Prompt_CoverPage" ticks both of those items.
+            // "Standard / Cover Page" ticks both of those items.
             var templates = Settings.DefaultTemplates.Split(new System.Char[] { '/' }, System.StringSplitOptions.RemoveEmptyEntries);
             // The index returned here is the item's position, and SetItemChecked uses it to tick
             // the new item.

@@ -1,29 +1,27 @@
 namespace Nordetro.PROLandscape.Reports
 {
     /// <summary>
-    /// One report in the print list: the name the user sees and the report's name, which is also
-    /// the name of its class in the FastReport namespace.
+    /// One report in the print list: the report's name, which the user sees and the stored
+    /// templates name, and the name of its class in the FastReport namespace.
     /// </summary>
     public class ReportHolder
     {
-        public ReportHolder(string displayName, string reportName)
+        public ReportHolder(string reportName, string className)
         {
-            DisplayName = displayName;
             ReportName = reportName;
+            ClassName = className;
         }
-
-        public string DisplayName { get; }
 
         public string ReportName { get; }
 
-        public string ClassName => ReportName;
+        public string ClassName { get; }
 
         /// <summary>
-        /// The list shows the report by its display name.
+        /// The list shows the report by its name.
         /// </summary>
         public override string ToString()
         {
-            return DisplayName;
+            return ReportName;
         }
     }
 }
