@@ -236,6 +236,11 @@ namespace PROLandscape.Tests
                     // The program's own start: its registration check, then the main window.
                     typeof(MainForm).Assembly.EntryPoint.Invoke(null, new object[] { commandLine });
                     timer.Stop();
+                    // A program that ends before the user is done (an error it didn't catch) fails the job.
+                    if (step < steps.Length)
+                    {
+                        errors.Add("the program ended at step " + step);
+                    }
                 }
                 catch (Exception ex)
                 {
@@ -462,7 +467,7 @@ namespace PROLandscape.Tests
             return new ProductService().InsertPicture(picture).Result.PictureId;
         }
 
-        /// <summary>A saved quote of one line for a new customer; returns its id.</summary>
+        /// <summary>A saved quote of one line for a new customer, on its company's default report template as the wizard sets it; returns its id.</summary>
         protected static int NewQuote(string name, string last = "Adams")
         {
             IPrice price = NewProduct("Red Maple", "5 gal", 40m);
@@ -478,7 +483,7 @@ namespace PROLandscape.Tests
                 quote.ProjectName = name;
                 quote.QuoteNumber = "Q-" + name;
                 quote.QuoteDate = DateTime.Today;
-                quote.ReportTemplate = "Standard";
+                quote.ReportTemplate = quote.Company.DefaultReportTemplate;
                 var args = new List<KeyValuePair<string, object>>
                 {
                     new KeyValuePair<string, object>("Description", "Red Maple"),

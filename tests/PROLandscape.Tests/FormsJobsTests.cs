@@ -188,24 +188,6 @@ namespace PROLandscape.Tests
         }
 
         [Fact]
-        public void PrintReportsPreviewsTheChosenReportOfTheQuote()
-        {
-            NewQuote("Front Yard");
-
-            var errors = Run("printReportsToolStripMenuItem",
-                PickQuote("Front Yard"),
-                On<PrintProposal>(f =>
-                {
-                    var reports = Find<CheckedListBox>(f, "_reportList");
-                    reports.SetItemChecked(0, true);
-                    Click(f, "_okButton");
-                }),
-                WhenIdle(() => Assert.Single(Main.MdiChildren.OfType<ReportPreview>())));
-
-            Assert.Empty(errors);
-        }
-
-        [Fact]
         public void ExportDatabaseWritesTheBackupOfEachDatabase()
         {
             NewQuote("Front Yard");

@@ -27,7 +27,7 @@ namespace Reports.Tests
             Directory.CreateDirectory(folder);
             Settings.DatabasePath = folder;
             Environment.SetEnvironmentVariable("ODBCSYSINI", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database"));
-            OdbcDataConnection.UnreadableStringFallback = Settings.QuoteDatabaseConnectionString;
+            OdbcDataConnection.UnreadableStringFallback = database => Settings.QuoteDatabaseConnectionString;
             Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
         }
 
@@ -44,25 +44,9 @@ namespace Reports.Tests
         [Fact]
         public void QuoteStandard_PrintsTheSavedQuotesLinesAndTotals()
         {
-            int quoteId;
-            using (var repository = new SqlServerRepository())
-            {
-                var customer = EntityFactory.Get<IEntityCustomer>();
-                customer.CustomerNumber = "C-7";
-                customer.FirstName = "Ann";
-                customer.LastName = "Lee";
-                int customerId = repository.InsertCustomer(customer);
-
-                var header = EntityFactory.Get<IEntityQuoteHeader>();
-                header.CustomerId = customerId;
-                header.CompanyId = repository.GetDefaultCompanyId();
-                header.QuoteNumber = "Q-1";
-                header.QuoteDate = new DateTime(2026, 4, 1);
-                header.TaxRate = 8.25;
-                quoteId = repository.InsertQuoteHeader(header);
-                AddLine(repository, quoteId, 1, "RB-5", 3, 100m, true);
-                AddLine(repository, quoteId, 2, "LB-1", 1, 250m, false);
-            }
+            int quoteId = NewQuote();
+            AddLine(quoteId, 1, "RB-5", 3, 100m, true);
+            AddLine(quoteId, 2, "LB-1", 1, 250m, false);
 
             var report = new Quote_Standard();
             report.SetParameterValue("ParamQuoteID", quoteId);
@@ -78,16 +62,56 @@ namespace Reports.Tests
             Assert.Contains("$574.75", texts);
         }
 
-        private static void AddLine(SqlServerRepository repository, int quoteId, int row, string sku, double quantity, decimal price, bool taxable)
+        [Fact]
+        public void QuoteByLayer_EndsOnThePageOfItsTotalsWhenOnlyTheEmptyNoteFallsBelow()
         {
-            var detail = EntityFactory.Get<IEntityQuoteDetail>();
-            detail.QuoteId = quoteId;
-            detail.RowNumber = row;
-            detail.SKU = sku;
-            detail.Quantity = quantity;
-            detail.NetPrice = price;
-            detail.TaxStatusMaterial = taxable;
-            repository.InsertQuoteDetail(detail);
+            int quoteId = NewQuote();
+            AddLine(quoteId, 1, "RB-5", 3, 100m, true, "Trees");
+            AddLine(quoteId, 2, "LB-1", 1, 250m, false, "Shrubs");
+            AddLine(quoteId, 3, "RR-1", 1, 85m, false, "Materials");
+
+            var report = new Quote_ByLayer();
+            report.SetParameterValue("ParamQuoteID", quoteId);
+            report.Prepare();
+
+            Assert.Single(report.PreparedPages);
+            Assert.Contains("$659.75", report.PreparedPages[0].Items.Select(i => i.Text));
+        }
+
+        private static int NewQuote()
+        {
+            using (var repository = new SqlServerRepository())
+            {
+                var customer = EntityFactory.Get<IEntityCustomer>();
+                customer.CustomerNumber = "C-7";
+                customer.FirstName = "Ann";
+                customer.LastName = "Lee";
+                int customerId = repository.InsertCustomer(customer);
+
+                var header = EntityFactory.Get<IEntityQuoteHeader>();
+                header.CustomerId = customerId;
+                header.CompanyId = repository.GetDefaultCompanyId();
+                header.QuoteNumber = "Q-1";
+                header.QuoteDate = new DateTime(2026, 4, 1);
+                header.TaxRate = 8.25;
+                return repository.InsertQuoteHeader(header);
+            }
+        }
+
+        private static void AddLine(int quoteId, int row, string sku, double quantity, decimal price, bool taxable, string layer = null)
+        {
+            using (var repository = new SqlServerRepository())
+            {
+                var detail = EntityFactory.Get<IEntityQuoteDetail>();
+                detail.QuoteId = quoteId;
+                detail.RowNumber = row;
+                detail.SKU = sku;
+                detail.Quantity = quantity;
+                detail.NetPrice = price;
+                detail.TaxStatusMaterial = taxable;
+                detail.Layer = layer;
+                repository.InsertQuoteDetail(detail);
+            }
         }
     }
 }

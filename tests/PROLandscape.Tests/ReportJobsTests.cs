@@ -1,0 +1,81 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using FastReport.Preview;
+using Nordetro.PROLandscape;
+using Nordetro.PROLandscape.Forms;
+using Xunit;
+
+namespace PROLandscape.Tests
+{
+    /// <summary>The jobs that preview reports: Print Reports and the Reports menu.</summary>
+    public class ReportJobsTests : FormsJob
+    {
+        /// <summary>The texts on the pages the preview of the report shows.</summary>
+        private static List<string> Texts(string report)
+        {
+            ReportPreview preview = Main.MdiChildren.OfType<ReportPreview>().Single(p => p.ReportName == report);
+            return Find<PreviewControl>(preview, "FastReportPreview").Pages.SelectMany(p => p.Items).Select(i => i.Text).Where(t => t != null).ToList();
+        }
+
+        [Fact]
+        public void PrintReportsTicksTheCompanysAndTheDefaultTemplatesAndPreviewsEachReportOffered()
+        {
+            NewQuote("Front Yard");
+            Settings.DefaultTemplates = "Cover Page / Material List by Layer";
+            string[] added = { "Cover Page with Project Picture", "Plant Information - One Per Page", "Project Picture-Green - No Individual Prices",
+                "Project Picture no Tax", "Project Picture wo SKU - Nordetro Font", "Standard without Individual Prices" };
+            string[] ticked = null;
+
+            var errors = Run("printReportsToolStripMenuItem",
+                PickQuote("Front Yard"),
+                On<PrintProposal>(f =>
+                {
+                    var reports = Find<CheckedListBox>(f, "_reportList");
+                    ticked = reports.CheckedItems.Cast<object>().Select(r => r.ToString()).ToArray();
+                    foreach (string name in added)
+                        reports.SetItemChecked(reports.FindStringExact(name), true);
+                    Click(f, "_okButton");
+                }),
+                WhenIdle(() =>
+                {
+                    Assert.Equal(9, Main.MdiChildren.OfType<ReportPreview>().Count());
+                    foreach (string report in new[] { "Quote_ProjectPictureGreenNoIndividualPrices", "Quote_ProjectPicturenoTax", "Quote_ProjectPicturewoSKUNordetroFont", "Quote_StandardwithoutIndividualPrices" })
+                        Assert.Contains("Red Maple", Texts(report));
+                    Assert.Contains(DateTime.Today.ToString("MMMM dd, yyyy"), Texts("Prompt_CoverPagewithProjectPicture"));
+                    Assert.NotEmpty(Texts("Prompt_PlantInformationOnePerPage"));
+                }));
+
+            Assert.Empty(errors);
+            Assert.Equal(new[] { "Standard", "Cover Page", "Material List by Layer" }, ticked);
+        }
+
+        [Fact]
+        public void ReportsMenuPreviewsItsReportsWithTheQuotesAndTheCataloguesData()
+        {
+            NewQuote("Front Yard");
+            var steps = new List<Func<Form, bool>>();
+            string[] prompted = { "Cover Page with Picture Job Description", "Project Profit Report", "Material List" };
+            foreach (string report in prompted.Concat(new[] { "Price List", "Customer List Tabular" }))
+            {
+                steps.Add(WhenIdle(() => MenuItem("reportMenu").DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == report).PerformClick()));
+                if (prompted.Contains(report))
+                    steps.Add(PickQuote("Front Yard"));
+            }
+            steps.Add(WhenIdle(() =>
+            {
+                Assert.NotEmpty(Texts("Prompt_CoverPagewithPictureJobDescription"));
+                Assert.Contains("Red Maple", Texts("Prompt_ProjectProfitReport"));
+                Assert.Contains(DateTime.Today.ToString(), Texts("Prompt_MaterialList"));
+                Assert.Contains("Red Maple", Texts("Other_PriceList"));
+                Assert.Contains("$40.00", Texts("Other_PriceList"));
+                Assert.Contains(DateTime.Today.ToString("M.d.yyyy"), Texts("Other_CustomerListTabular"));
+            }));
+
+            var errors = Start(new[] { "-embedding" }, null, steps.ToArray());
+
+            Assert.Empty(errors);
+        }
+    }
+}
