@@ -113,6 +113,17 @@ namespace PROLandscape.Tests
         }
 
         [Fact]
+        public void HorticopiaDataSheetsSayThatHorticopiaIsMissing()
+        {
+            NewQuote("Front Yard");
+            Func<Form, bool> missing = f => f != null && IsMessageBox(f) && MessageText(f).Contains("Could not find horticopia") && Answer(DialogResult.OK)(f);
+
+            var errors = Run("loadDataSheetsToolStripMenuItem", PickQuote("Front Yard"), ChooseFile(Path.Combine(Folder, "sheets.pri")), missing);
+
+            Assert.Empty(errors);
+        }
+
+        [Fact]
         public void ExportSLICEWritesTheSkuAndQuantityOfEachLine()
         {
             SkuQuote("Front Yard");

@@ -359,6 +359,22 @@ namespace PROLandscape.Tests
             XCloseDisplay(display);
         }
 
+        /// <summary>
+        /// Clicks the item of a main menu as the user does: its menu is opened, then the pointer
+        /// clicks the item through the X server (XTEST), so that the click reaches the handler
+        /// through the program's message loop.
+        /// </summary>
+        protected static void ClickAsUser(ToolStripMenuItem item)
+        {
+            ((ToolStripMenuItem)item.OwnerItem).ShowDropDown();
+            var center = item.Owner.PointToScreen(new System.Drawing.Point(item.Bounds.X + item.Bounds.Width / 2, item.Bounds.Y + item.Bounds.Height / 2));
+            IntPtr display = XOpenDisplay(null);
+            XTestFakeMotionEvent(display, -1, center.X, center.Y, UIntPtr.Zero);
+            XTestFakeButtonEvent(display, 1, true, UIntPtr.Zero);
+            XTestFakeButtonEvent(display, 1, false, UIntPtr.Zero);
+            XCloseDisplay(display);
+        }
+
         [System.Runtime.InteropServices.DllImport("libX11.so.6")]
         private static extern IntPtr XOpenDisplay(string name);
 
@@ -373,6 +389,9 @@ namespace PROLandscape.Tests
 
         [System.Runtime.InteropServices.DllImport("libXtst.so.6")]
         private static extern int XTestFakeKeyEvent(IntPtr display, uint keycode, bool press, UIntPtr delay);
+
+        [System.Runtime.InteropServices.DllImport("libXtst.so.6")]
+        private static extern int XTestFakeButtonEvent(IntPtr display, uint button, bool press, UIntPtr delay);
 
         [System.Runtime.InteropServices.DllImport("libXtst.so.6")]
         private static extern int XTestFakeMotionEvent(IntPtr display, int screen, int x, int y, UIntPtr delay);

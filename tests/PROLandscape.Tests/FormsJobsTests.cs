@@ -8,6 +8,7 @@ using Nordetro.PROLandscape.DataLayer.Services.Models;
 using Nordetro.PROLandscape.DataLayer.Services.Models.ClassModels;
 using Nordetro.PROLandscape.DataLayer.Utilities;
 using Nordetro.PROLandscape.Forms;
+using Nordetro.PROLandscape.Repositories.Models;
 using Xunit;
 
 namespace PROLandscape.Tests
@@ -61,6 +62,34 @@ namespace PROLandscape.Tests
         }
 
         [Fact]
+        public void NewProposalForACustomerAddedInTheWizardNeedNotUseTheProject()
+        {
+            NewProject("Back Yard", Item(NewProduct("Red Maple", "5 gal", 40m), "Trees"));
+
+            var errors = Run("newToolStripMenuItem",
+                On<ProposalWizard>(f => Click(f, "addCustomerButton")),
+                On<CustomerEdit>(f => { Find<TextBox>(f, "FirstNameTB").Text = "Bob"; Find<TextBox>(f, "LastNameTB").Text = "Baker"; Find<TextBox>(f, "CustomerNumberTB").Text = "C-7"; Click(f, "OKBtn"); }),
+                // Once the page lists the customer added.
+                top => top is ProposalWizard && Find<DataGridView>(top, "customerGrid").Rows.Count == 1 && On<ProposalWizard>(f =>
+                {
+                    Click(f, "nextButton");
+                    Assert.EndsWith("\"*.dfx\"", Find<Label>(f, "subtitleLabel").Text);
+                    var noProject = Find<CheckBox>(f, "useProjectCheck");
+                    Assert.Equal("Don't use a project", noProject.Text);
+                    noProject.Checked = true;
+                    Click(f, "nextButton");
+                    Find<TextBox>(f, "proposalName").Text = "Front Yard";
+                    Click(f, "nextButton");
+                    Click(f, "nextButton");
+                    Click(f, "nextButton");      // cover page: finish
+                })(top),
+                WhenIdle(() => Assert.Equal(0, Find<DataGridView>(Editor(), "detailGrid").Rows.Count)));
+
+            Assert.Empty(errors);
+            Assert.Equal("Baker", new QuoteService().GetQuote(Quotes().Single().QuoteId).Result.Customer.LastName);
+        }
+
+        [Fact]
         public void ProposalFromAProjectTakesTheItemsOfTheChosenLayers()
         {
             IPrice maple = NewProduct("Red Maple", "5 gal", 40m);
@@ -109,6 +138,32 @@ namespace PROLandscape.Tests
 
             Assert.Empty(errors);
             Assert.Equal("Back Yard", Quotes().Single().Name);
+            Assert.Equal(DateTime.Now.ToString("MMddyyyy") + "-1", Quotes().Single().QuoteNumber);
+        }
+
+        [Fact]
+        public void RefreshFromProjectOffersTheItemsAddedToTheDesign()
+        {
+            IPrice maple = NewProduct("Red Maple", "5 gal", 40m);
+            IPrice paver = NewProduct("Paver", "each", 4m, 5);
+            int customer = NewCustomer("Adams");
+            int project = NewProject("Back Yard", Item(maple, "Trees"));
+            Settings.DefaultTemplates = string.Empty;
+            IGreenhouseItem added = Item(paver, "Patio");
+            added.GreenhouseId = project;
+
+            var errors = Start(new[] { "/instant:" + customer + ":" + project }, null,
+                WhenIdle(() => { Assert.True(new GreenhouseService().InsertGreenhouseItem(added).Success); Tool("refreshButton"); }),
+                On<RefreshGreenhouse>(f =>
+                {
+                    var rows = Find<DataGridView>(f, "_quoteDetailGrid").Rows.Cast<DataGridViewRow>();
+                    Assert.Equal(new object[] { "Red Maple", "Paver" }, rows.Select(r => r.Cells[2].Value));
+                    Click(f, "_okButton");
+                }),
+                WhenIdle(() => Tool("saveButton")));
+
+            Assert.Empty(errors);
+            Assert.Equal(new[] { "Red Maple", "Paver" }, new QuoteService().GetQuote(Quotes().Single().QuoteId).Result.Details.Select(d => d.Description));
         }
 
         [Fact]
@@ -132,28 +187,60 @@ namespace PROLandscape.Tests
         public void EditorSavesAddedAndRemovedLinesAndAnOverriddenTotal()
         {
             int id = NewQuote("Front Yard");
-            NewProduct("Boxwood", "1 gal", 12m, 2);
-            Settings.ShowOverrideWarning = false;
+            IPrice boxwood = NewProduct("Boxwood", "1 gal", 12m, 2);
+            // Planted by the hour: 2 hours at the Standard Labor rate (45.00).
+            using (var service = new ProductService())
+            {
+                IProduct product = service.GetProduct(boxwood.ObjectId).Result;
+                product.LaborType = (int)LaborType.Hourly;
+                product.RateId = 1;
+                Assert.True(service.UpdateProduct(product).Success);
+                boxwood.LaborHours = 2;
+                Assert.True(service.UpdatePrice(boxwood).Success);
+            }
+            Settings.ShowOverrideWarning = true;
+            // Opened in turn, a dialog that Mono places by default goes down the screen by steps (15
+            // places): at each it is whole on the screen.
+            var itemDetails = Enumerable.Repeat(new[]
+            {
+                WhenIdle(() => { Find<DataGridView>(Editor(), "detailGrid").Rows[0].Selected = true; Tool("itemDetailsButton"); }),
+                On<ItemDetails>(f => { OnScreen(f); Click(f, "cancelBtn"); }),
+            }, 15).SelectMany(pair => pair);
 
-            var errors = Run("openToolStripMenuItem",
+            var errors = Run("openToolStripMenuItem", new[] {
                 PickQuote("Front Yard"),
                 WhenIdle(() => Tool("addProductsButton")),
                 On<SearchForm>(f =>
                 {
-                    f.ProductList.Add(new ProductService().GetProduct(new FavoriteService().GetProductIdByName("Boxwood").Result).Result);
+                    OnScreen(f);
+                    f.ProductList.Add(new ProductService().GetProduct(boxwood.ObjectId).Result);
                     f.DialogResult = DialogResult.OK;
                 }),
                 WhenIdle(() => { Find<DataGridView>(Editor(), "detailGrid").Rows[0].Selected = true; Tool("deleteItemButton"); }),
-                Answer(DialogResult.Yes),
+                Answer(DialogResult.Yes) }.Concat(itemDetails).Concat(new[] {
                 WhenIdle(() => Tool("overrideButton")),
+                On<OverrideWarningDialog>(f =>
+                {
+                    Assert.StartsWith("The total you enter replaces the sum", Find<Label>(f, "label1").Text);
+                    Find<CheckBox>(f, "_disableWarning").Checked = true;
+                    Click(f, "_okButton");
+                }),
                 On<OverrideDialog>(f => { Find<NumericUpDown>(f, "_totalTB").Value = 99m; Click(f, "_okButton"); }),
-                WhenIdle(() => Tool("saveButton")));
+                WhenIdle(() => Tool("saveButton")) }).ToArray());
 
             Assert.Empty(errors);
             var quote = new QuoteService().GetQuote(id).Result;
             Assert.Equal("Boxwood", quote.Details.Single().Description);
             Assert.Equal(12m, quote.Details.Single().ListPrice);
+            Assert.Equal(90m, quote.Details.Single().LaborCharge);
             Assert.Equal(99m, quote.QuoteTotal);
+            Assert.False(Settings.ShowOverrideWarning);
+        }
+
+        /// <summary>The whole dialog is on the screen (1280x1024).</summary>
+        private static void OnScreen(Form form)
+        {
+            Assert.True(Screen.PrimaryScreen.Bounds.Contains(form.Bounds), form.Bounds.ToString());
         }
 
         private static void Tool(string button)
@@ -175,16 +262,40 @@ namespace PROLandscape.Tests
         }
 
         [Fact]
-        public void DeleteRemovesTheChosenQuote()
+        public void DeleteRemovesTheChosenQuoteAndClosesItsEditor()
         {
             NewQuote("Side Yard");
 
-            var errors = Run("deleteToolStripMenuItem",
+            var errors = Run("openToolStripMenuItem",
+                PickQuote("Side Yard"),
+                WhenIdle(() => MenuItem("deleteToolStripMenuItem").PerformClick()),
                 On<ChooseQuote>(f => { SelectRow(Find<DataGridView>(f, "quoteGrid"), 6, "Side Yard"); Click(f, "okButton"); }),
-                Answer(DialogResult.Yes));
+                Answer(DialogResult.Yes),
+                WhenIdle(() => Assert.Empty(Main.MdiChildren)));
 
             Assert.Empty(errors);
             Assert.Empty(Quotes());
+        }
+
+        [Fact]
+        public void AnErrorAHandlerLeavesIsShownAndTheProgramGoesOn()
+        {
+            // Each start of the program in this process has added its handler, and each shows the dialog.
+            bool shown = false;
+            Func<Form, bool> errorDialogs = f =>
+            {
+                if (f is ThreadExceptionDialog) { shown = true; f.Close(); }
+                return shown && f == null;
+            };
+
+            // Registration Information starts a program that the suite does not ship.
+            var errors = Start(new[] { "-embedding" }, null,
+                WhenIdle(() => ClickAsUser(MenuItem("registrationInformationToolStripMenuItem"))),
+                errorDialogs,
+                WhenIdle(() => Assert.True(Main.Visible)));
+
+            Assert.Empty(errors);
+            Assert.True(shown);
         }
 
         [Fact]

@@ -454,7 +454,7 @@ namespace Nordetro.PROLandscape
 				using (IQuoteService service = Utilities.ServiceLocator.Current.Get<IQuoteService>())
 				{
 					max = ServiceHandler.Process(service.GetMaxQuoteId()); 
-					package.QuoteNumber = string.Format("{0:00}{1:00}{2::0000}-{3}", DateTime.Now.Month, DateTime.Now.Day, DateTime.Now.Year, max);
+					package.QuoteNumber = string.Format("{0:00}{1:00}{2:0000}-{3}", DateTime.Now.Month, DateTime.Now.Day, DateTime.Now.Year, max);
 				}
 
 				using (IGreenhouseService service = Utilities.ServiceLocator.Current.Get<IGreenhouseService>())
@@ -2924,11 +2924,13 @@ namespace Nordetro.PROLandscape
 			if (String.IsNullOrWhiteSpace(folder))
 			{
 				// An empty folder starts the search at Program Files, then Program Files (x86) if
-				// nothing was found there.
-				result = SearchForHorticopia(Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles));
+				// nothing was found there. Off Windows these folders are empty: nothing is searched.
+				string programFiles = Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles);
+				result = String.IsNullOrWhiteSpace(programFiles) ? String.Empty : SearchForHorticopia(programFiles);
 				if (String.IsNullOrWhiteSpace(result))
 				{
-					result = SearchForHorticopia(Environment.GetFolderPath(Environment.SpecialFolder.ProgramFilesX86));
+					string programFilesX86 = Environment.GetFolderPath(Environment.SpecialFolder.ProgramFilesX86);
+					result = String.IsNullOrWhiteSpace(programFilesX86) ? String.Empty : SearchForHorticopia(programFilesX86);
 				}
 
 				return result;

@@ -13,6 +13,15 @@ namespace Nordetro.PROLandscape
 		{
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault(false);
+			// .NET shows this dialog for an error a handler leaves unhandled and goes on, or ends
+			// on Quit; Mono would end the program instead.
+			Application.ThreadException += (s, e) =>
+			{
+				if (new ThreadExceptionDialog(e.Exception).ShowDialog() == DialogResult.Abort)
+				{
+					Application.Exit();
+				}
+			};
 
 			LogHolder.Initialize(Settings.loggingEnabled);
 			LogHolder.Information("Program.Main(" + LogHolder.FlattenArray(args) + ")");

@@ -291,11 +291,13 @@ namespace Nordetro.PROLandscape.Forms
                 foreach (IGreenhouseItem item in items)
                 {
                     // Every distinct layer used by a greenhouse item is included once, in order of
-                    // first appearance.
+                    // first appearance, and every item becomes a detail line.
                     if (!definition.IncludeLayers.Contains(item.Layer))
                     {
                         definition.IncludeLayers.Add(item.Layer);
                     }
+
+                    definition.Details.Add(item);
                 }
             }
 

@@ -430,7 +430,7 @@ namespace Nordetro.PROLandscape.Models
         /// The labor rate comes from the product's RateId, then the subcategory's RateId, then rate
         /// id 0. A failed lookup yields a zero rate (see below).
         /// </summary>
-        private ILaborRate GetLaborRate(ProposalDetailItem item)
+        internal ILaborRate GetLaborRate(ProposalDetailItem item)
         {
             ILaborRate laborRate = null;
 

@@ -26,6 +26,7 @@ namespace Nordetro.PROLandscape.Forms
 		private Button backButton;
 		private Button nextButton;
 		private Button cancelButton;
+		private Button addCustomerButton;
 		private ProposalWizardPage1 page1;
 		private ProposalWizardPage2 page2;
 		private ProposalWizardPage3 page3;
@@ -93,6 +94,7 @@ namespace Nordetro.PROLandscape.Forms
 					break;
 			}
 			backButton.Enabled = index > 0;
+			addCustomerButton.Visible = (index == 0);
 			nextButton.Text = (index == LastPage) ? "Finish" : LabelStrings.Label_Next;
 		}
 
@@ -242,6 +244,7 @@ namespace Nordetro.PROLandscape.Forms
 			this.backButton = new Button();
 			this.nextButton = new Button();
 			this.cancelButton = new Button();
+			this.addCustomerButton = new Button();
 			this.page1 = new ProposalWizardPage1();
 			this.page2 = new ProposalWizardPage2();
 			this.page3 = new ProposalWizardPage3();
@@ -306,6 +309,15 @@ namespace Nordetro.PROLandscape.Forms
 			this.cancelButton.Size = new Size(90, 25);
 			this.cancelButton.Text = "Cancel";
 			// 
+			// addCustomerButton
+			// 
+			this.addCustomerButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+			this.addCustomerButton.Location = new Point(12, 512);
+			this.addCustomerButton.Name = "addCustomerButton";
+			this.addCustomerButton.Size = new Size(110, 25);
+			this.addCustomerButton.Text = LabelStrings.Title_AddCustomer + "...";
+			this.addCustomerButton.Click += new EventHandler(this.page1.OnAddCustomer);
+			// 
 			// ProposalWizard
 			// 
 			this.AutoScaleMode = AutoScaleMode.Font;
@@ -317,6 +329,7 @@ namespace Nordetro.PROLandscape.Forms
 			this.Controls.Add(this.backButton);
 			this.Controls.Add(this.nextButton);
 			this.Controls.Add(this.cancelButton);
+			this.Controls.Add(this.addCustomerButton);
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;
 			this.Name = "ProposalWizard";

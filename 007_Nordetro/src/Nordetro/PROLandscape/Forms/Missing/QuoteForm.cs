@@ -7,6 +7,7 @@ using Ninject.Parameters;
 
 using Nordetro.PROLandscape.DataLayer.Services;
 using Nordetro.PROLandscape.DataLayer.Services.Models;
+using Nordetro.PROLandscape.DataLayer.Services.Models.ClassModels;
 using Nordetro.PROLandscape.DataLayer.Utilities;
 using Nordetro.PROLandscape.Exceptions;
 using Nordetro.PROLandscape.Models;
@@ -247,6 +248,11 @@ namespace Nordetro.PROLandscape.Forms
 					{
 						List<IPrice> prices = ServiceHandler.Process(service.GetPricesByProduct(product.ProductId));
 						IPrice price = prices.Find(p => p.DefaultSizeOrUnit) ?? (prices.Count > 0 ? prices[0] : null);
+						// Labour as ProposalEngine takes it: the rate and type of the product, else of
+						// its subcategory.
+						ISubcategory subcategory = ServiceHandler.Process(service.GetSubcategory(product.SubcategoryId));
+						ILaborRate rate = new ProposalEngine().GetLaborRate(new ProposalDetailItem { Product = product, Subcategory = subcategory });
+						LaborType laborType = (product.LaborType ?? subcategory.LaborType) is int type ? (LaborType)type : default(LaborType);
 
 						List<KeyValuePair<string, object>> args = new List<KeyValuePair<string, object>>();
 						args.Add(new KeyValuePair<string, object>("QuoteId", quote.QuoteId));
@@ -261,10 +267,14 @@ namespace Nordetro.PROLandscape.Forms
 						args.Add(new KeyValuePair<string, object>("Rounding", quote.Company.Rounding));
 						args.Add(new KeyValuePair<string, object>("Multiplier", product.Multiplier ?? 1.0));
 						args.Add(new KeyValuePair<string, object>("ObjectId", product.ProductId));
+						args.Add(new KeyValuePair<string, object>("HourlyRate", rate.Rate));
+						args.Add(new KeyValuePair<string, object>("LaborType", laborType));
 						if (price != null)
 						{
 							args.Add(new KeyValuePair<string, object>("PriceId", price.PriceId));
 							args.Add(new KeyValuePair<string, object>("SizeOrUnit", price.SizeOrUnit));
+							args.Add(new KeyValuePair<string, object>("FlatRate", price.LaborCharge ?? 0m));
+							args.Add(new KeyValuePair<string, object>("Hours", price.LaborHours ?? 0));
 						}
 						quote.Details.Add(DataFactory.Get<IQuoteDetail>(new ConstructorArgument("args", args)));
 					}
@@ -417,7 +427,9 @@ namespace Nordetro.PROLandscape.Forms
 			if (e.QuoteId == QuoteId)
 			{
 				modified = false;
-				Close();
+				// Mono closes no form that the open ChooseQuote dialog disables, so this one
+				// closes after it.
+				BeginInvoke(new MethodInvoker(Close));
 			}
 		}
 
