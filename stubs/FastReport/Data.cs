@@ -71,33 +71,57 @@ namespace FastReport.Data
     /// stored string can't be read by the stand-in, nor can a string that is no connection string (a placeholder):
     /// such a connection opens the string UnreadableStringFallback, which the host sets, gives for the database the
     /// connection's name names (Object, Greenhouse, otherwise Quote). An Access file named by DBQ is read from the
-    /// SQLite file of the same name (.db), which the SQLite ODBC driver takes as Database.</summary>
+    /// SQLite file of the same name (.db), which the SQLite ODBC driver takes as Database. The quote database reaches
+    /// the catalogue tables it links from the object database in Access (LinkedTables): the object file is attached,
+    /// and a TEMP VIEW of each table, which SQLite finds before the quote file's own empty copy, reads it there.</summary>
     public class OdbcDataConnection : DataConnectionBase
     {
         public static Func<string, string> UnreadableStringFallback;
+        private static readonly string[] LinkedTables = { "Objects", "Pictures", "Subcategories", "CategoryTranslation" };
 
         internal override DataTable Fetch(string selectCommand, IEnumerable<object> values)
         {
             var connectionString = ConnectionString;
+            string catalogue = null;
             if (connectionString.StartsWith("rijcmlq") || !connectionString.Contains("="))
             {
                 var name = Name.ToLower();
                 var database = name.Contains("object") ? "Object" : name.Contains("greenhouse") ? "Greenhouse" : "Quote";
                 connectionString = UnreadableStringFallback?.Invoke(database) ?? throw new InvalidOperationException("The connection " + Name + " can't be read and was given no other string.");
+                if (database == "Quote")
+                    catalogue = Regex.Match(SqliteString(UnreadableStringFallback("Object")), "Database=([^;]*)", RegexOptions.IgnoreCase).Groups[1].Value;
             }
-            if (connectionString.IndexOf("Database=", StringComparison.OrdinalIgnoreCase) < 0)
-                connectionString = Regex.Replace(connectionString, @"DBQ=([^;]*)\.accdb", "$0;Database=$1.db", RegexOptions.IgnoreCase);
-            using (var connection = new OdbcConnection(connectionString))
+            using (var connection = new OdbcConnection(SqliteString(connectionString)))
             using (var command = new OdbcCommand(selectCommand, connection))
             {
                 foreach (var value in values)
                     command.Parameters.AddWithValue("?", value ?? DBNull.Value);
                 var table = new DataTable();
                 connection.Open();
-                using (var reader = command.ExecuteReader())
-                    table.Load(reader);
+                if (catalogue != null)
+                    using (var link = new OdbcCommand("ATTACH DATABASE ? AS catalogue", connection))
+                    {
+                        link.Parameters.AddWithValue("?", catalogue);
+                        link.ExecuteNonQuery();
+                        foreach (var linked in LinkedTables)
+                        {
+                            link.CommandText = $"CREATE TEMP VIEW {linked} AS SELECT * FROM catalogue.{linked}";
+                            link.Parameters.Clear();
+                            link.ExecuteNonQuery();
+                        }
+                    }
+                // Filled without the reader's key information, which gives the blob columns (declared image, which the
+                // driver takes for text) a length of 255.
+                new OdbcDataAdapter(command).Fill(table);
                 return table;
             }
+        }
+
+        private static string SqliteString(string connectionString)
+        {
+            if (connectionString.IndexOf("Database=", StringComparison.OrdinalIgnoreCase) >= 0)
+                return connectionString;
+            return Regex.Replace(connectionString, @"DBQ=([^;]*)\.accdb", "$0;Database=$1.db", RegexOptions.IgnoreCase);
         }
     }
 
@@ -188,11 +212,14 @@ namespace FastReport.Data
             return parent.GetValue(path.Substring(dot + 1));
         }
 
-        /// <summary>Values come as the column's declared type; a null becomes the type's empty value.</summary>
+        /// <summary>Values come as the column's declared type; a null becomes the type's empty value, and a blob that
+        /// the SQLite ODBC driver gives as text (its literal X'...') its bytes.</summary>
         private static object ConvertValue(object value, Type type)
         {
             if (value == null || value is DBNull)
                 return type == typeof(string) ? "" : type.IsValueType ? Activator.CreateInstance(type) : null;
+            if (type == typeof(byte[]) && value is string blob && blob.StartsWith("X'"))
+                return Enumerable.Range(0, (blob.Length - 3) / 2).Select(i => Convert.ToByte(blob.Substring(2 + 2 * i, 2), 16)).ToArray();
             if (type.IsInstanceOfType(value) || type == typeof(object) || type == typeof(byte[]))
                 return value;
             if (type == typeof(bool) && !(value is string))

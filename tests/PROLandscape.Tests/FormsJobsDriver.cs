@@ -464,13 +464,15 @@ namespace PROLandscape.Tests
             picture.ObjectId = price.ObjectId;
             picture.PictureIndex = 1;
             picture.PictureFileName = "maple.jpg";
+            picture.Thumbnail = new System.Drawing.Bitmap(10, 10);
             return new ProductService().InsertPicture(picture).Result.PictureId;
         }
 
-        /// <summary>A saved quote of one line for a new customer, on its company's default report template as the wizard sets it; returns its id.</summary>
+        /// <summary>A saved quote of one line (a catalogue plant with its picture) for a new customer, on its company's default report template as the wizard sets it; returns its id.</summary>
         protected static int NewQuote(string name, string last = "Adams")
         {
             IPrice price = NewProduct("Red Maple", "5 gal", 40m);
+            NewPicture(price);
             int customerId = NewCustomer(last);
             using (var customers = new CustomerService())
             using (var companies = new CompanyService())
@@ -491,6 +493,8 @@ namespace PROLandscape.Tests
                     new KeyValuePair<string, object>("ObjectId", price.ObjectId),
                     new KeyValuePair<string, object>("PriceId", price.PriceId),
                     new KeyValuePair<string, object>("SizeOrUnit", "5 gal"),
+                    new KeyValuePair<string, object>("IncludeInPlantList", true),
+                    new KeyValuePair<string, object>("IncludeInSupplyForm", true),
                 };
                 quote.Details.Add(DataFactory.Get<IQuoteDetail>(new Ninject.Parameters.ConstructorArgument("args", args)));
                 var created = service.CreateQuote(quote);

@@ -12,12 +12,14 @@ namespace PROLandscape.Tests
     /// <summary>The jobs that preview reports: Print Reports and the Reports menu.</summary>
     public class ReportJobsTests : FormsJob
     {
-        /// <summary>The texts on the pages the preview of the report shows.</summary>
-        private static List<string> Texts(string report)
+        /// <summary>The items on the pages the preview of the report shows.</summary>
+        private static List<FastReport.PreparedItem> Items(string report)
         {
             ReportPreview preview = Main.MdiChildren.OfType<ReportPreview>().Single(p => p.ReportName == report);
-            return Find<PreviewControl>(preview, "FastReportPreview").Pages.SelectMany(p => p.Items).Select(i => i.Text).Where(t => t != null).ToList();
+            return Find<PreviewControl>(preview, "FastReportPreview").Pages.SelectMany(p => p.Items).ToList();
         }
+
+        private static List<string> Texts(string report) => Items(report).Select(i => i.Text).Where(t => t != null).ToList();
 
         [Fact]
         public void PrintReportsTicksTheCompanysAndTheDefaultTemplatesAndPreviewsEachReportOffered()
@@ -25,7 +27,7 @@ namespace PROLandscape.Tests
             NewQuote("Front Yard");
             Settings.DefaultTemplates = "Cover Page / Material List by Layer";
             string[] added = { "Cover Page with Project Picture", "Plant Information - One Per Page", "Project Picture-Green - No Individual Prices",
-                "Project Picture no Tax", "Project Picture wo SKU - Nordetro Font", "Standard without Individual Prices" };
+                "Project Picture no Tax", "Project Picture wo SKU - Nordetro Font", "Standard without Individual Prices", "Material List with Pictures" };
             string[] ticked = null;
 
             var errors = Run("printReportsToolStripMenuItem",
@@ -40,11 +42,12 @@ namespace PROLandscape.Tests
                 }),
                 WhenIdle(() =>
                 {
-                    Assert.Equal(9, Main.MdiChildren.OfType<ReportPreview>().Count());
+                    Assert.Equal(10, Main.MdiChildren.OfType<ReportPreview>().Count());
                     foreach (string report in new[] { "Quote_ProjectPictureGreenNoIndividualPrices", "Quote_ProjectPicturenoTax", "Quote_ProjectPicturewoSKUNordetroFont", "Quote_StandardwithoutIndividualPrices" })
                         Assert.Contains("Red Maple", Texts(report));
                     Assert.Contains(DateTime.Today.ToString("MMMM dd, yyyy"), Texts("Prompt_CoverPagewithProjectPicture"));
-                    Assert.NotEmpty(Texts("Prompt_PlantInformationOnePerPage"));
+                    Assert.Contains("Red Maple", Texts("Prompt_PlantInformationOnePerPage"));
+                    Assert.Contains(Items("Prompt_MaterialListwithPictures"), i => i.Image is byte[]);
                 }));
 
             Assert.Empty(errors);
