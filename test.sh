@@ -13,6 +13,8 @@ fi
 dotnet build Suite.sln -nologo -v q
 # The ODBC DSNs the programs name (bin/Database/odbc.ini, over the same SQLite files as the SQL Server stand-in).
 export ODBCSYSINI="$PWD/bin/Database"
+# The programs' culture, as README's start gives it (Mono shows the currency sign as ¤ without it).
+export LANG=en_US.UTF-8
 log=$(mktemp)
 set +e
 # One test project at a time: the programs keep their settings in the one (Mono) registry.
