@@ -595,6 +595,11 @@ INSERT INTO [Subcategories] ([SubcategoryId], [CategoryId], [ImagePath], [Subcat
   (5, 5, 'Materials', 'Materials', 1),
   (6, 6, 'Services', 'Services', 1);
 INSERT INTO [SubcategoryTranslation] ([SubcategoryID], [LocaleID], [TranslationId]) VALUES (1, 1033, 2), (2, 1033, 4), (3, 1033, 6), (4, 1033, 8), (5, 1033, 10), (6, 1033, 12);
+-- A shipped catalogue's plant, with its price: the catalogue editor's classification, colour and soil lists are read
+-- from the products. The root favourites folder, under which new folders go.
+INSERT INTO [Objects] ([CommonName], [BotanicalName], [Classification], [Color], [Soil], [SubCategoryID], [IncludeInQuote], [IncludeInPlantList], [IncludeInSupplyForm], [Updateable]) VALUES ('Daylily', 'Hemerocallis', 'Perennial', 'Green', 'Loam', 3, 1, 1, 1, 1);
+INSERT INTO [Prices] ([ObjectId], [SKU], [SizeOrUnit], [ListPrice], [Cost], [DefaultSizeOrUnit]) VALUES (1, 'DL-1', '1 gal', 12.00, 6.00, 1);
+INSERT INTO [Favorites] ([Name], [CreateDate]) VALUES ('Favorites', '2000-01-01 00:00:00');
 INSERT INTO [InfoBase] ([InfoId], [InfoName], [InfoType]) VALUES
   (11, 'FlowerSeason', 1),
   (12, 'FlowerSeason', 1),

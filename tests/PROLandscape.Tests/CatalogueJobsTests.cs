@@ -71,15 +71,16 @@ namespace PROLandscape.Tests
         }
 
         [Fact]
-        public void EditedPriceIsSavedAndShown()
+        public void AddedAndEditedPricesAreSavedAndShown()
         {
             IPrice price = Plant();
 
             var errors = Run(Editor,
                 SelectMaple,
+                On<DBPE>(f => { Tab(f, "Prices"); Find<ToolStrip>(f, "priceToolBar").Items["addPriceBtn"].PerformClick(); }),
+                On<PriceEdit>(f => { Find<TextBox>(f, "sizeTB").Text = "10 gal"; Click(f, "okBtn"); }),
                 On<DBPE>(f =>
                 {
-                    Tab(f, "Prices");
                     Find<DataGridView>(f, "priceGrid").Rows[0].Cells[1].Selected = true;
                     Find<ToolStrip>(f, "priceToolBar").Items["editPriceBtn"].PerformClick();
                 }),
@@ -88,6 +89,7 @@ namespace PROLandscape.Tests
 
             Assert.Empty(errors);
             Assert.Equal(55m, new ProductService().GetPrice(price.PriceId).Result.ListPrice);
+            Assert.Contains(new ProductService().GetPricesByProduct(price.ObjectId).Result, p => p.SizeOrUnit == "10 gal");
         }
 
         [Fact]
@@ -102,8 +104,10 @@ namespace PROLandscape.Tests
                     TreeNode subcategory = Find<TreeView>(f, "objectTree").SelectedNode;
                     subcategory.Expand();
                     Assert.Equal("Sugar Maple", subcategory.Nodes[0].Text);
-                    f.Close();
-                }));
+                    Find<TreeView>(f, "objectTree").SelectedNode = subcategory.Nodes[0];
+                }),
+                // The new product's page opens whole, its sizes on the Prices tab.
+                On<DBPE>(f => { Tab(f, "Prices"); Assert.NotEqual(0, Find<DataGridView>(f, "priceGrid").Rows.Count); f.Close(); }));
 
             Assert.Empty(errors);
             int id = new FavoriteService().GetProductIdByName("Sugar Maple").Result;
@@ -121,7 +125,7 @@ namespace PROLandscape.Tests
             var errors = Run(Editor,
                 SelectMaple,
                 On<DBPE>(f => Command(f, "addToFavoritesToolStripMenuItem")),
-                On<AddToFavorites>(f => { var tree = Find<TreeView>(f, "folderTree"); tree.SelectedNode = tree.Nodes[0]; Click(f, "okButton"); }),
+                On<AddToFavorites>(f => { var tree = Find<TreeView>(f, "folderTree"); tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "Shade"); Click(f, "okButton"); }),
                 On<DBPE>(f => f.Close()));
 
             Assert.Empty(errors);
@@ -135,7 +139,15 @@ namespace PROLandscape.Tests
 
             var errors = Run(Editor,
                 SelectMaple,
-                On<DBPE>(f => { Tab(f, "General"); Click(Find<PickerControl>(f, "_sunLightPicker"), "selectionButton"); }),
+                On<DBPE>(f =>
+                {
+                    // The user scrolls down to the picker and clicks its button with the mouse.
+                    Tab(f, "General");
+                    var picker = Find<PickerControl>(f, "_sunLightPicker");
+                    var page = Find<DBPEObject>(f, "dbpeObject");
+                    page.AutoScrollPosition = new Point(0, page.PointToClient(picker.PointToScreen(Point.Empty)).Y - page.AutoScrollPosition.Y - 100);
+                    ClickOn(Find<Button>(picker, "selectionButton"));
+                }),
                 On<SelectPicker>(f => { Find<CheckedListBox>(f, "itemList").SetItemChecked(1, true); Click(f, "okButton"); }),
                 On<DBPE>(f => { Assert.NotEmpty(Find<PickerControl>(f, "_sunLightPicker").Text); f.Close(); }));
 

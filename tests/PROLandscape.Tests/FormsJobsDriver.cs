@@ -335,29 +335,56 @@ namespace PROLandscape.Tests
         }
 
         /// <summary>
-        /// Types the keys (e.g. Keys.Control | Keys.Alt | Keys.L) into the main window as the user
-        /// does: through the X server (XTEST), with the pointer over the main window, so that Mono
-        /// raises KeyDown/KeyUp and Control.ModifierKeys reports the modifiers held. Needs libXtst
-        /// (Debian libxtst6).
+        /// Types the keys (e.g. Keys.Control | Keys.Alt | Keys.L) into the main window as a person
+        /// does with xdotool key: each key down, then each up in the same order (the modifiers
+        /// first), a pause after each. Through the X server (XTEST), with the pointer over the main
+        /// window, so that Mono raises KeyDown/KeyUp and Control.ModifierKeys reports the modifiers
+        /// held. Needs libXtst (Debian libxtst6).
         /// </summary>
         private static void PressKeys(Keys keys)
         {
-            var center = Main.PointToScreen(new System.Drawing.Point(Main.ClientSize.Width / 2, Main.ClientSize.Height / 2));
             var names = new[] { Keys.Control, Keys.Alt, Keys.Shift }.Where(m => (keys & m) == m)
                 .Select(m => m == Keys.Control ? "Control_L" : m == Keys.Alt ? "Alt_L" : "Shift_L").ToList();
             names.Add(((char)(keys & Keys.KeyCode)).ToString());
-            IntPtr display = XOpenDisplay(null);
-            XTestFakeMotionEvent(display, -1, center.X, center.Y, UIntPtr.Zero);
-            // Modifiers down, the key down and up, modifiers up: the key's KeyUp sees the modifiers.
-            foreach (bool press in new[] { true, false })
-            {
-                foreach (string name in press ? names : Enumerable.Reverse(names))
-                {
-                    XTestFakeKeyEvent(display, XKeysymToKeycode(display, XStringToKeysym(name)), press, UIntPtr.Zero);
-                }
-            }
-            XCloseDisplay(display);
+            Hand(Main, display => new[] { true, false }.SelectMany(press => names.Select(name => (Action)(() =>
+                XTestFakeKeyEvent(display, XKeysymToKeycode(display, XStringToKeysym(name)), press, UIntPtr.Zero)))));
         }
+
+        /// <summary>
+        /// Clicks the middle of the control with the mouse through the X server, as the user does:
+        /// the window on top at that point gets the click (none when the control is clipped).
+        /// </summary>
+        protected static void ClickOn(Control control)
+        {
+            Hand(control, display => new[] { true, false }.Select(press => (Action)(() => XTestFakeButtonEvent(display, 1, press, UIntPtr.Zero))));
+        }
+
+        /// <summary>
+        /// Moves the pointer to the middle of the control, then plays the X events from another
+        /// thread, a pause before each, so that the program takes each one as it comes.
+        /// </summary>
+        private static void Hand(Control control, Func<IntPtr, IEnumerable<Action>> events)
+        {
+            var center = control.PointToScreen(new System.Drawing.Point(control.Width / 2, control.Height / 2));
+            new Thread(() =>
+            {
+                IntPtr display = XOpenDisplay(null);
+                XTestFakeMotionEvent(display, -1, center.X, center.Y, UIntPtr.Zero);
+                foreach (Action act in events(display))
+                {
+                    XFlush(display);
+                    Thread.Sleep(200);
+                    act();
+                }
+                XCloseDisplay(display);
+            }).Start();
+        }
+
+        [System.Runtime.InteropServices.DllImport("libX11.so.6")]
+        private static extern int XFlush(IntPtr display);
+
+        [System.Runtime.InteropServices.DllImport("libXtst.so.6")]
+        private static extern int XTestFakeButtonEvent(IntPtr display, uint button, bool press, UIntPtr delay);
 
         [System.Runtime.InteropServices.DllImport("libX11.so.6")]
         private static extern IntPtr XOpenDisplay(string name);

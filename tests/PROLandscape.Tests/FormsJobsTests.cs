@@ -243,7 +243,7 @@ namespace PROLandscape.Tests
         public void CustomerListAddsEditsAndDeletesACustomer()
         {
             Func<CustomerSelection, DataGridView> grid = f => Find<DataGridView>(f, "customerGrid");
-            Func<string> city = () => new CustomerService().GetCustomer("C-7").Result.Address.City;
+            Func<IAddress> address = () => new CustomerService().GetCustomer("C-7").Result.Address;
 
             var errors = Run("customerListToolStripMenuItem",
                 On<CustomerSelection>(f => Click(f, "addCustomer")),
@@ -252,11 +252,22 @@ namespace PROLandscape.Tests
                     Find<TextBox>(f, "FirstNameTB").Text = "Ann";
                     Find<TextBox>(f, "LastNameTB").Text = "Baker";
                     Find<TextBox>(f, "CustomerNumberTB").Text = "C-7";
+                    // The address goes where the form shows it: line 1 beside its label, line 2 below.
+                    var info = Find<GroupBox>(f, "CustomerInfo");
+                    var label = info.Controls.OfType<Label>().Single(l => l.Text.StartsWith("Address"));
+                    TextBox line1 = info.Controls.OfType<TextBox>().Single(b => b.Left > label.Left && Math.Abs(b.Top - label.Top) < 8);
+                    line1.Text = "1 Main St";
+                    info.Controls.OfType<TextBox>().Where(b => b.Left == line1.Left && b.Top > line1.Top).OrderBy(b => b.Top).First().Text = "Unit 2";
                     Click(f, "OKBtn");
                 }),
                 On<CustomerSelection>(f => { SelectRow(grid(f), 4, "C-7"); CellClick(grid(f), 1); }),
                 On<CustomerEdit>(f => { Find<TextBox>(f, "CityTB").Text = "Guelph"; Click(f, "OKBtn"); }),
-                On<CustomerSelection>(f => { Assert.Equal("Guelph", city()); SelectRow(grid(f), 4, "C-7"); CellClick(grid(f), 2); }),
+                On<CustomerSelection>(f =>
+                {
+                    Assert.Equal(new[] { "Guelph", "1 Main St", "Unit 2" }, new[] { address().City, address().Address1, address().Address2 });
+                    SelectRow(grid(f), 4, "C-7");
+                    CellClick(grid(f), 2);
+                }),
                 Answer(DialogResult.Yes),
                 On<CustomerSelection>(f => Click(f, "closeButton")));
 
@@ -368,7 +379,7 @@ namespace PROLandscape.Tests
                 On<PriceByProjectForm>(f => Find<ListBox>(f, "projectList").SelectedIndex = 0),
                 On<PriceByProjectForm>(f => { Assert.True(listsMaple(Find<DataGridView>(f, "priceGrid"))); f.Close(); })));
             errors.AddRange(Run("byFavoritesToolStripMenuItem",
-                On<PriceByFavoritesForm>(f => { var t = Find<TreeView>(f, "folderTree"); t.SelectedNode = t.Nodes[0]; }),
+                On<PriceByFavoritesForm>(f => { var t = Find<TreeView>(f, "folderTree"); t.SelectedNode = t.Nodes.Cast<TreeNode>().Single(n => n.Text == "Shade"); }),
                 On<PriceByFavoritesForm>(f => { Assert.True(listsMaple(Find<DataGridView>(f, "priceGrid"))); f.Close(); })));
 
             Assert.Empty(errors);
@@ -391,6 +402,25 @@ namespace PROLandscape.Tests
         }
 
         [Fact]
+        public void PriceListOfAllObjectsAddsAPriceAndSavesAnEditedOne()
+        {
+            IPrice maple = NewProduct("Red Maple", "5 gal", 40m);
+            Action<Form, string> tool = (f, button) => Find<ToolStrip>(f, "priceToolBar").Items[button].PerformClick();
+
+            var errors = Run("allObjectsToolStripMenuItem",
+                On<ObjectPriceForm>(f => SelectRow(Find<DataGridView>(f, "productGrid"), 1, "Red Maple")),
+                On<ObjectPriceForm>(f => tool(f, "addPriceBtn")),
+                On<PriceEdit>(f => { Find<TextBox>(f, "sizeTB").Text = "10 gal"; Click(f, "okBtn"); }),
+                On<ObjectPriceForm>(f => { Find<DataGridView>(f, "priceGrid").Rows[0].Cells[1].Selected = true; tool(f, "editPriceBtn"); }),
+                On<PriceEdit>(f => { Find<NumericUpDown>(f, "listPriceBox").Value = 55m; Click(f, "okBtn"); }),
+                On<ObjectPriceForm>(f => f.Close()));
+
+            Assert.Empty(errors);
+            Assert.Contains(new ProductService().GetPricesByProduct(maple.ObjectId).Result, p => p.SizeOrUnit == "10 gal");
+            Assert.Equal(55m, new ProductService().GetPrice(maple.PriceId).Result.ListPrice);
+        }
+
+        [Fact]
         public void PriceAdjustmentsAddASizeToTheCheckedCategory()
         {
             NewProduct("Red Maple", "5 gal", 40m, 1);
@@ -402,7 +432,7 @@ namespace PROLandscape.Tests
                     var tree = Find<TreeView>(f, "categorySizeTree");
                     tree.Nodes[0].Checked = true;
                     tree.SelectedNode = tree.Nodes[0];
-                    Click(f, "addSizeBtn");
+                    ClickOn(Find<Button>(f, "addSizeBtn"));
                 }),
                 On<EditSize>(f => { Find<TextBox>(f, "sizeText").Text = "10 gal"; Click(f, "okButton"); }),
                 On<PriceAdjustmentForm>(f => Click(f, "cancelBtn")));

@@ -99,8 +99,7 @@ namespace PROLandscape.Tests
             Assert.Empty(errors);
             using (var service = new FavoriteService())
             {
-                var folder = service.GetRootFavoritesFolders().Result.Single();
-                Assert.Equal("Shade", folder.Name);
+                var folder = service.GetRootFavoritesFolders().Result.Single(f => f.Name == "Shade");
                 Assert.Equal("Red Maple", service.GetDetailsForFolder(folder.FolderId).Result.Single().CommonName);
             }
         }

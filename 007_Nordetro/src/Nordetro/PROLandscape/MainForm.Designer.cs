@@ -629,7 +629,7 @@ namespace Nordetro.PROLandscape
       this.Name = "MainForm";
       this.Load += new System.EventHandler(this.OnLoad);
       this.Shown += new System.EventHandler(this.OnShown);
-      this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.OnKeyUp);
+      this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
       this.mainMenu.ResumeLayout(false);
       this.mainMenu.PerformLayout();
       this.statusStrip.ResumeLayout(false);

@@ -57,7 +57,7 @@ namespace Nordetro.PROLandscape
 			// there.
 			AutoScaleDimensions = new SizeF(6F, 13F);
 			commandLineArgs = new List<string>();
-			// Lets OnKeyUp see keys even when a child control has focus.
+			// Lets OnKeyDown see keys even when a child control has focus.
 			this.KeyPreview = true;
 
       LogHolder.Information("MainForm.MainForm: Done");
@@ -3288,12 +3288,13 @@ namespace Nordetro.PROLandscape
 		/// </summary>
 		/// <param name="sender"></param>
 		/// <param name="e"></param>
-		private void OnKeyUp(object sender, KeyEventArgs e)
+		private void OnKeyDown(object sender, KeyEventArgs e)
 		{
 			// KeyCode, not KeyValue: Mono's KeyValue keeps the modifier bits (Ctrl+Alt+R is not 'R' there).
 			if (((int)e.KeyCode == 'r') || ((int)e.KeyCode == 'R'))
 			{
-				// Control.ModifierKeys gives the modifier state at the moment the key is released.
+				// Control.ModifierKeys gives the modifier state as the key goes down: when it is
+				// released the modifiers may be up already, as xdotool key lets them go first.
 				// Ctrl+Alt+R opens registration and Ctrl+Alt+L opens the log settings.
 				if (((ModifierKeys & Keys.Control) != 0) && ((ModifierKeys & Keys.Alt) != 0))
 				{

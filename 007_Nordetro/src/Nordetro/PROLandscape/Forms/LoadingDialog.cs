@@ -31,6 +31,8 @@ namespace Nordetro.PROLandscape.Forms
 		private void OnLoad(object sender, System.EventArgs e)
 		{
 			PriceAdjustment.EventRecordUpdated += new RecordUpdated(PriceRecordUpdated);
+			// A closed dialog has no window left to Invoke on when a later adjustment updates.
+			FormClosed += (s, a) => PriceAdjustment.EventRecordUpdated -= PriceRecordUpdated;
 			_progress.Minimum = 0;
 			_progress.Maximum = NumberOfRecords;
 			_progress.Value = 0;			

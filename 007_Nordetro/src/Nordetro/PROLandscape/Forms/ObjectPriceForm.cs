@@ -210,7 +210,11 @@ namespace Nordetro.PROLandscape.Forms
                 var result = service.GetPricesByProduct(productid);
                 if (result.Success)
                 {
+                    // Mono's Rows.Clear commits the current cell even when it is not being edited,
+                    // which would write the old row back over the prices just read.
+                    priceGrid.CellValueChanged -= OnCellValueChanged;
                     priceGrid.Rows.Clear();
+                    priceGrid.CellValueChanged += OnCellValueChanged;
                     foreach (var price in result.Result)
                     {
                         PriceGridUtility.AddRow(priceGrid, price, product, subcategory, laborRate);
@@ -319,7 +323,7 @@ namespace Nordetro.PROLandscape.Forms
             {
                 using (var service = ServiceLocator.Current.Get<IProductService>())
                 {
-                    if (f.Price.PriceId == 0)
+                    if (f.Price.PriceId == null)
                     {
                         service.InsertPrice(f.Price);
                     }
@@ -397,7 +401,7 @@ namespace Nordetro.PROLandscape.Forms
             {
                 using (var service = ServiceLocator.Current.Get<IProductService>())
                 {
-                    if (f.Price.PriceId == 0)
+                    if (f.Price.PriceId == null)
                     {
                         service.InsertPrice(f.Price);
                     }

@@ -168,11 +168,17 @@ namespace Nordetro.PROLandscape.Forms
         // This event will be fired when all records are updated.
         private void AllRecordsUpdated()
         {
+            // This handler is raised on the worker thread; its dialogs are shown on the UI thread,
+            // as Mono's windows only work there.
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new Action(AllRecordsUpdated));
+                return;
+            }
+
             // close progress dialog
             CloseProgressDialog();
 
-            // This handler runs on the worker thread that raised EventUpdateCompleted. The dialogs
-            // and reset calls below marshal where needed.
             if (isOk)
             {
                 if (MessageBox.Show(LabelStrings.Question_PricesAdjusted,
@@ -1311,8 +1317,6 @@ namespace Nordetro.PROLandscape.Forms
                 isOk = false;
                 Task.Factory.StartNew(MakeChanges, changeSet, _cancelToken.Token, TaskCreationOptions.LongRunning, TaskScheduler.Default);
                 this.Cursor = Cursors.Arrow;
-                MessageBox.Show(LabelStrings.Label_PriceAdjustmentComplete,
-                    LabelStrings.Title_PriceAdjustments, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             // The controls are reset whether or not the user confirmed.
             ResetButtonStates();
@@ -1442,7 +1446,7 @@ namespace Nordetro.PROLandscape.Forms
             }
             catch (Exception ex)
             {
-                ServiceHandler.DisplayException(ex);
+                this.Invoke(new Action(() => ServiceHandler.DisplayException(ex)));
             }
             finally
             {

@@ -2763,9 +2763,9 @@ namespace Nordetro.PROLandscape.UserControls
             {
                 using (var service = ServiceLocator.Current.Get<IProductService>())
                 {
-                    // The editor may return a price with id 0 even when editing. In that case a
+                    // The editor may return a price with no id even when editing. In that case a
                     // new price is inserted.
-                    if (editor.Price.PriceId == 0)
+                    if (editor.Price.PriceId == null)
                     {
                         service.InsertPrice(editor.Price);
                     }
@@ -2859,7 +2859,7 @@ namespace Nordetro.PROLandscape.UserControls
             {
                 using (var service = ServiceLocator.Current.Get<IProductService>())
                 {
-                    if (editor.Price.PriceId == 0)
+                    if (editor.Price.PriceId == null)
                     {
                         service.InsertPrice(editor.Price);
                     }
