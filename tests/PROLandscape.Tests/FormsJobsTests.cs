@@ -411,7 +411,8 @@ namespace PROLandscape.Tests
                 On<ObjectPriceForm>(f => SelectRow(Find<DataGridView>(f, "productGrid"), 1, "Red Maple")),
                 On<ObjectPriceForm>(f => tool(f, "addPriceBtn")),
                 On<PriceEdit>(f => { Find<TextBox>(f, "sizeTB").Text = "10 gal"; Click(f, "okBtn"); }),
-                On<ObjectPriceForm>(f => { Find<DataGridView>(f, "priceGrid").Rows[0].Cells[1].Selected = true; tool(f, "editPriceBtn"); }),
+                // The user clicks the price's row, then Edit Price.
+                On<ObjectPriceForm>(f => { var grid = Find<DataGridView>(f, "priceGrid"); grid.CurrentCell = grid.Rows[0].Cells[1]; tool(f, "editPriceBtn"); }),
                 On<PriceEdit>(f => { Find<NumericUpDown>(f, "listPriceBox").Value = 55m; Click(f, "okBtn"); }),
                 On<ObjectPriceForm>(f => f.Close()));
 
