@@ -346,26 +346,27 @@ namespace PROLandscape.Tests
             var names = new[] { Keys.Control, Keys.Alt, Keys.Shift }.Where(m => (keys & m) == m)
                 .Select(m => m == Keys.Control ? "Control_L" : m == Keys.Alt ? "Alt_L" : "Shift_L").ToList();
             names.Add(((char)(keys & Keys.KeyCode)).ToString());
-            Hand(Main, display => new[] { true, false }.SelectMany(press => names.Select(name => (Action)(() =>
+            Hand(Main, Main.ClientRectangle, display => new[] { true, false }.SelectMany(press => names.Select(name => (Action)(() =>
                 XTestFakeKeyEvent(display, XKeysymToKeycode(display, XStringToKeysym(name)), press, UIntPtr.Zero)))));
         }
 
         /// <summary>
-        /// Clicks the middle of the control with the mouse through the X server, as the user does:
-        /// the window on top at that point gets the click (none when the control is clipped).
+        /// Clicks the middle of the control (or of the area of it) with the mouse through the X
+        /// server, as the user does: the window on top at that point gets the click (none when the
+        /// control is clipped).
         /// </summary>
-        protected static void ClickOn(Control control)
+        protected static void ClickOn(Control control, System.Drawing.Rectangle? area = null)
         {
-            Hand(control, display => new[] { true, false }.Select(press => (Action)(() => XTestFakeButtonEvent(display, 1, press, UIntPtr.Zero))));
+            Hand(control, area ?? control.ClientRectangle, display => new[] { true, false }.Select(press => (Action)(() => XTestFakeButtonEvent(display, 1, press, UIntPtr.Zero))));
         }
 
         /// <summary>
-        /// Moves the pointer to the middle of the control, then plays the X events from another
-        /// thread, a pause before each, so that the program takes each one as it comes.
+        /// Moves the pointer to the middle of the control's area, then plays the X events from
+        /// another thread, a pause before each, so that the program takes each one as it comes.
         /// </summary>
-        private static void Hand(Control control, Func<IntPtr, IEnumerable<Action>> events)
+        private static void Hand(Control control, System.Drawing.Rectangle area, Func<IntPtr, IEnumerable<Action>> events)
         {
-            var center = control.PointToScreen(new System.Drawing.Point(control.Width / 2, control.Height / 2));
+            var center = control.PointToScreen(new System.Drawing.Point(area.X + area.Width / 2, area.Y + area.Height / 2));
             new Thread(() =>
             {
                 IntPtr display = XOpenDisplay(null);

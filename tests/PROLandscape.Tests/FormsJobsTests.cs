@@ -412,7 +412,8 @@ namespace PROLandscape.Tests
                 On<ObjectPriceForm>(f => tool(f, "addPriceBtn")),
                 On<PriceEdit>(f => { Find<TextBox>(f, "sizeTB").Text = "10 gal"; Click(f, "okBtn"); }),
                 // The user clicks the price's row, then Edit Price.
-                On<ObjectPriceForm>(f => { var grid = Find<DataGridView>(f, "priceGrid"); grid.Focus(); grid.CurrentCell = grid.Rows[0].Cells[1]; tool(f, "editPriceBtn"); }),
+                On<ObjectPriceForm>(f => { var grid = Find<DataGridView>(f, "priceGrid"); ClickOn(grid, grid.GetCellDisplayRectangle(2, 0, false)); }),
+                f => f is ObjectPriceForm && Find<DataGridView>(f, "priceGrid").IsCurrentCellInEditMode && On<ObjectPriceForm>(g => tool(g, "editPriceBtn"))(f),
                 On<PriceEdit>(f => { Find<NumericUpDown>(f, "listPriceBox").Value = 55m; Click(f, "okBtn"); }),
                 On<ObjectPriceForm>(f => f.Close()));
 
