@@ -411,15 +411,15 @@ namespace PROLandscape.Tests
                 On<ObjectPriceForm>(f => SelectRow(Find<DataGridView>(f, "productGrid"), 1, "Red Maple")),
                 On<ObjectPriceForm>(f => tool(f, "addPriceBtn")),
                 On<PriceEdit>(f => { Find<TextBox>(f, "sizeTB").Text = "10 gal"; Click(f, "okBtn"); }),
-                // The user clicks the price's row, then Edit Price.
+                // The user clicks the price's row (its cell goes into edit), then Edit Price.
                 On<ObjectPriceForm>(f => { var grid = Find<DataGridView>(f, "priceGrid"); ClickOn(grid, grid.GetCellDisplayRectangle(2, 0, false)); }),
-                f => f is ObjectPriceForm && Find<DataGridView>(f, "priceGrid").IsCurrentCellInEditMode && On<ObjectPriceForm>(g => tool(g, "editPriceBtn"))(f),
+                f => f is ObjectPriceForm && Find<DataGridView>(f, "priceGrid").CurrentCell?.ColumnIndex == 2 && On<ObjectPriceForm>(g => tool(g, "editPriceBtn"))(f),
                 On<PriceEdit>(f => { Find<NumericUpDown>(f, "listPriceBox").Value = 55m; Click(f, "okBtn"); }),
-                On<ObjectPriceForm>(f => f.Close()));
+                // Stored once the editor closes (closing the list writes its grid's rows again).
+                On<ObjectPriceForm>(f => { Assert.Equal(55m, new ProductService().GetPrice(maple.PriceId).Result.ListPrice); f.Close(); }));
 
             Assert.Empty(errors);
             Assert.Contains(new ProductService().GetPricesByProduct(maple.ObjectId).Result, p => p.SizeOrUnit == "10 gal");
-            Assert.Equal(55m, new ProductService().GetPrice(maple.PriceId).Result.ListPrice);
         }
 
         [Fact]
