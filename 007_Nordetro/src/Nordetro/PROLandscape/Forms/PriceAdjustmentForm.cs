@@ -168,17 +168,11 @@ namespace Nordetro.PROLandscape.Forms
         // This event will be fired when all records are updated.
         private void AllRecordsUpdated()
         {
-            // This handler is raised on the worker thread; its dialogs are shown on the UI thread,
-            // as Mono's windows only work there.
-            if (this.InvokeRequired)
-            {
-                this.Invoke(new Action(AllRecordsUpdated));
-                return;
-            }
-
             // close progress dialog
             CloseProgressDialog();
 
+            // This handler runs on the worker thread that raised EventUpdateCompleted. The dialogs
+            // and reset calls below marshal where needed.
             if (isOk)
             {
                 if (MessageBox.Show(LabelStrings.Question_PricesAdjusted,
@@ -1446,7 +1440,7 @@ namespace Nordetro.PROLandscape.Forms
             }
             catch (Exception ex)
             {
-                this.Invoke(new Action(() => ServiceHandler.DisplayException(ex)));
+                ServiceHandler.DisplayException(ex);
             }
             finally
             {
