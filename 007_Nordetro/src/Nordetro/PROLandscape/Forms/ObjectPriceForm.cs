@@ -210,7 +210,7 @@ namespace Nordetro.PROLandscape.Forms
                 var result = service.GetPricesByProduct(productid);
                 if (result.Success)
                 {
-                    // Mono's Rows.Clear commits the current cell even when it is not being edited,
+                    // Mono's Rows.Clear commits the cell left in edit (the grid edits on enter),
                     // which would write the old row back over the prices just read.
                     priceGrid.CellValueChanged -= OnCellValueChanged;
                     priceGrid.Rows.Clear();
