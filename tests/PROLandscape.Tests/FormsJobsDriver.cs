@@ -340,45 +340,68 @@ namespace PROLandscape.Tests
         }
 
         /// <summary>
-        /// Types the keys (e.g. Keys.Control | Keys.Alt | Keys.L) into the main window as the user
-        /// does: through the X server (XTEST), with the pointer over the main window, so that Mono
-        /// raises KeyDown/KeyUp and Control.ModifierKeys reports the modifiers held. Needs libXtst
-        /// (Debian libxtst6).
+        /// Types the keys (e.g. Keys.Control | Keys.Alt | Keys.L) into the main window as a person
+        /// does with xdotool key: each key down, then each up in the same order (the modifiers
+        /// first), a pause after each. Through the X server (XTEST), with the pointer over the main
+        /// window, so that Mono raises KeyDown/KeyUp and Control.ModifierKeys reports the modifiers
+        /// held. Needs libXtst (Debian libxtst6).
         /// </summary>
         private static void PressKeys(Keys keys)
         {
-            var center = Main.PointToScreen(new System.Drawing.Point(Main.ClientSize.Width / 2, Main.ClientSize.Height / 2));
             var names = new[] { Keys.Control, Keys.Alt, Keys.Shift }.Where(m => (keys & m) == m)
                 .Select(m => m == Keys.Control ? "Control_L" : m == Keys.Alt ? "Alt_L" : "Shift_L").ToList();
             names.Add(((char)(keys & Keys.KeyCode)).ToString());
-            IntPtr display = XOpenDisplay(null);
-            XTestFakeMotionEvent(display, -1, center.X, center.Y, UIntPtr.Zero);
-            // Modifiers down, the key down and up, modifiers up: the key's KeyUp sees the modifiers.
-            foreach (bool press in new[] { true, false })
-            {
-                foreach (string name in press ? names : Enumerable.Reverse(names))
-                {
-                    XTestFakeKeyEvent(display, XKeysymToKeycode(display, XStringToKeysym(name)), press, UIntPtr.Zero);
-                }
-            }
-            XCloseDisplay(display);
+            Hand(Main, Main.ClientRectangle, display => new[] { true, false }.SelectMany(press => names.Select(name => (Action)(() =>
+                XTestFakeKeyEvent(display, XKeysymToKeycode(display, XStringToKeysym(name)), press, UIntPtr.Zero)))));
         }
 
         /// <summary>
         /// Clicks the item of a main menu as the user does: its menu is opened, then the pointer
-        /// clicks the item through the X server (XTEST), so that the click reaches the handler
-        /// through the program's message loop.
+        /// clicks the item through the X server, so that the click reaches the handler through the
+        /// program's message loop.
         /// </summary>
         protected static void ClickAsUser(ToolStripMenuItem item)
         {
             ((ToolStripMenuItem)item.OwnerItem).ShowDropDown();
-            var center = item.Owner.PointToScreen(new System.Drawing.Point(item.Bounds.X + item.Bounds.Width / 2, item.Bounds.Y + item.Bounds.Height / 2));
-            IntPtr display = XOpenDisplay(null);
-            XTestFakeMotionEvent(display, -1, center.X, center.Y, UIntPtr.Zero);
-            XTestFakeButtonEvent(display, 1, true, UIntPtr.Zero);
-            XTestFakeButtonEvent(display, 1, false, UIntPtr.Zero);
-            XCloseDisplay(display);
+            ClickOn(item.Owner, item.Bounds);
         }
+
+        /// <summary>
+        /// Clicks the middle of the control (or of the area of it) with the mouse through the X
+        /// server, as the user does: the window on top at that point gets the click (none when the
+        /// control is clipped).
+        /// </summary>
+        protected static void ClickOn(Control control, System.Drawing.Rectangle? area = null)
+        {
+            Hand(control, area ?? control.ClientRectangle, display => new[] { true, false }.Select(press => (Action)(() => XTestFakeButtonEvent(display, 1, press, UIntPtr.Zero))));
+        }
+
+        /// <summary>
+        /// Moves the pointer to the middle of the control's area, then plays the X events from
+        /// another thread, a pause before each, so that the program takes each one as it comes.
+        /// </summary>
+        private static void Hand(Control control, System.Drawing.Rectangle area, Func<IntPtr, IEnumerable<Action>> events)
+        {
+            var center = control.PointToScreen(new System.Drawing.Point(area.X + area.Width / 2, area.Y + area.Height / 2));
+            new Thread(() =>
+            {
+                IntPtr display = XOpenDisplay(null);
+                XTestFakeMotionEvent(display, -1, center.X, center.Y, UIntPtr.Zero);
+                foreach (Action act in events(display))
+                {
+                    XFlush(display);
+                    Thread.Sleep(200);
+                    act();
+                }
+                XCloseDisplay(display);
+            }).Start();
+        }
+
+        [System.Runtime.InteropServices.DllImport("libX11.so.6")]
+        private static extern int XFlush(IntPtr display);
+
+        [System.Runtime.InteropServices.DllImport("libXtst.so.6")]
+        private static extern int XTestFakeButtonEvent(IntPtr display, uint button, bool press, UIntPtr delay);
 
         [System.Runtime.InteropServices.DllImport("libX11.so.6")]
         private static extern IntPtr XOpenDisplay(string name);
@@ -394,9 +417,6 @@ namespace PROLandscape.Tests
 
         [System.Runtime.InteropServices.DllImport("libXtst.so.6")]
         private static extern int XTestFakeKeyEvent(IntPtr display, uint keycode, bool press, UIntPtr delay);
-
-        [System.Runtime.InteropServices.DllImport("libXtst.so.6")]
-        private static extern int XTestFakeButtonEvent(IntPtr display, uint button, bool press, UIntPtr delay);
 
         [System.Runtime.InteropServices.DllImport("libXtst.so.6")]
         private static extern int XTestFakeMotionEvent(IntPtr display, int screen, int x, int y, UIntPtr delay);

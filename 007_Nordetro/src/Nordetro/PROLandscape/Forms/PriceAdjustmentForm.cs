@@ -1311,8 +1311,6 @@ namespace Nordetro.PROLandscape.Forms
                 isOk = false;
                 Task.Factory.StartNew(MakeChanges, changeSet, _cancelToken.Token, TaskCreationOptions.LongRunning, TaskScheduler.Default);
                 this.Cursor = Cursors.Arrow;
-                MessageBox.Show(LabelStrings.Label_PriceAdjustmentComplete,
-                    LabelStrings.Title_PriceAdjustments, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             // The controls are reset whether or not the user confirmed.
             ResetButtonStates();
