@@ -449,12 +449,16 @@ namespace PROLandscape.Tests
                 {
                     Find<TextBox>(f, "CompanyName").Text = "Green Co";
                     Click(f, "nextButton");
-                    Click(f, "nextButton");
-                    Click(f, "nextButton");
-                }));
+                    // The user ticks Labor Charges, at the foot of the quote options, with the mouse.
+                    ClickOn(Find<CheckBox>(f, "laborChargesCheck"));
+                }),
+                f => f is ProposalSetupWizard w && Find<CheckBox>(w, "laborChargesCheck").Checked
+                    && On<ProposalSetupWizard>(p => { Click(p, "nextButton"); Click(p, "nextButton"); })(f));
 
             Assert.Empty(errors);
-            Assert.Equal("Green Co", new CompanyService().GetDefaultCompany().Result.CompanyName);
+            var company = new CompanyService().GetDefaultCompany().Result;
+            Assert.Equal("Green Co", company.CompanyName);
+            Assert.True(company.Labor);
         }
 
         [Fact]
