@@ -25,10 +25,18 @@ namespace Nordetro.PROLandscape
 
         #region registry access
 
+        /// <summary>
+        /// The key is opened by one thread at a time: Mono's registry counts two keys of one name, open
+        /// at once on two threads, as one, and closing either leaves the other reading no values, so the
+        /// defaults (a price adjustment's worker then wrote to the default database folder).
+        /// </summary>
+        private static readonly object RegistryLock = new object();
+
         private static string Get(string name, string defaultValue)
         {
             try
             {
+                lock (RegistryLock)
                 using (RegistryKey regkey = Registry.CurrentUser.OpenSubKey(REGISTRY_SETTINGS))
                 {
                     string value = regkey?.GetValue(name, null)?.ToString();
@@ -43,6 +51,7 @@ namespace Nordetro.PROLandscape
 
         private static void Set(string name, object value)
         {
+            lock (RegistryLock)
             using (RegistryKey regkey = Registry.CurrentUser.CreateSubKey(REGISTRY_SETTINGS, RegistryKeyPermissionCheck.ReadWriteSubTree))
             {
                 regkey.SetValue(name, Convert.ToString(value, CultureInfo.InvariantCulture), RegistryValueKind.String);

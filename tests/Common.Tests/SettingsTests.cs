@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
 using Microsoft.Win32;
 using Nordetro.PROLandscape;
 using Xunit;
@@ -70,6 +72,22 @@ namespace Common.Tests
             Assert.Equal(10.5f, Settings.PriceGridFontSize);
             Assert.Contains("AttachDbFilename=/srv/proland/PROLand-Quote.mdf", Settings.SqlServerQuoteConnectionString);
             Assert.Contains("DBQ=/srv/proland/PROLand-Object.accdb", Settings.ObjectDatabaseConnectionString);
+        }
+
+        [Fact]
+        public void SettingsReadOnTwoThreadsAtOnceAreBothRead()
+        {
+            // As the price adjustments' worker reads its database folder while the window reads its own.
+            Settings.DatabasePath = "/srv/proland";
+            int missed = 0;
+            var readers = Enumerable.Range(0, 2).Select(_ => new Thread(() =>
+            {
+                for (int i = 0; i < 2000; i++) if (Settings.DatabasePath != "/srv/proland/") Interlocked.Increment(ref missed);
+            })).ToList();
+            readers.ForEach(t => t.Start());
+            readers.ForEach(t => t.Join());
+
+            Assert.Equal(0, missed);
         }
     }
 }
