@@ -103,7 +103,7 @@ namespace FastReport
         }
 
         /// <summary>The value of an expression: a data column, total, parameter or system variable in brackets is
-        /// read directly; any other expression goes to the report class's CalcExpression.</summary>
+        /// read directly; any other expression goes to the report class's CalcExpression as the layout writes it.</summary>
         public object Calc(string expression)
         {
             var text = expression.Trim();
@@ -115,7 +115,7 @@ namespace FastReport
             }
             else if (TryGetNamedValue(text, out var value))
                 return value;
-            var result = CalcExpression(text, default(Variant));
+            var result = CalcExpression(expression, default(Variant));
             return result is Variant variant ? variant.Value : result;
         }
 

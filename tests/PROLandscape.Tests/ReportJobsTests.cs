@@ -27,7 +27,8 @@ namespace PROLandscape.Tests
             NewQuote("Front Yard");
             Settings.DefaultTemplates = "Cover Page / Material List by Layer";
             string[] added = { "Cover Page with Project Picture", "Plant Information - One Per Page", "Project Picture-Green - No Individual Prices",
-                "Project Picture no Tax", "Project Picture wo SKU - Nordetro Font", "Standard without Individual Prices", "Material List with Pictures" };
+                "Project Picture no Tax", "Project Picture wo SKU - Nordetro Font", "Standard without Individual Prices", "Material List with Pictures",
+                "Compact-Green-No Individual Prices" };
             string[] ticked = null;
 
             var errors = Run("printReportsToolStripMenuItem",
@@ -42,12 +43,14 @@ namespace PROLandscape.Tests
                 }),
                 WhenIdle(() =>
                 {
-                    Assert.Equal(10, Main.MdiChildren.OfType<ReportPreview>().Count());
+                    Assert.Equal(11, Main.MdiChildren.OfType<ReportPreview>().Count());
                     foreach (string report in new[] { "Quote_ProjectPictureGreenNoIndividualPrices", "Quote_ProjectPicturenoTax", "Quote_ProjectPicturewoSKUNordetroFont", "Quote_StandardwithoutIndividualPrices" })
                         Assert.Contains("Red Maple", Texts(report));
                     Assert.Contains(DateTime.Today.ToString("MMMM dd, yyyy"), Texts("Prompt_CoverPagewithProjectPicture"));
                     Assert.Contains("Red Maple", Texts("Prompt_PlantInformationOnePerPage"));
                     Assert.Contains(Items("Prompt_MaterialListwithPictures"), i => i.Image is byte[]);
+                    // Its subtotal, as the other quote reports give it: 2 x $40.00.
+                    Assert.Contains("$80.00", Texts("Quote_CompactGreenNoIndividualPrices"));
                 }));
 
             Assert.Empty(errors);

@@ -107,7 +107,7 @@ namespace VALRARIX.Host.Tests
             string output = Try("pl3d");
             Assert.Contains("Background Image at (5.08, 0.00, 7.62)", output);
             Assert.Contains("Ground Level Image at (5.08, 0.00, 3.81)", output);
-            Assert.Matches(@"Red Maple\S* at \(2\.54, 0\.00, 3\.81\)", output);
+            Assert.Contains("Red Maple at (2.54, 0.00, 3.81)", output);
         }
 
         [Fact]

@@ -211,12 +211,14 @@ namespace VALRARIX
                         plantObjectPath = pathlist[i];
                     }
 
-                    // A database path may carry a display name after "~"; the part before it is
-                    // the file path.
+                    // A database path may carry a display name after "~" (its height after "^" dropped);
+                    // the part before it is the file path.
                     var arrFullString = plantObjectPath.Split('~');
                     if (arrFullString.Length > 1)
                     {
                         sCommonName = arrFullString[1];
+                        if (sCommonName.Contains("^"))
+                            sCommonName = sCommonName.Split('^')[0];
                         if (plantObjectPath.Contains("~"))
                             plantObjectPath = plantObjectPath.Split('~')[0];
                     }
