@@ -155,7 +155,6 @@ namespace Nordetro.PROLandscape
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(475, 368);
-            this.ControlBox = false;
             this.Controls.Add(this.importantNote);
             this.Controls.Add(this.closeButton);
             this.Controls.Add(this.watchVideoButton);
@@ -175,6 +174,9 @@ namespace Nordetro.PROLandscape
             this.Load += new System.EventHandler(this.OnLoad);
             this.ResumeLayout(false);
             this.PerformLayout();
+            // Set last: under Mono, the border style and scaling applied while the control box is
+            // off took a caption's height off the client area and hid the buttons' lower half.
+            this.ControlBox = false;
 
         }
 
