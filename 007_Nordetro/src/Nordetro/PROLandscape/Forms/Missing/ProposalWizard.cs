@@ -275,7 +275,7 @@ namespace Nordetro.PROLandscape.Forms
 			this.pagePanel.Controls.AddRange(new Control[] { this.page1, this.page2, this.page3, this.page4, this.page5, this.page6 });
 			this.pagePanel.Location = new Point(12, 62);
 			this.pagePanel.Name = "pagePanel";
-			this.pagePanel.Size = new Size(660, 440);
+			this.pagePanel.Size = new Size(660, 605);
 			foreach (Control page in this.pagePanel.Controls)
 			{
 				page.Dock = DockStyle.Fill;
@@ -285,7 +285,7 @@ namespace Nordetro.PROLandscape.Forms
 			// backButton
 			// 
 			this.backButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-			this.backButton.Location = new Point(384, 512);
+			this.backButton.Location = new Point(384, 677);
 			this.backButton.Name = "backButton";
 			this.backButton.Size = new Size(90, 25);
 			this.backButton.Text = "< Back";
@@ -294,7 +294,7 @@ namespace Nordetro.PROLandscape.Forms
 			// nextButton
 			// 
 			this.nextButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-			this.nextButton.Location = new Point(480, 512);
+			this.nextButton.Location = new Point(480, 677);
 			this.nextButton.Name = "nextButton";
 			this.nextButton.Size = new Size(90, 25);
 			this.nextButton.Text = "Next >";
@@ -304,7 +304,7 @@ namespace Nordetro.PROLandscape.Forms
 			// 
 			this.cancelButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
 			this.cancelButton.DialogResult = DialogResult.Cancel;
-			this.cancelButton.Location = new Point(582, 512);
+			this.cancelButton.Location = new Point(582, 677);
 			this.cancelButton.Name = "cancelButton";
 			this.cancelButton.Size = new Size(90, 25);
 			this.cancelButton.Text = "Cancel";
@@ -312,7 +312,7 @@ namespace Nordetro.PROLandscape.Forms
 			// addCustomerButton
 			// 
 			this.addCustomerButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-			this.addCustomerButton.Location = new Point(12, 512);
+			this.addCustomerButton.Location = new Point(12, 677);
 			this.addCustomerButton.Name = "addCustomerButton";
 			this.addCustomerButton.Size = new Size(110, 25);
 			this.addCustomerButton.Text = LabelStrings.Title_AddCustomer + "...";
@@ -322,7 +322,7 @@ namespace Nordetro.PROLandscape.Forms
 			// 
 			this.AutoScaleMode = AutoScaleMode.Font;
 			this.CancelButton = this.cancelButton;
-			this.ClientSize = new Size(684, 549);
+			this.ClientSize = new Size(684, 714);
 			this.Controls.Add(this.titleLabel);
 			this.Controls.Add(this.subtitleLabel);
 			this.Controls.Add(this.pagePanel);
