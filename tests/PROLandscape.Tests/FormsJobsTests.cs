@@ -237,6 +237,27 @@ namespace PROLandscape.Tests
             Assert.False(Settings.ShowOverrideWarning);
         }
 
+        [Fact]
+        public void ExitWithAChangedQuoteAnsweredNoEndsTheProgramUnsaved()
+        {
+            int id = NewQuote("Front Yard");
+            IPrice boxwood = NewProduct("Boxwood", "1 gal", 12m, 2);
+
+            var errors = Run("openToolStripMenuItem",
+                PickQuote("Front Yard"),
+                WhenIdle(() => Tool("addProductsButton")),
+                On<SearchForm>(f =>
+                {
+                    f.ProductList.Add(new ProductService().GetProduct(boxwood.ObjectId).Result);
+                    f.DialogResult = DialogResult.OK;
+                }),
+                WhenIdle(() => ClickAsUser(MenuItem("exitToolStripMenuItem"))),
+                Answer(DialogResult.No));
+
+            Assert.Empty(errors);
+            Assert.Equal("Red Maple", new QuoteService().GetQuote(id).Result.Details.Single().Description);
+        }
+
         /// <summary>The whole dialog is on the screen (1280x1024).</summary>
         private static void OnScreen(Form form)
         {
