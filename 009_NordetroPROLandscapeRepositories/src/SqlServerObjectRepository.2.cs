@@ -23,11 +23,11 @@ select [ObjectId], [SubcategoryId], [CommonName], [BotanicalName], [TypicalHeigh
        [Favorites], [ChangedFlag], [LinkToExternal], [HorticopiaId], [IncludeInQuote], [IncludeInPlantList], [IncludeInSupplyForm], [SpanishName],  
        [LaborType], [RateId], [Updateable], [CostMethod], [Multiplier], [ItemId], [PLOID], [DeerTolerant], [DroughtTolerant], [InteriorPlant], 
        [Planter]
-  from [Objects] 
- where";
-			// The command text ends with "where", so AddCriteria has to append at least one
-			// condition or the SQL will not parse.
-			AddCriteria(ref cmd, criteria);
+  from [Objects] ";
+			// AddCriteria writes the conditions only; "where" goes before them when there are any.
+			var conditions = "";
+			AddCriteria(ref conditions, criteria);
+			if (conditions.Length > 0) cmd += "\r\n where" + conditions;
 			using (var command = new SqlCommand(cmd, connection)) {
 				using (var reader = command.ExecuteReader()) {
 					while (reader.Read()) {
