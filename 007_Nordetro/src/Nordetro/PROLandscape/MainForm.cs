@@ -1394,7 +1394,8 @@ namespace Nordetro.PROLandscape
 		/// <param name="e"></param>
 		private void OnExit(object sender, EventArgs e)
 		{
-			Application.Exit();
+			// Mono's Application.Exit closes this window whatever its proposals answer; Close asks each first.
+			Close();
 		}
 
 		/// <summary>

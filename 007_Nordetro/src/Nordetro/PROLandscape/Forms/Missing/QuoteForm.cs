@@ -444,8 +444,6 @@ namespace Nordetro.PROLandscape.Forms
 					e.Cancel = true;
 					return;
 				}
-				// Answered once: on File > Exit Mono raises the closing events again after the main window has closed this one.
-				modified = false;
 			}
 			MainForm main = this.MdiParent as MainForm;
 			if (main != null)
