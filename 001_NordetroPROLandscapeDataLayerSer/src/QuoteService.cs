@@ -426,10 +426,11 @@ namespace Nordetro.PROLandscape.DataLayer.Services
                         repository.InsertQuoteDetail(Converter.ToEntityQuoteDetail(detail));
                     }
 
-                    // Work-group details are converted as they stand; nothing in this loop sets a
-                    // quote id on them.
+                    // Work-group details are linked to the new header in the same way as the line
+                    // items above.
                     foreach (var wgDetail in quote.WGQuoteDetails)
                     {
+                        wgDetail.QuoteId = entityHeader.QuoteId;
                         repository.InsertWGQuoteDetail(Converter.ToEntityWGQuoteDetail(wgDetail));
                     }
                 }
