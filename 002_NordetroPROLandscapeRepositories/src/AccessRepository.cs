@@ -288,10 +288,8 @@ namespace Nordetro.PROLandscape.Repositories
             // Same source file as Backup, but the copy keeps the plain name "PROLand-Object.mdb",
             // with no "Backup of " prefix.
             string backupFullPath = Path.Combine(backupPath, "PROLand-Object.mdb");
-            // The bool returned by the object store is discarded here.
-            _objectRepository.Backup(dbFullPath, backupFullPath);
-            // Callers always get true, whatever the object store reported.
-            return true;
+            // The bool returned by the object store is passed back to the caller.
+            return _objectRepository.Backup(dbFullPath, backupFullPath);
         }
 
         /// <summary>
@@ -305,10 +303,8 @@ namespace Nordetro.PROLandscape.Repositories
             string dbFullPath = Path.Combine(Settings.DatabasePath, "PROLand-Quote.mdb");
             // The copy keeps the plain name "PROLand-Quote.mdb", with no "Backup of " prefix.
             string backupFullPath = Path.Combine(backupPath, "PROLand-Quote.mdb");
-            // The bool returned by the quote store is discarded here.
-            _quoteRepository.Backup(dbFullPath, backupFullPath);
-            // Callers always get true, whatever the quote store reported.
-            return true;
+            // The bool returned by the quote store is passed back to the caller.
+            return _quoteRepository.Backup(dbFullPath, backupFullPath);
         }
 
         /// <summary>
