@@ -148,7 +148,7 @@ namespace Nordetro.PROLandscape.Repositories
             // left out entirely, and a product with several index-1 pictures appears once for
             // each.
             using (var command = new OdbcCommand(
-                  @"select o.[ObjectId], [CommonName], [BotanicalName], [SpanishName], s.[ImagePath], p.[PictureFileName], o.[Updateable]
+                  @"select o.[ObjectId], [CommonName], [BotanicalName], [SpanishName], s.[ImagePath], p.[PictureFileName], p.[Default], o.[Updateable]
                             from (([Objects] as o
                            inner join [Subcategories] as s on s.SubcategoryId = o.SubcategoryId )
                            inner join [Pictures] as p on p.ObjectId = o.ObjectID and p.PictureIndex = 1 )", connection))
