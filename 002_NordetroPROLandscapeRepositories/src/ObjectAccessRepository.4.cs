@@ -97,7 +97,7 @@ namespace Nordetro.PROLandscape.Repositories
                     // flagged, every size keeps Default = false.
                     if (dr.Read())
                     {
-                        string defaultSize = dr.ReadString("SizeOrUnit");
+                        string defaultSize = dr.ReadString("SizeOrUnit").Replace(@"&amp;#39", @"'").Replace(@"&amp;quot;", @"""");
 
                         foreach (IEntitySize size in sizes)
                         {
@@ -562,7 +562,7 @@ namespace Nordetro.PROLandscape.Repositories
                 {
                     if (dr.Read())
                     {
-                        string defaultSize = dr.ReadString("SizeOrUnit");
+                        string defaultSize = dr.ReadString("SizeOrUnit").Replace(@"&amp;#39", @"'").Replace(@"&amp;quot;", @"""");
 
                         foreach (IEntitySize size in sizes)
                         {
