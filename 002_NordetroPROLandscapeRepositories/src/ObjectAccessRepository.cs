@@ -236,13 +236,18 @@ namespace Nordetro.PROLandscape.Repositories
         {
             this.connection.Close();
 
-            var source = Path.Combine(backupPath, "PROLand-Object.mdb");
-            var destination = Path.Combine(Settings.DatabasePath, "PROLand-Object.mdb");
+            try
+            {
+                var source = Path.Combine(backupPath, "PROLand-Object.mdb");
+                var destination = Path.Combine(Settings.DatabasePath, "PROLand-Object.mdb");
 
-            // Overwrites the live file with the backup's copy of the same fixed file name.
-            File.Copy(source, destination, true);
-
-            this.connection.Open();
+                // Overwrites the live file with the backup's copy of the same fixed file name.
+                File.Copy(source, destination, true);
+            }
+            finally
+            {
+                this.connection.Open();
+            }
 
             return true;
         }
