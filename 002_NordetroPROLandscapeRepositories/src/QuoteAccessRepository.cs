@@ -366,16 +366,16 @@ namespace Nordetro.PROLandscape.Repositories
                         .ToList();
             // A filter beginning with "z" or "Z" selects every name whose first filter.Length
             // characters sort at or after the filter in culture order. With "z", that also
-            // includes anything ordered past "z", not only names starting with it. Substring needs
-            // every DisplayName to be at least filter.Length long.
+            // includes anything ordered past "z", not only names starting with it. A DisplayName
+            // shorter than the filter is compared whole.
             if (filter.ToLower().StartsWith("z"))
                 return GetCustomers().Select(c => c.Summary(sortOption))
-                        .Where(c => string.Compare(c.DisplayName.Substring(0, filter.Length).ToLower(), filter.ToLower()) >= 0)
+                        .Where(c => string.Compare(c.DisplayName.Substring(0, Math.Min(filter.Length, c.DisplayName.Length)).ToLower(), filter.ToLower()) >= 0)
                         .OrderBy(c => c.DisplayName)
                         .ToList();
             else
                 return GetCustomers().Select(c => c.Summary(sortOption))
-                        .Where(c => string.Compare(c.DisplayName.Substring(0, filter.Length).ToLower(), filter.ToLower()) == 0)
+                        .Where(c => string.Compare(c.DisplayName.Substring(0, Math.Min(filter.Length, c.DisplayName.Length)).ToLower(), filter.ToLower()) == 0)
                         .OrderBy(c => c.DisplayName)
                         .ToList();
         }
