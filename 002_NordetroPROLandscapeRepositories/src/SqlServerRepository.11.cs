@@ -512,7 +512,7 @@ namespace Nordetro.PROLandscape.Repositories
                 // Stored sizes are compared with the HTML entity text for an apostrophe and a
                 // double quote turned back into the plain characters. For example, the text
                 // 6&amp;quot; pot becomes 6" pot before it is matched.
-                sizeOrUnits.Add(u.Replace("&amp;#39", "'").Replace("&amp;quot;", "\""));
+                sizeOrUnits.Add(u.Replace("&amp;#39;", "'").Replace("&amp;#39", "'").Replace("&amp;quot;", "\""));
             }
 
             // An empty SizeOrUnits list leaves "in ()" here, which SQL Server rejects.
