@@ -554,10 +554,10 @@ namespace Nordetro.PROLandscape.Repositories
             // Stays null only in the "0" branches, whose SQL has no @Filter; the parameter is
             // added only when this is set.
             string filterPrefix = null;
-            // Both name-based sort options build the display name as "First Last" and bucket
+            // The first-name-first sort options build the display name as "First Last" and bucket
             // non-company rows by FirstName. Every other option builds "Last, First" and buckets
             // by LastName.
-            if ((sortOption == CustomerSortOption.ByCustomerNameLastFirst) || (sortOption == CustomerSortOption.ByCustomerNameFirstLast))
+            if ((sortOption == CustomerSortOption.FirstMLast) || (sortOption == CustomerSortOption.FirstMiddleLast))
             {
                 // "0" is the catch-all bucket for names that compare below 'a' in the column
                 // collation, such as digits and punctuation. No parameter is used here.
