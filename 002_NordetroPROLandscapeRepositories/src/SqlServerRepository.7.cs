@@ -345,7 +345,7 @@ namespace Nordetro.PROLandscape.Repositories
         /// <summary>
         /// Takes the first row the company table returns. The query has no ORDER BY, so if there
         /// are several rows, which one comes first is not fixed. An empty table gives an empty
-        /// string. GetString throws when the value is NULL.
+        /// string. A NULL value also gives an empty string.
         /// </summary>
         public string GetSalesPerson()
         {
@@ -355,7 +355,7 @@ namespace Nordetro.PROLandscape.Repositories
                 {
                     if (dr.Read())
                     {
-                        return dr.GetString(0);
+                        return dr.IsDBNull(0) ? string.Empty : dr.GetString(0);
                     }
                 }
             }
