@@ -157,6 +157,12 @@ namespace VALRARIX
                 for (var j = 0; j < groupFaces.Length; j++)
                 {
                     var subMesh = groupFaces[j];
+
+                    if (subMesh.Vertices == null)
+                    {
+                        continue;
+                    }
+
                     int indexOfSubMeshMaterials;
                     List<int> subMeshIndices;
 
