@@ -118,7 +118,7 @@ namespace Battlehub.Storage.Surrogates.UnityEngine
             // here.
             this.sharedMaterial = idmap.GetOrCreateID(typedInstance.sharedMaterial);
 
-            this.material = idmap.GetOrCreateID(typedInstance.material);
+            this.material = idmap.GetOrCreateID(typedInstance.sharedMaterial);
 
 
             return new ValueTask();
@@ -139,7 +139,11 @@ namespace Battlehub.Storage.Surrogates.UnityEngine
             // Material IDs resolve through the same map, and sharedMaterial is assigned before
             // material, in the order they were saved.
             instance.sharedMaterial = idmap.GetObject<global::UnityEngine.PhysicMaterial>(this.sharedMaterial);
-            instance.material = idmap.GetObject<global::UnityEngine.PhysicMaterial>(this.material);
+            global::UnityEngine.PhysicMaterial material = idmap.GetObject<global::UnityEngine.PhysicMaterial>(this.material);
+            if (material != null)
+            {
+                instance.material = material;
+            }
             return new ValueTask<object>(instance);
         }
     }
