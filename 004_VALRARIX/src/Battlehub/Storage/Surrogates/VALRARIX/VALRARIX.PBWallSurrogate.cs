@@ -176,6 +176,11 @@ namespace Battlehub.Storage.Surrogates.VALRARIX
         private void SerializeTemlateFaces(ISerializationContext<TID> ctx, global::VALRARIX.PBWall o)
         {
             global::Battlehub.ProBuilderIntegration.PBFace[] faces = o.TemplateFaces;
+            if(faces == null)
+            {
+                TemplateFaces = null;
+                return;
+            }
             global::Battlehub.Storage.Surrogates.Battlehub.ProBuilderIntegration.PBFaceSurrogate<TID>[] faceSurrogates = new global::Battlehub.Storage.Surrogates.Battlehub.ProBuilderIntegration.PBFaceSurrogate<TID>[faces.Length];
             for(int i = 0; i < faces.Length; ++i)
             {
