@@ -178,13 +178,16 @@ namespace VALRARIX
 
         private void ApplySettings()
         {
-            // m_settings must already be resolved, so this needs OnEditorExist to have run first;
-            // Start calls it too and fails if the editor is not up yet.
-            var goEditor = m_settings.BuiltInWindowsSettings.Inspector.GameObjectEditor;
-            goEditor.ShowAddComponentButton = false;
-            goEditor.ShowLayers = false;
-            
-            m_settings.BuiltInWindowsSettings.Inspector.ComponentEditor.ShowRemoveButton = false;
+            // m_settings is resolved in OnEditorExist; until then the inspector options are
+            // skipped and applied again once the editor is up.
+            if (m_settings != null)
+            {
+                var goEditor = m_settings.BuiltInWindowsSettings.Inspector.GameObjectEditor;
+                goEditor.ShowAddComponentButton = false;
+                goEditor.ShowLayers = false;
+
+                m_settings.BuiltInWindowsSettings.Inspector.ComponentEditor.ShowRemoveButton = false;
+            }
 
             // Every SkyboxBehavior in the scene is refreshed so open views pick up a new sky
             // choice at once.
