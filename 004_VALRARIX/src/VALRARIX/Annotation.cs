@@ -59,10 +59,12 @@ namespace VALRARIX
         public void SetWorldPosition(Camera camera, Vector3 position)
         {
             WorldPosition = position;
-            Vector2 screenPos = camera.WorldToScreenPoint(position);
-            // Visibility follows the return value of projecting the screen point into the parent
-            // rect. localPos is used only when that succeeds.
-            IsVisible = RectTransformUtility.ScreenPointToLocalPointInRectangle(Parent, screenPos, null, out Vector2 localPos);
+            Vector3 screenPoint = camera.WorldToScreenPoint(position);
+            Vector2 screenPos = screenPoint;
+            // Visibility requires the point to be in front of the camera and inside its view, and
+            // projecting the screen point into the parent rect to succeed. localPos is used only then.
+            bool inRect = RectTransformUtility.ScreenPointToLocalPointInRectangle(Parent, screenPos, null, out Vector2 localPos);
+            IsVisible = screenPoint.z > 0f && camera.pixelRect.Contains(screenPos) && inRect;
             // While hidden, the label keeps its last on-screen position.
             if (IsVisible)
             {
