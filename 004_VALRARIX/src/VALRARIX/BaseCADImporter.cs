@@ -136,6 +136,10 @@ namespace VALRARIX
                 Destroy(Terrain.activeTerrain.gameObject);
             }
             GameObject loadedObject = (GameObject)loadAo.Result;
+            if (m_project.ToAssetItem(loadedObject) != null)
+            {
+                loadedObject = (GameObject)GameObject.Instantiate(loadedObject);
+            }
             IRuntimeSceneManager runtimeSceneManager = IOC.Resolve<IRuntimeSceneManager>();
             if (runtimeSceneManager != null) {
                 runtimeSceneManager.CanRaiseEvent = true;
