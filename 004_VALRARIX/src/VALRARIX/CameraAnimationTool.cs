@@ -161,6 +161,7 @@ namespace VALRARIX
         public void EndRecordPosition()
         {
             Vector3 newPosition = Position;
+            Vector3 oldPosition = m_oldPosition;
             RefreshSplineRenderers();
             // The new position is captured here, so redo returns to where the drag ended.
             m_editor.Undo.CreateRecord(record =>
@@ -171,7 +172,7 @@ namespace VALRARIX
             },
             record =>
             {
-                Position = m_oldPosition;
+                Position = oldPosition;
                 RefreshSplineRenderers();
                 return true;
             });
@@ -270,7 +271,7 @@ namespace VALRARIX
                 RunAction(picker =>
                 {
                     ControlPointSettings settings;
-                    if (TryGetSettings(out settings))
+                    if (TryGetOrCreateSettings(out settings))
                     {
                         settings.SetBool("Skip", value);
                     }
@@ -294,7 +295,7 @@ namespace VALRARIX
                 RunAction(picker =>
                 {
                     ControlPointSettings settings;
-                    if (TryGetSettings(out settings))
+                    if (TryGetOrCreateSettings(out settings))
                     {
                         settings.SetInt("SpeedMultiplier", (int)value);
                     }
@@ -318,7 +319,7 @@ namespace VALRARIX
                 RunAction(picker =>
                 {
                     ControlPointSettings settings;
-                    if (TryGetSettings(out settings))
+                    if (TryGetOrCreateSettings(out settings))
                     {
                         settings.SetInt("SpeedMultiplierEasing", (int)value);
                     }
@@ -342,7 +343,7 @@ namespace VALRARIX
                 RunAction(picker =>
                 {
                     ControlPointSettings settings;
-                    if (TryGetSettings(out settings))
+                    if (TryGetOrCreateSettings(out settings))
                     {
                         settings.SetInt("FadeMode", (int)value);
                     }
@@ -366,7 +367,7 @@ namespace VALRARIX
                 RunAction(picker =>
                 {
                     ControlPointSettings settings;
-                    if (TryGetSettings(out settings))
+                    if (TryGetOrCreateSettings(out settings))
                     {
                         settings.SetInt("FadeEasing", (int)value);
                     }
@@ -481,7 +482,7 @@ namespace VALRARIX
                 RunAction(picker =>
                 {
                     ControlPointSettings settings;
-                    if (TryGetSettings(out settings))
+                    if (TryGetOrCreateSettings(out settings))
                     {
                         settings.SetInt("RotationEasing", (int)value);
                     }
@@ -1353,6 +1354,17 @@ namespace VALRARIX
             }
             
             return false;
+        }
+
+        private bool TryGetOrCreateSettings(out ControlPointSettings settings)
+        {
+            settings = null;
+            if (m_controlPointPicker.Selection != null)
+            {
+                BaseSpline bs = m_controlPointPicker.Selection.GetSpline();
+                settings = bs.GetSettings(m_controlPointPicker.Selection.Index, true);
+            }
+            return settings != null;
         }
 
         public event Action StateChanged;
