@@ -171,6 +171,9 @@ namespace VALRARIX
             // The name is not part of HasChanges, so renaming alone does not show the buttons.
             m_contentItem.Name = m_nameInput.text;
             m_contentItem.AutoProbuilderize = Probuilderize;
+            m_contentItem.Combine = CombineMeshes;
+            m_contentItem.RotateBoundingBoxes = RotateBoxes;
+            m_contentItem.ResetColors = ResetColors;
             m_contentItem.ForceBypassCache = BypassCache;
             m_contentItem.Scale = Scale;
             StartCoroutine(CoApply(m_contentItem));
