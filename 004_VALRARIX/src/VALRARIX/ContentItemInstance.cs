@@ -13,6 +13,7 @@ namespace VALRARIX
         [SerializeField]
         private string m_objectID;
         private string m_instanceID;
+        private bool m_isRegistered;
         public string ObjectID
         {
             get { return m_objectID; }
@@ -41,6 +42,7 @@ namespace VALRARIX
             }
 
             map.Register(gameObject, ObjectID, InstanceID);
+            m_isRegistered = true;
         }
 
         private void OnDestroy()
@@ -98,6 +100,12 @@ namespace VALRARIX
                 }
                 childCI.ObjectID = string.Format(string.Format("{0}#{1}", parent.ObjectID, child.GetSiblingIndex()));
                 childCI.InstanceID = string.Format(string.Format("{0}#{1}", parent.InstanceID, child.GetSiblingIndex()));
+                if (childCI.m_isRegistered)
+                {
+                    IContentMap map = IOC.Resolve<IContentMap>();
+                    map.Unregister(child.gameObject);
+                    map.Register(child.gameObject, childCI.ObjectID, childCI.InstanceID);
+                }
 
                 PrepareChildren(childCI);
             }
