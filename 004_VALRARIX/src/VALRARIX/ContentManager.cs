@@ -344,9 +344,9 @@ namespace VALRARIX
                 yield break;
             }
 
-            // The map is rebuilt from storage rather than edited in place. ToDictionary throws on
-            // duplicate paths, unlike the duplicate-tolerant loading in CoReloadCache.
-            m_pathToCacheInfo = getCacheInfoAo.Result.Where(v => v.Path != null).ToDictionary(v => v.Path);
+            // The map is rebuilt from storage rather than edited in place. As in CoReloadCache,
+            // the first entry read for a path wins.
+            m_pathToCacheInfo = getCacheInfoAo.Result.Where(v => v.Path != null).GroupBy(v => v.Path).ToDictionary(g => g.Key, g => g.First());
 
             m_editor.IsBusy = false;
             resultAo.Error = Error.NoError;
@@ -551,9 +551,12 @@ namespace VALRARIX
                     for (int i = 0; i < materials.Length; ++i)
                     {
                         Material material = materials[i];
-                        // Only the first renderer found is recoloured. Unlike the import path,
-                        // null materials are not skipped here.
-                        material.color = Color.white;
+                        // Only the first renderer found is recoloured. As in the import path,
+                        // null materials are skipped.
+                        if (material != null)
+                        {
+                            material.color = Color.white;
+                        }
                     }
                 }
             }
@@ -1013,10 +1016,6 @@ namespace VALRARIX
             }
             finally
             {
-                if (Imported != null)
-                {
-                    Imported(ao.Error, contentItem);
-                }
             }
 
 
