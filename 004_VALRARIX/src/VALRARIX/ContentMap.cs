@@ -78,10 +78,11 @@ namespace VALRARIX
             {
                 Unregister(obj2id.Item1);
             }
+            Unregister(obj);
 
             m_idToObj.Add(instanceID, (obj, objectID));
-            // Re-registering the same object under a new ID overwrites this entry but leaves the
-            // old ID in m_idToObj.
+            // Re-registering the same object under a new ID replaces this entry; its old ID was
+            // removed from m_idToObj above.
             m_objToId[obj] = instanceID;
         }
 
