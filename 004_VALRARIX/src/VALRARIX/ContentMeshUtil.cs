@@ -65,7 +65,7 @@ namespace VALRARIX
         public static Mesh Transform(Mesh mesh, Matrix4x4 fromTransform, Matrix4x4 toTransform)
         {
             var verts = mesh.vertices;
-            var matrix = fromTransform * toTransform;
+            var matrix = toTransform * fromTransform;
             for (var i = 0; i < verts.Length; i++)
             {
                 verts[i] = matrix.MultiplyPoint(verts[i]);
@@ -135,10 +135,10 @@ namespace VALRARIX
             {
                 var filter = filters[i];
                 Transform(filter.sharedMesh, filter.transform.localToWorldMatrix, rootGO.transform.worldToLocalMatrix);
-                // Parenting without keeping world position, since the world pose is now in the
-                // vertices.
+                // Parenting without keeping world position, since the pose relative to the root
+                // is now in the vertices.
                 filter.transform.SetParent(rootGO.transform, false);
-                filter.transform.position = Vector3.zero;
+                filter.transform.localPosition = Vector3.zero;
                 filter.transform.rotation = Quaternion.identity;
                 filter.transform.localScale = Vector3.one;
                 filter.sharedMesh.RecalculateBounds();
