@@ -189,8 +189,7 @@ namespace VALRARIX
         }
 
         /// <summary>
-        /// Every listed file must have an extension in ExtToType, otherwise GetType throws and the
-        /// listing fails.
+        /// Files whose extension is not in ExtToType are skipped and left out of the listing.
         /// </summary>
         private void GetContentFromFiles(List<ContentItem> content, string[] files)
         {
@@ -200,7 +199,16 @@ namespace VALRARIX
                 var file = files[i];
 
                 string path = file;
-                var contentItem = new ContentItem(GetType(file), Path.GetFileName(file), file, path);
+                Type type;
+                try
+                {
+                    type = GetType(file);
+                }
+                catch (KeyNotFoundException)
+                {
+                    continue;
+                }
+                var contentItem = new ContentItem(type, Path.GetFileName(file), file, path);
                 content.Add(contentItem);
             }
         }
@@ -249,7 +257,17 @@ namespace VALRARIX
         /// </summary>
         public virtual async void GetTexture2D(ContentItem contentItem, bool tryToCompress, int desiredWidth, int desiredHeight, Action<Texture2D> callback)
         {
-            Texture2D texture = await LoadImageFromFile(contentItem.Path, desiredWidth, desiredHeight);
+            Texture2D texture;
+            try
+            {
+                texture = await LoadImageFromFile(contentItem.Path, desiredWidth, desiredHeight);
+            }
+            catch (Exception ex)
+            {
+                Debug.LogException(ex);
+                callback(null);
+                return;
+            }
 
             if (texture == null)
             {
