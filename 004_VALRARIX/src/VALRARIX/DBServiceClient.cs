@@ -104,8 +104,8 @@ namespace VALRARIX
 
 		private void Connect()
 		{
-			// Waits up to 10 seconds for the ready signal. On timeout the writer and reader are
-			// never created and later sends fail.
+			// Waits up to 10 seconds for the ready signal. On timeout a DBClientException is
+			// thrown.
 			// Mono keeps named events inside one process, so there the pipe's own Connect timeout
 			// waits for the service instead.
 			if (Environment.OSVersion.Platform != PlatformID.Win32NT || m_ewh.WaitOne(10 /*seconds*/ * 1000))
@@ -118,6 +118,10 @@ namespace VALRARIX
 					m_writer = new PipeStreamWriter<Message>(m_pipe);
 					m_reader = new PipeStreamReader<Message>(m_pipe);
 				}
+			}
+			else
+			{
+				throw new DBClientException("DBService did not signal readiness in time.");
 			}
 		}
 
