@@ -126,7 +126,7 @@ namespace VALRARIX
                         {
                             // Used only when the table check passed. The id is an int, so
                             // concatenating it cannot add SQL text.
-                            sqlrows = sqldb.ExecuteQuery("SELECT * FROM 3D WHERE ObjectID = " + nIDs[n].ToString());
+                            sqlrows = sqldb.ExecuteQuery("SELECT * FROM " + QuoteTableName("3D") + " WHERE ObjectID = " + nIDs[n].ToString());
                             if (sqlrows != null && sqlrows.Count > 0)
                             {
                                 object[] row = GetRow(sqlrows, 0);
@@ -247,7 +247,7 @@ namespace VALRARIX
 
                     if (bHas3D)
                     {
-                        sqlrows = sqldb.ExecuteQuery("SELECT * FROM 3D WHERE ObjectID = " + nObjectID.ToString());
+                        sqlrows = sqldb.ExecuteQuery("SELECT * FROM " + QuoteTableName("3D") + " WHERE ObjectID = " + nObjectID.ToString());
                         if (sqlrows != null && sqlrows.Count > 0)
                         {
                             object[] row = GetRow(sqlrows, 0);
@@ -400,9 +400,9 @@ namespace VALRARIX
                 // "WHERE 1 = 0" matches no rows, so the query checks that the table exists without
                 // reading data.
                 String sqlQuery = "SELECT * FROM " + QuoteTableName(tablename) + " WHERE 1 = 0";
-                Task<Message> msgIsSuccess = db.ExecuteScalarAsync(sqlQuery);
-                // Parses the text form of the Task object itself, not the awaited Message.
-                int success = int.Parse(msgIsSuccess.ToString());
+                Message msgIsSuccess = await db.ExecuteScalarAsync(sqlQuery);
+                // A query that runs without error shows that the table exists.
+                int success = msgIsSuccess.HasError ? 0 : 1;
 
                 is3D = (success == 1) ? true : false;
 
@@ -467,7 +467,7 @@ namespace VALRARIX
                         Task<DBService.Objects.Message> query = null;
                         if (bHas3DTable)
                         {
-                            query = db.ExecuteQueryAsync("SELECT * FROM 3D WHERE ObjectID = " + nIDs[n].ToString());
+                            query = db.ExecuteQueryAsync("SELECT * FROM " + QuoteTableName("3D") + " WHERE ObjectID = " + nIDs[n].ToString());
                             if (query != null)
                                 Task.Run<DBService.Objects.Message>(async () => await query).GetAwaiter().GetResult();
                             if (query != null && query.Result != null && query.Result.Count > 0)
@@ -590,7 +590,7 @@ namespace VALRARIX
                     Task<DBService.Objects.Message> query = null;
                     if (bHas3DTable)
                     {
-                        query = db.ExecuteQueryAsync("SELECT * FROM 3D WHERE ObjectID = " + nObjectID.ToString());
+                        query = db.ExecuteQueryAsync("SELECT * FROM " + QuoteTableName("3D") + " WHERE ObjectID = " + nObjectID.ToString());
                         if (query != null)
                             Task.Run<DBService.Objects.Message>(async () => await query).GetAwaiter().GetResult();
                         if (query != null && query.Result != null && query.Result.Count > 0)
@@ -730,9 +730,9 @@ namespace VALRARIX
         static public bool SQLTableExists(string tablename)
         {
             var dbServer = new SQLServerDatabase("SQLEXPRESS", "PROLandscape");
-            // The table name is bracket-quoted so that names starting with a digit, such as "3D",
-            // are valid identifiers.
-            List<object> data = dbServer.ExecuteQuery("select * from " + QuoteTableName(tablename) + " where 1 = 0");
+            // The count gives one row when the table exists. For a missing table the query fails,
+            // and ExecuteQuery then returns no rows.
+            List<object> data = dbServer.ExecuteQuery("select count(*) from " + QuoteTableName(tablename));
             if (data.Count > 0)
                 return true;
             return false;
@@ -754,8 +754,9 @@ namespace VALRARIX
                 using (connection = new SqlConnection(connectionString))
                 {
                     await connection.OpenAsync();
-                    // The query matches no rows by design, so the loop below reads no rows.
-                    using (var command = new SqlCommand("SELECT * FROM " + QuoteTableName(tablename) + " WHERE 1 = 0", connection))
+                    // The count gives one row when the table exists, so the loop below reads it. For a
+                    // missing table the query fails and this returns false.
+                    using (var command = new SqlCommand("SELECT COUNT(*) FROM " + QuoteTableName(tablename), connection))
                     {
                         using (var reader = command.ExecuteReader())
                         {
@@ -803,8 +804,8 @@ namespace VALRARIX
                 await db.OpenDbConnectionAsync(RegistryAccess.ObjectDatabaseConnectionString);
 
                 String sqlQuery = "SELECT * FROM " + QuoteTableName(tablename) + " WHERE 1 = 0";
-                Task<Message> msgIsSuccess = db.ExecuteScalarAsync(sqlQuery);
-                int success = int.Parse(msgIsSuccess.ToString());
+                Message msgIsSuccess = await db.ExecuteScalarAsync(sqlQuery);
+                int success = msgIsSuccess.HasError ? 0 : 1;
 
                 is3D = (success == 1) ? true : false;
 
@@ -857,9 +858,8 @@ namespace VALRARIX
                         Task<DBService.Objects.Message> query = null;
                         if (bHas3D)
                         {
-                            // The table name is not bracketed here, unlike in the existence
-                            // checks.
-                            query = db.ExecuteQueryAsync("select * from 3D where ObjectID = " + nIDs[n].ToString());
+                            // The table name is bracketed, as in the existence checks.
+                            query = db.ExecuteQueryAsync("select * from " + QuoteTableName("3D") + " where ObjectID = " + nIDs[n].ToString());
                             if (query != null)
                                 Task.Run<DBService.Objects.Message>(async () => await query).GetAwaiter().GetResult();
                             if (query != null && query.Result != null && query.Result.Count > 0)
@@ -963,7 +963,7 @@ namespace VALRARIX
                     Task<DBService.Objects.Message> query = null;
                     if (bHas3D)
                     {
-                        query = db.ExecuteQueryAsync("select * from 3D where ObjectID = " + nObjectID.ToString());
+                        query = db.ExecuteQueryAsync("select * from " + QuoteTableName("3D") + " where ObjectID = " + nObjectID.ToString());
                         if (query != null)
                             Task.Run<DBService.Objects.Message>(async () => await query).GetAwaiter().GetResult();
                         if (query != null && query.Result != null && query.Result.Count > 0)
