@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.IO;
 using System.Linq;
+using System.Globalization;
 using System.Xml.Serialization;
 using Battlehub.MeshTools;
 using Battlehub.ProBuilderIntegration;
@@ -359,6 +360,7 @@ namespace VALRARIX
         /// </summary>
         private IEnumerator CoImport(string path, Action callback)
         {
+            bool callbackInvoked = false;
             try
             {
                 IProject project = IOC.Resolve<IProject>();
@@ -1087,6 +1089,7 @@ namespace VALRARIX
                 // The caller's callback runs before the completion events are raised here. The
                 // finally block raises the same events again, so they also fire when an exception
                 // ends the coroutine. On normal completion they fire twice.
+                callbackInvoked = true;
                 callback();
 
                 IRuntimeSceneManager rsm = IOC.Resolve<IRuntimeSceneManager>();
@@ -1102,6 +1105,11 @@ namespace VALRARIX
             }
             finally
             {
+                if (!callbackInvoked)
+                {
+                    callback();
+                }
+
                 IRuntimeSceneManager rsm = IOC.Resolve<IRuntimeSceneManager>();
                 if (rsm != null)
                 {
@@ -1453,14 +1461,14 @@ namespace VALRARIX
         /// Converts a comma-separated "x,y,z" string from the CAD export into a Unity position. The
         /// second and third values are swapped, so the CAD Z (height) becomes Unity Y, and the
         /// result is multiplied by k_Scale. For example, "10,20,3" becomes (10, 3, 20) * k_Scale.
-        /// float.Parse uses the current culture, so a decimal comma in the thread culture changes
-        /// how "1.5" parses. Fewer than three parts throws IndexOutOfRangeException, and a null
+        /// float.Parse uses the invariant culture, so "1.5" parses the same under any thread
+        /// culture. Fewer than three parts throws IndexOutOfRangeException, and a null
         /// string throws NullReferenceException.
         /// </summary>
         private static Vector3 ToVector3(string point)
         {
             string[] splits = point.Split(',');
-            return new Vector3(float.Parse(splits[0]), float.Parse(splits[2]), float.Parse(splits[1])) * k_Scale;
+            return new Vector3(float.Parse(splits[0], CultureInfo.InvariantCulture), float.Parse(splits[2], CultureInfo.InvariantCulture), float.Parse(splits[1], CultureInfo.InvariantCulture)) * k_Scale;
         }
 
         private static Texture2D ToTexture2D(RenderTexture renderTexture)
@@ -2091,6 +2099,10 @@ namespace VALRARIX
 
                     Facing faceThisWay = FacingDirection(crossOfNormals, ref leftRight, ref frontBack);
 
+                    uvs[i1] = Vector2.zero;
+                    uvs[i2] = Vector2.zero;
+                    uvs[i3] = Vector2.zero;
+
                     switch (faceThisWay)
                     {
                         case Facing.Forward:
@@ -2133,10 +2145,6 @@ namespace VALRARIX
                         default:
                             break;
                     }
-
-                    uvs[i1] = Vector2.zero;
-                    uvs[i2] = Vector2.zero;
-                    uvs[i3] = Vector2.zero;
                 }
 
                 return uvs;
@@ -2627,7 +2635,7 @@ namespace VALRARIX
         }
 
         /// <summary>
-        /// Awaits the roof UV pass, which runs through Task.Run, and reports true when it
+        /// Awaits the roof UV pass, which runs on the calling thread, and reports true when it
         /// completes.
         /// </summary>
         public static async Task<bool> AsyncCheckRoofUV(GameObject gameObject, PBMesh pbmesh, float scale = 1f, bool bForceSplit = false, bool bRemoveDoubles = false)
@@ -2636,12 +2644,12 @@ namespace VALRARIX
         }
 
         /// <summary>
-        /// Chooses the scale the same way as CreateMissingRoofUVs, then calls it from Task.Run. It
+        /// Chooses the scale the same way as CreateMissingRoofUVs, then calls it on the calling thread. It
         /// always returns true.
         /// </summary>
         private static Task<bool> CheckRoofUV(GameObject gameObject, PBMesh pbmesh, float scale = 1f, bool bForceSplit = false, bool bRemoveDoubles = false)
         {
-            return Task.Run(() =>
+            Func<bool> roofUVPass = () =>
             {
                 float pbScale = scale;
 
@@ -2659,7 +2667,8 @@ namespace VALRARIX
                 CreateMissingRoofUVs(gameObject, scale, bForceSplit, bRemoveDoubles);
 
                 return true;
-            });
+            };
+            return Task.FromResult(roofUVPass());
 
         }
 
