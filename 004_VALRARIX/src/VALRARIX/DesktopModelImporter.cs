@@ -111,7 +111,7 @@ namespace VALRARIX
                                         // below.
                                         var prevMaterial = material;
                                         material = Instantiate(prevMaterial);
-                                        DestroyImmediate(prevMaterial, true);
+                                        Destroy(prevMaterial);
                                         materials[j] = material;
                                         // Colour and main texture are read before the shader swap
                                         // because changing shader can reset them; they are written
@@ -181,9 +181,10 @@ namespace VALRARIX
                         Transform[] objectOriginChildren = objectOrigin.GetComponentsInChildren<Transform>(true);
                         foreach (Transform child in objectOriginChildren)
                         {
-                            // Every transform in the hierarchy, including the root, is shifted, so
-                            // the whole model moves by the bounds centre.
-                            child.position -= objectOriginCenter;
+                            // Only the root's direct children are shifted; deeper transforms follow
+                            // their parents, so the whole model moves by the bounds centre.
+                            if (child.parent == objectOrigin.transform)
+                                child.position -= objectOriginCenter;
                         }
                         DesktopCADImporter.RecaclulateCADImportNormals(objectOrigin);
                     }
