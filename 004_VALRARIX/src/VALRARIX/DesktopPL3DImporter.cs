@@ -237,7 +237,7 @@ namespace VALRARIX
                             float width = float.Parse(plant.Width);
                             width *= k_Scale;
 
-                            float backMaxObjectHeight = float.Parse(plantsModel.Bitmaps.BackHeight);
+                            float backMaxObjectHeight = plantsModel.Bitmaps != null ? float.Parse(plantsModel.Bitmaps.BackHeight) : 0;
 
                             // Position's second value is subtracted from the background height to
                             // give Z, e.g. "10,40,0" with BackHeight 100 gives (10, 0, 60) before
