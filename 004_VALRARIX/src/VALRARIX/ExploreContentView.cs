@@ -175,7 +175,7 @@ namespace VALRARIX
 
         /// <summary>
         /// A null settings object means none were stored, so the tabs come from the inspector
-        /// defaults. At least one tab is assumed, because tabs[0] is selected afterwards.
+        /// defaults. The first tab, when there is one, is selected afterwards.
         /// </summary>
         private void BuildLayout(ExploreContentSettings settings)
         {
@@ -193,7 +193,10 @@ namespace VALRARIX
             }
 
             m_dockPanel.RootRegion.Build(new LayoutInfo(tabs));
-            Region.FindTab(tabs[0].Content).IsOn = true;
+            if (tabs.Length > 0)
+            {
+                Region.FindTab(tabs[0].Content).IsOn = true;
+            }
         }
 
         private LayoutInfo ContentViewInfoToLayoutInfo(ContentViewInfo contentViewInfo)
