@@ -112,8 +112,11 @@ namespace VALRARIX
             if (views.Length > 1)
             {
                 m_2d = views[1];
-                // This path does not null-check the 2D toggle, unlike the other toggles here.
-                m_2dToggle.isOn = m_2d != null;
+                // The 2D toggle is optional, like the other toggles here.
+                if (m_2dToggle != null)
+                {
+                    m_2dToggle.isOn = m_2d != null;
+                }
                 Initialize2DView();
             }
 
@@ -302,7 +305,10 @@ namespace VALRARIX
                 m_2d = views[1];
                 // Setting isOn here still fires On2DToggleValueChanged; the silent update follows
                 // just below.
-                m_2dToggle.isOn = m_2d != null;
+                if (m_2dToggle != null)
+                {
+                    m_2dToggle.isOn = m_2d != null;
+                }
             }
             UpdateToogleState(m_hierarchyToggle, m_hierarchy != null, OnHierarchyToggleValueChanged);
             UpdateToogleState(m_inspectorToggle, m_inspector != null, OnInspectorToggleValueChanged);
@@ -321,7 +327,7 @@ namespace VALRARIX
         /// </summary>
         void UpdateToogleState(Toggle toogle, bool value, UnityAction<bool> action)
         {
-            if (toogle.onValueChanged != null)
+            if (toogle != null && toogle.onValueChanged != null)
             {
                 toogle.onValueChanged.RemoveListener(action);
                 toogle.isOn = value;
