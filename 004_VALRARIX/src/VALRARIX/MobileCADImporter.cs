@@ -517,7 +517,7 @@ namespace VALRARIX
                 {
                     return;
                 }
-                // An empty Title means the file is in the older layout, where the same Plan root
+                // An empty Title may mean the file is in the older layout, where the same Plan root
                 // carries its values as attributes rather than child elements. The file is read a
                 // second time with its own reader because the first reader has already been
                 // consumed.
@@ -528,10 +528,11 @@ namespace VALRARIX
                     using (TextReader reader1 = new StreamReader(path))
                     {
                         var oldPlanObj = (OldPlanXML)serializer.Deserialize(reader1);
-                        // Every field is copied over, including ones that were empty in the older
-                        // file. The PlanXML constructor keeps anything absent as an empty string
-                        // rather than null.
-                        if (oldPlanObj != null)
+                        // A newer file with a blank title has no attributes, so it has no width
+                        // here and keeps its own fields. Otherwise every field is copied over,
+                        // including ones that were empty in the older file. The PlanXML
+                        // constructor keeps anything absent as an empty string rather than null.
+                        if (oldPlanObj != null && !string.IsNullOrEmpty(oldPlanObj.PlanWidth))
                         {
                             planObj.Title = oldPlanObj.Title;
                             planObj.Date = oldPlanObj.Date;
@@ -910,6 +911,8 @@ namespace VALRARIX
                                 float sclx = widthEnd / (bounds.size.x / go.transform.localScale.x);
                                 float scly = heightEnd / (bounds.size.y / go.transform.localScale.y);
                                 float sclz = widthEnd / (bounds.size.z / go.transform.localScale.z);
+                                if (float.IsInfinity(sclx) || float.IsNaN(sclx) || float.IsInfinity(scly) || float.IsNaN(scly) || float.IsInfinity(sclz) || float.IsNaN(sclz))
+                                    throw new DivideByZeroException();
                                 go.transform.localScale = new Vector3(sclx, scly, sclz);
                             }
                             catch
