@@ -83,8 +83,8 @@ namespace VALRARIX
         {
             Vector2 center = Vector2.zero;
 
-            // The 512 cap keeps vertices at or below 513*513, which stays under the 16-bit index
-            // limit of 65535.
+            // The 512 cap keeps vertices at or below 513*513; meshes above the 16-bit index
+            // limit of 65535 use 32-bit indices.
             int width = Mathf.Min(512, Mathf.Max(1, Mathf.RoundToInt(m_width * m_resolution)));
             int height = Mathf.Min(512, Mathf.Max(1, Mathf.RoundToInt(m_length * m_resolution)));
 
@@ -141,6 +141,7 @@ namespace VALRARIX
             // from the previous heights.
             m_vertices = vertices;
 
+            m_mesh.indexFormat = vertexCount > 65535 ? UnityEngine.Rendering.IndexFormat.UInt32 : UnityEngine.Rendering.IndexFormat.UInt16;
             m_mesh.vertices = vertices;
             m_mesh.uv = uv;
             m_mesh.triangles = triangles;
