@@ -267,6 +267,8 @@ namespace VALRARIX
                     FacesCount = m_faces.Length,
                     VertexesCount = m_positions.Length,
                     m_changedFaces = m_faces.Select(f => new PBFaceRecord(f, m_positions, m_uv)).ToList(),
+                    m_positions = m_positions,
+                    m_uv = m_uv,
                 };
             }
 
@@ -310,9 +312,8 @@ namespace VALRARIX
                 }
             }
 
-            // No new or altered faces means nothing is emitted, even when some faces were removed.
-            // A removal-only change is therefore not recorded.
-            if (diff.m_changedFaces.Count == 0)
+            // No new, altered or removed faces means nothing is emitted.
+            if (diff.m_changedFaces.Count == 0 && diff.m_removedFaceIndexes.Count == 0)
             {
                 return null;
             }
