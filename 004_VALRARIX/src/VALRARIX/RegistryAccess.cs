@@ -447,20 +447,26 @@ namespace VALRARIX
 					result = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles), @"Nordetro\PRO Landscape\Reports");
 				}
 				//Save it in the new location
-				regkey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(System.IO.Path.Combine(REGISTRY_UTILUSER_ROOT, "Settings"), true);
-				if (regkey != null)
+				try
 				{
-					regkey.SetValue("DatabasePath", result, RegistryValueKind.String);
-					regkey.Close();
-				}
-				else
-				{
-					regkey = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(System.IO.Path.Combine(REGISTRY_UTILUSER_ROOT, "Settings"), RegistryKeyPermissionCheck.ReadWriteSubTree);
+					regkey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(System.IO.Path.Combine(REGISTRY_UTILUSER_ROOT, "Settings"), true);
 					if (regkey != null)
 					{
 						regkey.SetValue("DatabasePath", result, RegistryValueKind.String);
 						regkey.Close();
 					}
+					else
+					{
+						regkey = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(System.IO.Path.Combine(REGISTRY_UTILUSER_ROOT, "Settings"), RegistryKeyPermissionCheck.ReadWriteSubTree);
+						if (regkey != null)
+						{
+							regkey.SetValue("DatabasePath", result, RegistryValueKind.String);
+							regkey.Close();
+						}
+					}
+				}
+				catch (Exception)
+				{
 				}
 
 				// The stored default has no trailing separator. The separator is added only to the
