@@ -122,8 +122,9 @@ namespace VALRARIX{
                     // Execute the non-query 
                     command.ExecuteNonQuery();
                 }
-            } catch (Exception) {
+            } catch (Exception e) {
                 // Handle any exceptions that occur during the non-query execution
+                Debug.LogError("SQL non-query failed: " + e.Message);
                 return;
                 
             } finally {
