@@ -75,7 +75,10 @@ namespace VALRARIX
                 {
                     // The collider's current mesh is saved so that switching back to billboard can
                     // restore it.
-                    m_billboardColliderMesh = m_collider.sharedMesh;
+                    if (m_collider.sharedMesh != m_flatMesh)
+                    {
+                        m_billboardColliderMesh = m_collider.sharedMesh;
+                    }
                     m_collider.sharedMesh = m_flatMesh;
                 }
             }
@@ -94,6 +97,10 @@ namespace VALRARIX
             set
             {
                 m_texture = value;
+                if (m_meshRenderer != null && m_meshRenderer.sharedMaterial != null)
+                {
+                    m_meshRenderer.sharedMaterial.MainTexture(m_texture);
+                }
             }
         }
 
