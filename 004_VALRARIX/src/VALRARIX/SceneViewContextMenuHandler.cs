@@ -310,6 +310,7 @@ namespace VALRARIX
                         if (tmpGO.name.ToLower().Contains(".skp"))
                         {
                             CloneOfOriginalSKPGlobal[j] = GameObject.Instantiate(tmpGO);
+                            CloneOfOriginalSKPGlobal[j].name = tmpGO.name;
 
                             ExportGlbMaterials(CloneOfOriginalSKPGlobal[j]);
                         }
@@ -323,8 +324,8 @@ namespace VALRARIX
                 "glb",
                 (string path) =>
                 {
-                    // The save panel runs asynchronously. This callback may run after the
-                    // clone-destroy loop below has already run.
+                    // The save panel runs asynchronously, so the clones are destroyed at the
+                    // end of this callback.
                     RenderTextureCamera.SkipFrames = 5;
 
                     if (!string.IsNullOrEmpty(path))
@@ -336,7 +337,7 @@ namespace VALRARIX
                         string s = GetFullPathWithoutExtension(path) + ".glb";
                         if (isSelected)
                         {
-                            exporter.Export(m_rte.Selection.gameObjects, s);
+                            exporter.Export(m_rte.Selection.gameObjects.Select(go => { int j = objects != null ? Array.IndexOf(objects, go) : -1; return j >= 0 && CloneOfOriginalSKPGlobal[j] != null ? CloneOfOriginalSKPGlobal[j] : go; }).ToArray(), s);
                         }
                         else
                         {
@@ -345,13 +346,13 @@ namespace VALRARIX
                             exporter.Export(new GameObject[] { m_renderer.gameObject }, s);
                         }
                     }
-                });
 
-                for (int j = 0; j < CloneOfOriginalSKPGlobal.Length; ++j)  // destroys skp clone game objects
-                    if (CloneOfOriginalSKPGlobal[j] != null)
-                    {
-                        GameObject.Destroy(CloneOfOriginalSKPGlobal[j]);
-                    }
+                    for (int j = 0; j < CloneOfOriginalSKPGlobal.Length; ++j)  // destroys skp clone game objects
+                        if (CloneOfOriginalSKPGlobal[j] != null)
+                        {
+                            GameObject.Destroy(CloneOfOriginalSKPGlobal[j]);
+                        }
+                });
             });
 
             MenuItemInfo SelectTexture = new MenuItemInfo
