@@ -183,9 +183,9 @@ using UnityWeld.Binding;
                 }
 
 
-                ProjectInfo selectedItem = (ProjectInfo)m_treeView.SelectedItem;
-                // The name is compared to the selected item without regard to case, so "Level"
-                // matches "level". Only the selected item is checked, not the whole list.
+                ProjectInfo selectedItem = m_treeView.Items == null ? null : m_treeView.Items.OfType<ProjectInfo>().FirstOrDefault(p => p.Name != null && p.Name.ToLower() == m_inputField.text.ToLower());
+                // The name is compared to the listed scenes without regard to case, so "Level"
+                // matches "level". The whole list is checked, not only the selected item.
                 if (selectedItem != null && m_inputField.text.ToLower() == selectedItem.Name.ToLower())
                 {
                     args.Cancel = true;
@@ -227,7 +227,7 @@ using UnityWeld.Binding;
                 m_sceneManager.CanRaiseEvent = false;
                 ProjectAsyncOperation saveSceneAo = m_sceneManager.SaveScene(name);
                 yield return saveSceneAo;
-                // After a save error the coroutine keeps going: it can still reload, and it still
+                // After a save error the coroutine keeps going without reloading, and it still
                 // re-enables events.
                 if(saveSceneAo.HasError)
                 {
@@ -239,7 +239,7 @@ using UnityWeld.Binding;
                     m_wm.MessageBox("Unable to save scene", saveSceneAo.Error.ToString());
                 }
 
-                if (nameChanged)
+                if (nameChanged && !saveSceneAo.HasError)
                 {
                     m_editor.IsBusy = true;
                     ProjectAsyncOperation loadSceneAo = m_sceneManager.LoadScene(name);
