@@ -145,10 +145,13 @@ namespace VALRARIX
                 layer.diffuseTexture = texture;
             }
 
-            // Reads with the recorded Resolution before setting alphamapResolution, so indexes
+            // Sets alphamapResolution before reading with the recorded Resolution, so indexes
             // decode against that grid size.
+            if (data.alphamapResolution != Resolution)
+            {
+                data.alphamapResolution = Resolution;
+            }
             float[,,] alphamaps = data.GetAlphamaps(0, 0, Resolution, Resolution);
-            data.alphamapResolution = Resolution;
             if (m_alphamapChanges.Length > 0)
             {
                 // An empty index array means the changes are a dense row-major dump starting at
@@ -376,15 +379,18 @@ namespace VALRARIX
             {
                 // Reads with the recorded Resolution so stored indexes decode against the same
                 // grid width used when diffing.
-                float[,] heights = data.GetHeights(0, 0, Resolution, Resolution);
-
                 terrain.enabled = Enabled;
-                data.heightmapResolution = Resolution;
+                if (data.heightmapResolution != Resolution)
+                {
+                    data.heightmapResolution = Resolution;
+                }
                 data.size = new Vector3(Width, Height, Length);
 
+                float[,] heights = data.GetHeights(0, 0, Resolution, Resolution);
+
                 // Empty index array means a dense dump, as written by Diff when resolutions
-                // differed.
-                if (m_heightIndexes.Length > 0)
+                // differed. Read back from XML, an empty array is null.
+                if (m_heightIndexes != null && m_heightIndexes.Length > 0)
                 {
                     for (int i = 0; i < m_heightIndexes.Length; ++i)
                     {
@@ -434,7 +440,7 @@ namespace VALRARIX
         }
 
         /// <summary>
-        /// Truncates or grows the layer array to LayersCount. When growing, only the last slot
+        /// Truncates or grows the layer array to LayersCount. When growing, every added slot
         /// receives a new TerrainLayer.
         /// </summary>
         private TerrainLayer[] TryResizeLayers(TerrainLayer[] layers)
@@ -445,12 +451,16 @@ namespace VALRARIX
             }
             else if (layers.Length < LayersCount)
             {
+                int oldLength = layers.Length;
                 Array.Resize(ref layers, LayersCount);
 
-                TerrainLayer newOne = new TerrainLayer();
-                newOne.name = "TerrainLayer";
-                TerrainLayer layer = newOne;
-                layers[layers.Length - 1] = layer;
+                for (int i = oldLength; i < layers.Length; ++i)
+                {
+                    TerrainLayer newOne = new TerrainLayer();
+                    newOne.name = "TerrainLayer";
+                    TerrainLayer layer = newOne;
+                    layers[i] = layer;
+                }
             }
             return layers;
         }
