@@ -163,8 +163,11 @@ namespace VALRARIX
             ExposeToEditor obj = mesh.GetComponent<ExposeToEditor>();
             // Once the modelled mesh is gone, the default wireframe is swapped back for an
             // ObjectWireframe.
-            TryDestroyWireframe(obj);
-            TryCreateObjectWireframe(obj);
+            if (obj)
+            {
+                TryDestroyWireframe(obj);
+                TryCreateObjectWireframe(obj);
+            }
         }
 
         private void OnSegmentDeformed(Deformer deformer, Segment segment)
