@@ -1243,7 +1243,7 @@ namespace FastReport
     
     public static decimal LoadedUnitPriceCalc(decimal extendedPrice, double quantity)
     {
-        return extendedPrice / Convert.ToDecimal(quantity);
+        return quantity == 0 ? 0.00m : extendedPrice / Convert.ToDecimal(quantity);
     }
     
     public static string CompanyAndContactCalc(string firtName, string lastName, string company)
