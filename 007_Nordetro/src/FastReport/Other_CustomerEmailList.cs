@@ -963,7 +963,7 @@ namespace FastReport
                 "      <TextObject Name=\"FirstName1\" Left=\"361\" Top=\"26\" Width=\"128\" Height=\"14\" Text=\"[Translation.First Name]\" Font=\"Arial, 10pt, style=Bold\"/>\r\n" +
                 "      <TextObject Name=\"LastName1\" Left=\"503\" Top=\"26\" Width=\"142\" Height=\"14\" Text=\"[Translation.Last Name]\" Font=\"Arial, 10pt, style=Bold\"/>\r\n" +
                 "    </PageHeaderBand>\r\n" +
-                "    <DataBand Name=\"Data1\" Top=\"174\" Width=\"725.76\" Height=\"37.46\" Fill.Color=\"White\" Guides=\"11,37.45999\">\r\n" +
+                "    <DataBand Name=\"Data1\" Top=\"174\" Width=\"725.76\" Height=\"37.46\" Fill.Color=\"White\" Guides=\"11,37.45999\" DataSource=\"dbo_Customers\">\r\n" +
                 "      <TextObject Name=\"Field2\" Left=\"201\" Top=\"11\" Width=\"140\" Height=\"26.46\" Fill.Color=\"White\" Text=\"[dbo_Customers.Company]\" Font=\"Arial, 9pt\"/>\r\n" +
                 "      <TextObject Name=\"Field3\" Left=\"361\" Top=\"11\" Width=\"111\" Height=\"26.46\" Fill.Color=\"White\" Text=\"[dbo_Customers.FirstName]\" Font=\"Arial, 9pt\"/>\r\n" +
                 "      <TextObject Name=\"Field4\" Left=\"503\" Top=\"11\" Width=\"124\" Height=\"26.46\" Fill.Color=\"White\" Text=\"[dbo_Customers.LastName]\" Font=\"Arial, 9pt\"/>\r\n" +
