@@ -75,9 +75,9 @@ namespace FastReport {
     protected override object CalcExpression(string expression, FastReport.Variant Value) {
       if (expression == "[dbo_Customers.FirstName]+[dbo_Customers.LastName]") {
         // Both name columns must hold strings, because a database null cannot be cast to string
-        // and the cast would throw. The two parts are joined with no separator, so "Ann" and "Lee"
-        // print as "AnnLee".
-        return (string)Report.GetColumnValue("dbo_Customers.FirstName") + (string)Report.GetColumnValue("dbo_Customers.LastName");
+        // and the cast would throw. The two parts are joined with a single space, so "Ann" and "Lee"
+        // print as "Ann Lee".
+        return (string)Report.GetColumnValue("dbo_Customers.FirstName") + " " + (string)Report.GetColumnValue("dbo_Customers.LastName");
       }
 
       // Any expression other than the one above falls through to here and yields null.
