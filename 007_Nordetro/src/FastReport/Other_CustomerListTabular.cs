@@ -1018,7 +1018,7 @@ namespace FastReport
   <ReportPage Name=""Page1"" Landscape=""true"" PaperWidth=""279"" PaperHeight=""216"" LeftMargin=""12"" TopMargin=""12"" RightMargin=""12"" BottomMargin=""12"" Guides=""14.6,294.7,840.1,920.11,488.81,561.62,4.16,960.16,789.1,879.11,141.35,243.7,246.7,349.51,341.39,452.94,567,642.6,622.41,726.36,4,134,701.09,794.23,144.02,243.36,575.95,606.87,697.42,791.4301,485.03,962.12,854.71,912.72,87.21"" Watermark.Font=""Arial, 60pt"">
     <ReportTitleBand Name=""ReportTitle1"" Top=""20"" Width=""963.9"" Height=""63"" Fill.Color=""White"" Guides=""8,39.67,0,15.2"">
       <TextObject Name=""CustomerList1"" Left=""14.6"" Top=""8"" Width=""280.1"" Height=""31.67"" Border.Shadow=""true"" Fill.Color=""White"" Text=""[Translation.Customer List]"" HorzAlign=""Center"" Font=""Arial, 20.25pt, style=Bold, Italic""/>
-      <TextObject Name=""Field15"" Left=""840.1"" Width=""80.01"" Height=""15.2"" Fill.Color=""White"" Text=""[Date].Month.Day.Year"" HorzAlign=""Right"" Font=""Arial, 9.75pt""/>
+      <TextObject Name=""Field15"" Left=""840.1"" Width=""80.01"" Height=""15.2"" Fill.Color=""White"" Text=""[Date]"" Format=""Custom"" Format.Format=""MM/dd/yyyy"" HorzAlign=""Right"" Font=""Arial, 9.75pt""/>
     </ReportTitleBand>
     <PageHeaderBand Name=""PageHeader1"" Top=""103"" Width=""963.9"" Height=""51"" Fill.Color=""218, 218, 218"" Guides=""5.470001,20.59,48,5,20.12,20.21,35.01001,44.46001"">
       <TextObject Name=""City1"" Left=""488.81"" Top=""5.47"" Width=""72.81"" Height=""15.12"" Text=""[Translation.City]"" Font=""Arial, 9.5pt, style=Bold""/>
@@ -1046,7 +1046,7 @@ namespace FastReport
     <ReportSummaryBand Name=""ReportSummary1"" Top=""236.11"" Width=""963.9"" Height=""14"" Fill.Color=""White""/>
     <PageFooterBand Name=""PageFooter1"" Top=""270.11"" Width=""963.9"" Height=""45"" Fill.Color=""White"" Guides=""16,29.60001,16.26999,29.87"">
       <TextObject Name=""Field16"" Left=""854.71"" Top=""16"" Width=""58.01"" Height=""13.6"" Fill.Color=""White"" Text=""[PageN]"" Font=""Arial, 9pt""/>
-      <TextObject Name=""Field5"" Left=""4"" Top=""16.27"" Width=""83.21"" Height=""13.6"" Fill.Color=""White"" Text=""[Date].Month.Day.Year"" Font=""Arial, 9pt""/>
+      <TextObject Name=""Field5"" Left=""4"" Top=""16.27"" Width=""83.21"" Height=""13.6"" Fill.Color=""White"" Text=""[Date]"" Format=""Custom"" Format.Format=""MM/dd/yyyy"" Font=""Arial, 9pt""/>
     </PageFooterBand>
   </ReportPage>
 </Report>
