@@ -1200,7 +1200,7 @@ public class Other_OpenQuotes : Report
 
     public static decimal LoadedUnitPriceCalc(decimal extendedPrice, double quantity)
     {
-        return extendedPrice / Convert.ToDecimal(quantity);
+        return Convert.ToDecimal(quantity) == decimal.Zero ? decimal.Zero : extendedPrice / Convert.ToDecimal(quantity);
     }
 
     public static string CompanyAndContactCalc(string firtName, string lastName, string company)
