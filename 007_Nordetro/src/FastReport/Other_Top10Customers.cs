@@ -2219,9 +2219,12 @@ namespace FastReport
         /// </summary>
         public static decimal LoadedUnitPriceCalc(decimal extendedPrice, double quantity)
         {
-            // Decimal division by a zero quantity throws DivideByZeroException. A row with
-            // quantity 0 therefore fails when this column is read. A fractional quantity works: 54
+            // A row with quantity 0 has no unit price and gives 0. A fractional quantity works: 54
             // / 1.5 = 36.
+            if (quantity == 0)
+            {
+                return 0M;
+            }
             return extendedPrice / Convert.ToDecimal(quantity);
         }
     }
