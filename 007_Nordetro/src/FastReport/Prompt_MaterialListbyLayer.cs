@@ -903,7 +903,7 @@ namespace FastReport
         <Column Name=""CompanyAddress1"" DataType=""System.String""/>
         <Column Name=""CompanyAddress2"" DataType=""System.String""/>
         <Column Name=""CompanyCity"" DataType=""System.String""/>
-        <Column Name=""CompanyStateOrProvince"" DataType=""System.String""/>
+        <Column Name=""CompanyStateorProvince"" DataType=""System.String""/>
         <Column Name=""CompanyZipOrPostalCode"" DataType=""System.String""/>
         <Column Name=""CompanyPhoneNumber"" DataType=""System.String""/>
         <Column Name=""WebSite"" DataType=""System.String""/>
