@@ -69,7 +69,7 @@ switch (Locale) {
 									.Replace("40","Tan")
 									.Replace("41","Marrone")
 									.Replace("42","Argento");   
-	default: return "Who Knows";
+	default: return Colors(1033, value);
 }
 }
 public static string Sun(int Locale,string value)
@@ -91,7 +91,7 @@ switch (Locale) {
 									.Replace("31","Pienna Ombra")
 									.Replace("32","Ombra leggera")
 									.Replace("33","Ombra costante");   
-	default: return "English";
+	default: return Sun(1033, value);
 }
 }
 public static string Season(int Locale,string value)
@@ -137,7 +137,7 @@ switch (Locale) {
 									.Replace("18","Autunno")
 									.Replace("19","Fine Autunno")
 									.Replace("20","Inverno");
-	default: return "English";
+	default: return Season(1033, value);
 }
 }
 #endregion
