@@ -61,7 +61,7 @@ namespace FastReport
             // This branch drives the FullAddressNull column that Text1 prints, not the Trim-based
             // FullAddress above. Only a null Address2 drops the suffix: "12 Oak St" with null
             // gives "12 Oak St". "12 Oak St" with "Suite 4" gives "12 Oak St, Suite 4". An empty
-            // but non-null Address2 still takes the joined branch and gives "12 Oak St, ".
+            // Address2 counts as null too, so it also gives "12 Oak St".
             if (expression == "IIf(MyIsNull([Customers.Address2]),[Customers.Address1],[Customers.Address1]+\", \"+[Customers.Address2])")
                 return IIf(MyIsNull(((string)(((FastReport.Report)(this.Report)).GetColumnValue("Customers.Address2")))), ((string)(((FastReport.Report)(this.Report)).GetColumnValue("Customers.Address1"))), ((string)(((FastReport.Report)(this.Report)).GetColumnValue("Customers.Address1"))) + ", " + ((string)(((FastReport.Report)(this.Report)).GetColumnValue("Customers.Address2"))));
             // Any expression text not listed above falls through to null, so a new calculated
@@ -957,13 +957,13 @@ namespace FastReport
         }
         
         /// <summary>
-        /// Public, because the FullAddressNull expression calls it by name. It tests only for a
-        /// null reference, so an empty or blank string counts as present.
+        /// Public, because the FullAddressNull expression calls it by name. It treats a null
+        /// reference, a database null or an empty string as null; a blank string counts as present.
         /// </summary>
         public bool MyIsNull(object n)
         {
-            // DBNull.Value is a non-null object, so it does not satisfy this test.
-            if (n == null) return true;
+            // The report's null conversion may deliver DBNull.Value or an empty string for a null column.
+            if (n == null || n is System.DBNull || (n is string && ((string)n).Length == 0)) return true;
             else return false;
         }
     }
