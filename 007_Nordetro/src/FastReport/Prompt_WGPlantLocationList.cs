@@ -925,7 +925,7 @@ namespace FastReport
     
 
 public bool MyIsNull (object n) {
-if(n == null) {  return true;  }
+if(n == null || (n is string && ((string) n) == "")) {  return true;  }
   return false;
 }
 
