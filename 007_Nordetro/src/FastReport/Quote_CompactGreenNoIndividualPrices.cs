@@ -98,7 +98,7 @@ namespace FastReport
             if (expression == "UnitPrice([QuoteHeader.Quantity],[QuoteHeader.ExtendedPrice])") return UnitPrice((double)this.Report.GetColumnValue("QuoteHeader.Quantity"), (decimal)this.Report.GetColumnValue("QuoteHeader.ExtendedPrice"));
             if (expression == "TaxCalc([QuoteHeader.TaxExempt],[QuoteHeader.ExtendedTaxable],[QuoteHeader.TaxRate])") return TaxCalc((bool)this.Report.GetColumnValue("QuoteHeader.TaxExempt"), (decimal)this.Report.GetColumnValue("QuoteHeader.ExtendedTaxable"), (double)this.Report.GetColumnValue("QuoteHeader.TaxRate"));
             if (expression == "TotalCalc([QuoteHeader.ExtendedTaxable],[QuoteHeader.ExtendedExempt],[QuoteHeader.TaxRate])") return TotalCalc((decimal)this.Report.GetColumnValue("QuoteHeader.ExtendedTaxable"), (decimal)this.Report.GetColumnValue("QuoteHeader.ExtendedExempt"), (double)this.Report.GetColumnValue("QuoteHeader.TaxRate"));
-            if (expression == "TotalOverrideCalc([QuoteHeader.QuoteTotal],[QuoteHeader.ExtendedTaxable],[QuoteHeader.ExtendedExempt]) ") return TotalOverrideCalc((double)this.Report.GetColumnValue("QuoteHeader.QuoteTotal"), (decimal)this.Report.GetColumnValue("QuoteHeader.ExtendedTaxable"), (decimal)this.Report.GetColumnValue("QuoteHeader.ExtendedExempt"));
+            if (expression == "TotalOverrideCalc([QuoteHeader.QuoteTotal],[QuoteHeader.ExtendedTaxable],[QuoteHeader.ExtendedExempt]) ") return ((double)this.Report.GetColumnValue("QuoteHeader.QuoteTotal") > 0 && this.Data1.RowNo > 1) ? 0m : TotalOverrideCalc((double)this.Report.GetColumnValue("QuoteHeader.QuoteTotal"), (decimal)this.Report.GetColumnValue("QuoteHeader.ExtendedTaxable"), (decimal)this.Report.GetColumnValue("QuoteHeader.ExtendedExempt"));
             // Both totals are accumulated by the data band, so this sum is only complete once
             // every detail row of the quote has been processed, which is why it is shown in the
             // group footer.
@@ -1068,8 +1068,8 @@ namespace FastReport
         public static decimal TotalOverrideCalc(double quoteTotal, decimal extendedTaxable, decimal extendedExempt)
         {
             // A stored quote total above zero replaces the computed subtotal for the row; zero or
-            // a negative value falls back to taxable plus exempt. The stored value is per row, so
-            // it is summed once for every detail row of the quote.
+            // a negative value falls back to taxable plus exempt. The stored value covers the whole
+            // quote, so the caller applies it on the first detail row only.
             if (quoteTotal > 0)
             {
                 return Convert.ToDecimal(quoteTotal);
