@@ -147,7 +147,7 @@ namespace FastReport
       // therefore only holds the full quote sum once Data1 has processed every row, which is why
       // it is printed in the group footer after the data band.
       if (expression == "[SumExtendedTaxableplusExempt]+[SumTax]" ) {
-        return Report.GetTotalValue("SumExtendedTaxableplusExempt") + ((object)(Report.GetTotalValue("SumTax")));
+        return ((System.Decimal)(Report.GetTotalValue("SumExtendedTaxableplusExempt"))) + ((System.Decimal)(Report.GetTotalValue("SumTax")));
       }
       // This is the default expression of ParamQuoteID. It decides which quote is loaded when no
       // value is supplied from outside.
