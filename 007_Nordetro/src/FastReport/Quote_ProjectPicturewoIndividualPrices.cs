@@ -203,10 +203,10 @@ namespace FastReport {
           }
         else if (expression == "TotalUsingOverrideCalc([SumQuoteTotal],[SumExtendedTaxable])")
           {
-            // SumQuoteTotal is a running total of the QuoteTotal column over every detail row, so
-            // a quote total stored on the header is multiplied by the row count before it reaches
-            // TotalUsingOverrideCalc; for example 500 on a quote with 3 lines arrives as 1500.
-            return TotalUsingOverrideCalc((double) Report.GetTotalValue("SumQuoteTotal"), (decimal) Report.GetTotalValue("SumExtendedTaxable"));
+            // QuoteTotal is stored on the header and repeats on every detail row, so it is read
+            // from the current row rather than from the SumQuoteTotal running total, which would
+            // multiply it by the row count; for example 500 on a quote with 3 lines stays 500.
+            return TotalUsingOverrideCalc((double) Report.GetColumnValue("QuoteHeader.QuoteTotal"), (decimal) Report.GetTotalValue("SumExtendedTaxable"));
           }
         else if (expression == "1")
           {
