@@ -836,7 +836,7 @@ namespace FastReport
     <Total Name=""SumExtendedExempt"" Expression=""[QuoteHeader.ExtendedExempt]"" Evaluator=""Data1"" PrintOn=""GroupFooter2""/>
     <Total Name=""SumNewTotal"" Expression=""[QuoteHeader.NewTotal]"" Evaluator=""Data1"" PrintOn=""GroupFooter2""/>
     <Total Name=""SumTax"" Expression=""[QuoteHeader.Tax]"" Evaluator=""Data1"" PrintOn=""GroupFooter2""/>
-    <Total Name=""SumQuoteTotal"" Expression=""[QuoteHeader.QuoteTotal]"" Evaluator=""Data1""/>
+    <Total Name=""SumQuoteTotal"" TotalType=""Max"" Expression=""[QuoteHeader.QuoteTotal]"" Evaluator=""Data1""/>
   </Dictionary>
   <ReportPage Name=""Page1"" LeftMargin=""12"" TopMargin=""12"" RightMargin=""12"" BottomMargin=""12"" Guides=""12,389,302,545,712,0,718,278.43,518.46,18,158,4,174,22,285,159,343,348,231,347,19.2,286,355.58,706.02,596.01,679.01,195.76,365.76,107.21,192.11,100,1,704.08,600.71,668.71,194.29,585.79,116,116.61,185.61,507,606,607,611,594,705,596,499,702,704,644"" Watermark.Font=""Arial, 60pt"">
     <ReportTitleBand Name=""ReportTitle1"" Top=""20"" Width=""703.08"" Height=""123"" Fill.Color=""White"" Guides=""12,30.9,49.8,68.7,87.6,106.5,6,119,118,10,106.01"">
