@@ -160,8 +160,8 @@ namespace FastReport
       {
         return TotalCalc((decimal)this.Report.GetTotalValue("SumExtendedTaxable"), (decimal)this.Report.GetTotalValue("SumExtendedNonTaxable"), (double)this.Report.GetTotalValue("SumTax"));
       }
-      // Expression of the ParamQuoteID parameter. It feeds the QuoteID command parameter bound to
-      // the ? in the QuoteHeader WHERE clause.
+      // Literal expression 12. ParamQuoteID carries no expression, so the caller's value feeds the
+      // QuoteID command parameter bound to the ? in the QuoteHeader WHERE clause.
       if (expression == "12")
         return 12;
       // Any expression not listed above evaluates to null.
@@ -1300,7 +1300,7 @@ namespace FastReport
         "        <Column Name=\"Subtotal\" Enabled=\"false\" DataType=\"System.String\"/>",
         "      </TableDataSource>",
         "    </OdbcDataConnection>",
-        "    <Parameter Name=\"ParamQuoteID\" DataType=\"System.Int32\" Expression=\"12\"/>",
+        "    <Parameter Name=\"ParamQuoteID\" DataType=\"System.Int32\"/>",
         "    <Total Name=\"SumExtendedTaxable\" Expression=\"[QuoteHeader.ExtendedTaxablePrice]\" Evaluator=\"Data1\"/>",
         "    <Total Name=\"SumExtendedNonTaxable\" Expression=\"[QuoteHeader.ExtendedNonTaxablePrice]\" Evaluator=\"Data1\"/>",
         "    <Total Name=\"SumTax\" Expression=\"[QuoteHeader.Tax]\" Evaluator=\"Data1\"/>",
