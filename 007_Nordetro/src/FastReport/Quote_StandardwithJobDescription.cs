@@ -119,8 +119,7 @@ namespace FastReport
 				return POCalc((System.String)Report.GetColumnValue("QuoteHeader.PONumber"), (System.String)Report.GetColumnValue("Translation.PO Number"));
 			if (expression == "VersionCalc([QuoteHeader.VersionNumber],[Translation.Version Number])")
 				return VersionCalc((System.String)Report.GetColumnValue("QuoteHeader.VersionNumber"), (System.String)Report.GetColumnValue("Translation.Version Number"));
-			// Supplies the ParamQuoteID default expression, which selects the quote when no value
-			// is passed in.
+			// Returns the constant for an expression consisting of the literal 2.
 			if (expression == "2")
 				return 2;
 			return null;
@@ -1014,7 +1013,7 @@ namespace FastReport
             "        <Column Name=\"Subtotal\" Enabled=\"false\" DataType=\"System.String\"/>",
             "      </TableDataSource>",
             "    </OdbcDataConnection>",
-            "    <Parameter Name=\"ParamQuoteID\" DataType=\"System.Int32\" Expression=\"2\"/>",
+            "    <Parameter Name=\"ParamQuoteID\" DataType=\"System.Int32\"/>",
             "    <Total Name=\"SumExtendedTaxable\" Expression=\"[QuoteHeader.ExtendedTaxable]\" Evaluator=\"Data1\" PrintOn=\"GroupFooter2\"/>",
             "    <Total Name=\"SumExtendedExempt\" Expression=\"[QuoteHeader.ExtendedExempt]\" Evaluator=\"Data1\" PrintOn=\"GroupFooter2\"/>",
             "    <Total Name=\"SumTax\" Expression=\"[QuoteHeader.Tax]\" Evaluator=\"Data1\" PrintOn=\"GroupFooter2\"/>",
