@@ -161,6 +161,8 @@ namespace Nordetro.PROLandscape.Forms
                             cat_node.SelectedImageIndex = 0;
                             cat_node.Tag = new CategoryNodeInfo(value.CategoryId);
                             ((CategoryNodeInfo) cat_node.Tag).Updateable = value.CategoryUpdatable;
+                            last_name = string.Empty;
+                            sub_node = null;
                         }
 
                         // A row without a SubcategoryId still creates its category node but adds
@@ -290,10 +292,10 @@ namespace Nordetro.PROLandscape.Forms
         /// </summary>
         private void OnOK(object sender, EventArgs e)
         {
-            var info = _categoryView.SelectedNode.Tag as CategoryNodeInfo;
+            var info = _categoryView.SelectedNode?.Tag as CategoryNodeInfo;
             // Category and group nodes have no SubcategoryId. Only a leaf subcategory can hold a
             // product.
-            if (info.SubcategoryId == null)
+            if (info?.SubcategoryId == null)
             {
                 MessageBox.Show(ErrorStrings.Error_SubcategoryNotSelected,
                     ErrorStrings.Title_SelectionError, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -432,6 +434,7 @@ namespace Nordetro.PROLandscape.Forms
                 // The target subcategory is the tree selection, which OnOK has already checked is
                 // not null.
                 new_product.SubcategoryId = info.SubcategoryId!.Value;
+                new_product.Classification = String.Format("{0}, {1}", category.CategoryName, subcategory.Name);
 
                 // Reassigned to the inserted record so the price, symbol and picture rows below
                 // point at the new ProductId.
