@@ -55,7 +55,7 @@ namespace Nordetro.PROLandscape.Forms
                 {
                     Text = LabelStrings.Title_ProposalSettings;
                 }
-                if(SelectedCompanyId > 0)
+                if(SelectedCompanyId <= 0)
                 {
                     using (var service = ServiceLocator.Current.Get<ICompanyService>())
                     {
