@@ -213,6 +213,7 @@ namespace Nordetro.PROLandscape.Forms
                 if (_customerList.Count > 1)
                 {
                     _customerList.RemoveAt(0);
+                    index = Math.Max(1, Math.Min(index, _customerList.Count - 1));
 
                     SetState();
                 }
@@ -227,6 +228,7 @@ namespace Nordetro.PROLandscape.Forms
             {
                 // An edited duplicate counts as resolved and leaves the list.
                 _customerList.RemoveAt(index);
+                index = Math.Max(1, Math.Min(index, _customerList.Count - 1));
 
                 SetState();
             }
