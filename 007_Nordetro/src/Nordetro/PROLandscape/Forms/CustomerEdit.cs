@@ -312,6 +312,7 @@ namespace Nordetro.PROLandscape.Forms
                                     errorMessage += "\r\n" + reason;
                                 }
                                 MessageBox.Show(errorMessage, ErrorStrings.Title_FatalError, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                return;
                             }
                         }
                         else
@@ -327,6 +328,7 @@ namespace Nordetro.PROLandscape.Forms
                                         errorMessage += "\r\n" + reason;
                                     }
                                     MessageBox.Show(errorMessage, ErrorStrings.Title_FatalError, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                    return;
                                 }
                             }
                         }
