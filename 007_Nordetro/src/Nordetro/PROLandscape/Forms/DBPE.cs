@@ -756,7 +756,7 @@ namespace Nordetro.PROLandscape.Forms
             if (info.Favorite && !info.ProductId.HasValue)
             {
                 _cmdAddObject.Enabled = false;
-                _cmdDuplicateObject.Enabled = true;
+                _cmdDuplicateObject.Enabled = false;
                 _cmdDeleteObject.Enabled = false;
                 _cmdAddToFavorites.Enabled = false;
                 _cmdOrganizeFavorites.Enabled = true;
@@ -792,7 +792,7 @@ namespace Nordetro.PROLandscape.Forms
             {
                 _cmdAddObject.Enabled = false;
                 _cmdDuplicateObject.Enabled = true;
-                _cmdDeleteObject.Enabled = true;
+                _cmdDeleteObject.Enabled = info.Updateable;
                 _cmdAddToFavorites.Enabled = true; 
                 _cmdOrganizeFavorites.Enabled = true;
             }
