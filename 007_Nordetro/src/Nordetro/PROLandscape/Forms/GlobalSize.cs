@@ -38,7 +38,8 @@ namespace Nordetro.PROLandscape.Forms
         {
         }
         /// <summary>
-        /// Adds the new size as a separate price row to every product in the subcategory. Each
+        /// Adds the new size as a separate price row to every product in the subcategory that
+        /// already has at least one price; products without prices are skipped. Each
         /// insert is separate, so a failure partway through leaves earlier products with the new
         /// size. On any error the dialog stays open.
         /// </summary>
@@ -74,6 +75,10 @@ namespace Nordetro.PROLandscape.Forms
                             if (_prices.Success)
                             {
                                 List<DataLayerModels.IPrice> prices = _prices.Result;
+                                if (prices == null || prices.Count == 0)
+                                {
+                                    continue;
+                                }
                                 // use the first one for taxable etc.  If there is no price, then somethin screwed up
                                 // create a new price object to add
                                 DataLayerModels.IPrice newPrice = DataLayerUtilities.DataFactory.Get<DataLayerModels.IPrice>();
