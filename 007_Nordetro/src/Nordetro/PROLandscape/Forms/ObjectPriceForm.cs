@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -347,14 +348,21 @@ namespace Nordetro.PROLandscape.Forms
                     return;
                 }
 
-                // A single row can hold several selected cells, so the same price may be handled,
-                // and confirmed, more than once. After the first deletion the reload clears the
-                // rows, so later cells point at rows that no longer exist or have changed.
+                // A single row can hold several selected cells, so the price ids are gathered once
+                // per row before any deletion, because the reload after a deletion clears the rows.
+                var priceids = new List<int>();
                 foreach (DataGridViewCell selectedcell in priceGrid.SelectedCells)
                 {
-
                     var row = priceGrid.Rows[selectedcell.RowIndex];
-                    var priceid = Convert.ToInt32(row.Cells[0].Value);
+                    var id = Convert.ToInt32(row.Cells[0].Value);
+                    if (!priceids.Contains(id))
+                    {
+                        priceids.Add(id);
+                    }
+                }
+
+                foreach (var priceid in priceids)
+                {
 
                     using (var service = ServiceLocator.Current.Get<IProductService>())
                     {
@@ -362,7 +370,7 @@ namespace Nordetro.PROLandscape.Forms
                         {
                             // Reading the price first lets ServiceHandler throw an
                             // NordetroInfoException when it can't be loaded. That exception skips
-                            // the cell without any message, while any other exception ends the
+                            // that price without any message, while any other exception ends the
                             // whole loop.
                             var obj = ServiceHandler.Process(service.GetPrice(priceid));
                             if (MessageBox.Show(ErrorStrings.Warning_DeletePrice, ErrorStrings.Title_PriceConfirmation, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
