@@ -258,6 +258,33 @@ namespace Nordetro.PROLandscape.Forms
             {
                 using (IFavoriteService service = ServiceLocator.Current.Get<IFavoriteService>())
                 {
+                    var movedFolder = this.favoritesTree.SelectedNode.Tag as IFavoriteFolder;
+                    if (movedFolder != null)
+                    {
+                        TreeNode movedNode = this.favoritesTree.SelectedNode;
+                        TreeNode targetNode = this.FindNode(null, dialog.FolderId);
+                        // A folder can't go into itself or one of its own subfolders, so such a
+                        // choice moves nothing.
+                        for (TreeNode node = targetNode; node != null; node = node.Parent)
+                        {
+                            if (node == movedNode)
+                            {
+                                return;
+                            }
+                        }
+                        movedFolder.ParentId = dialog.FolderId;
+                        var folderResult = service.UpdateFavoriteFolder(movedFolder);
+                        if (!folderResult.Success)
+                        {
+                            string msg = ErrorStrings.Error_DatabaseWriteError + "\r\n";
+                            foreach (string reason in folderResult.Reasons) msg += "\r\n" + reason;
+                            MessageBox.Show(msg, ErrorStrings.Title_FatalError, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        }
+                        movedNode.Remove();
+                        targetNode.Nodes.Add(movedNode);
+                        targetNode.Expand();
+                        return;
+                    }
                     var detail = this.favoritesTree.SelectedNode.Tag as IFavoriteDetail;
                     detail.FolderId = dialog.FolderId;
                     var result = service.UpdateFavoriteDetail(detail);
