@@ -118,13 +118,15 @@ namespace Nordetro.PROLandscape.Forms
 			_cancel = new CancellationTokenSource();
 			// The token source is passed as state as well as token, so the worker polls the same
 			// source that OnCancel triggers.
-			Task.Factory.StartNew(this.FnImportPrices, _cancel, _cancel.Token, TaskCreationOptions.LongRunning, TaskScheduler.Default);
+			Task.Factory.StartNew(this.FnImportPrices, _cancel, _cancel.Token, TaskCreationOptions.LongRunning, TaskScheduler.Default)
+				.ContinueWith(t => { MessageBox.Show(t.Exception.GetBaseException().Message, Text); LoadingLabel.Visible = false; _cancelButton.Visible = true; },
+					CancellationToken.None, TaskContinuationOptions.OnlyOnFaulted, TaskScheduler.FromCurrentSynchronizationContext());
 
 		}
 
 		/// <summary>
 		/// All records are collected before any is saved, so cancelling while reading writes
-		/// nothing. The token is not checked during saving.
+		/// nothing. The token is also checked between saves.
 		/// </summary>
 		private void FnImportPrices(object state)
 		{
@@ -266,6 +268,9 @@ namespace Nordetro.PROLandscape.Forms
 				{
 					foreach (IPriceUpdate price in pricesToImport)
 					{
+						if (cancel.Token.IsCancellationRequested)
+							return;
+
 						++ctr;
 						service.UpdatePriceBatch(batch, price);
 						SetProgress(price.CommonName, pricesToImport.Count, ctr);
@@ -295,6 +300,10 @@ namespace Nordetro.PROLandscape.Forms
 						{
 							state = 2;
 						}
+						else if (line[i] == ',')
+						{
+							parsedFields.Add(string.Empty);
+						}
 						else
 						{
 							field.Append(line[i]);
@@ -313,6 +322,8 @@ namespace Nordetro.PROLandscape.Forms
 						{
 							if (i + 1 >= line.Length)
 							{
+								if (line[i] != '\r' && line[i] != '\n')
+									field.Append(line[i]);
 								parsedFields.Add(field.ToString());
 								field.Clear();
 
@@ -390,6 +401,9 @@ namespace Nordetro.PROLandscape.Forms
 						break;
 				}
 			}
+
+			if (state == 0 || state == 1)
+				parsedFields.Add(field.ToString());
 
 			return parsedFields;
 		}
