@@ -162,8 +162,8 @@ namespace Nordetro.PROLandscape.Forms {
         /// </summary>
         private int ZoneFromCursor (Point pt)
         {
-            // This copies whatever is shown, which may already be the highlighted map.
-            var bitmap = new Bitmap(mapImage.Image);
+            // This reads whatever is shown, which may already be the highlighted map.
+            var bitmap = (Bitmap)mapImage.Image;
 
             // Reads 2 pixels up and left of the point. The callers' bounds checks of 2 keep this
             // from going negative.
