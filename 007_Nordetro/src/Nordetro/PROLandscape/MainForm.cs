@@ -2644,6 +2644,7 @@ namespace Nordetro.PROLandscape
 						values.Add(token.ToString());
 						token.Clear();
 					} else if ((i + 1) >= line.Length) {
+						token.Append(line[i]);
 						values.Add(token.ToString());
 						token.Clear();
 						return values;
@@ -2719,6 +2720,11 @@ namespace Nordetro.PROLandscape
 				default:
 					break;
 				}
+			}
+
+			if (state == 1)
+			{
+				values.Add(token.ToString());
 			}
 
 			return values;
@@ -3369,6 +3375,8 @@ namespace Nordetro.PROLandscape
 
 			if (this.selectFileDialog.ShowDialog() == DialogResult.OK)
 			{
+				try
+				{
 				using (FileStream stream = new FileStream(this.selectFileDialog.FileName, FileMode.Open, FileAccess.Read, FileShare.Read))
 				using (StreamReader reader = new StreamReader(stream))
 				{
@@ -3417,6 +3425,12 @@ namespace Nordetro.PROLandscape
 						}
 					}
 				}
+				}
+				catch (Exception ex)
+				{
+					this.Cursor = Cursors.Arrow;
+					ServiceHandler.DisplayException(ex);
+				}
 			}
 		}
 
@@ -3434,10 +3448,10 @@ namespace Nordetro.PROLandscape
 
 				if (MdiChildren.Count() > 0)
 				{
-					// Only the first MDI child is checked. If it is a QuoteForm, its quote is
+					// Only the active MDI child is checked. If it is a QuoteForm, its quote is
 					// exported without asking. Otherwise the user picks a quote, which is opened
 					// before the export dialog.
-					QuoteForm qForm = MdiChildren[0] as QuoteForm;
+					QuoteForm qForm = ActiveMdiChild as QuoteForm;
 
 					if (qForm != null)
 					{
