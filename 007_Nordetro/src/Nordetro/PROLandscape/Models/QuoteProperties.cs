@@ -1335,11 +1335,18 @@ namespace Nordetro.PROLandscape.Models
 
         /// <summary>
         /// Assigning through the setter means a value equal to the company default is stored back
-        /// as null.
+        /// as null. A snapshot with no own rate restores null, so the inherited rate applies again.
         /// </summary>
         private void ResetTaxRate()
         {
-            TaxRate = _defaultQuote.TaxRate.Value;
+            if (_defaultQuote.TaxRate.HasValue)
+            {
+                TaxRate = _defaultQuote.TaxRate.Value;
+            }
+            else
+            {
+                _quote.TaxRate = null;
+            }
         }
 
         private bool ShouldSerializeTerms()
