@@ -19,7 +19,7 @@ namespace Nordetro.PROLandscape.QuickBooks
                 var invoice = jsonObject.ToObject<Invoice>();
                 return IsValidInvoiceStructure(invoice) ? invoice : null;
             }
-            catch (JsonSerializationException)
+            catch (JsonException)
             {
                 return null;
             }
