@@ -830,7 +830,7 @@ namespace Nordetro.PROLandscape.QuickBooks
         }
 
         /// <summary>
-        /// The query selects SyncToken yet the code reads Id from each result.
+        /// The query selects Id and the code reads Id from each result.
         /// </summary>
         public async Task<string> GetExistingInvoiceId(string docNumber)
         {
@@ -858,7 +858,7 @@ namespace Nordetro.PROLandscape.QuickBooks
                 // Call the ExecuteRequest method in RestClientHelper to make the API call
                 var queryParams = new Dictionary<string, string>
                 {
-                    { "query", "select SyncToken from Invoice where DocNumber = '" + docNumber?.Replace("'", "\\'") + "'" }
+                    { "query", "select Id from Invoice where DocNumber = '" + docNumber?.Replace("'", "\\'") + "'" }
                 };
 
                 var response = await restClientHelper.ExecuteRequest(endpoint, "GET", headers, queryParams);
