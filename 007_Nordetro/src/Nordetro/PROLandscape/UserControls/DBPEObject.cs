@@ -675,8 +675,11 @@ namespace Nordetro.PROLandscape.UserControls
                 catch (NordetroInfoException)
                 {
                     _handDrawnImage.Image = null;
+                    _handDrawnImage.BackgroundImage = null;
                     _pastelImage.Image = null;
+                    _pastelImage.BackgroundImage = null;
                     _watercolorImage.Image = null;
+                    _watercolorImage.BackgroundImage = null;
                     _photoImage.Image = null;
                     _coloredPencilImage.Image = null;
                     _stylizedImage.Image = null;
@@ -1341,9 +1344,9 @@ namespace Nordetro.PROLandscape.UserControls
 
                 using (var service = ServiceLocator.Current.Get<IProductService>())
                 {
-                    // The result of this update is not passed to ServiceHandler.Process here. Only
-                    // exceptions reach the catch below.
-                    service.UpdateProduct(Product);
+                    // The result of this update is passed to ServiceHandler.Process, so a failed
+                    // update reaches the catch below.
+                    ServiceHandler.Process(service.UpdateProduct(Product));
                 }
 
                 SetState();
@@ -2823,7 +2826,6 @@ namespace Nordetro.PROLandscape.UserControls
                             if (MessageBox.Show(ErrorStrings.Warning_DeletePrice, ErrorStrings.Title_PriceConfirmation, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                             {
                                 service.DeletePrice(priceId);
-                                FillPriceList(ProductId);
                             }
                         }
                         catch (NordetroInfoException)
@@ -2831,6 +2833,8 @@ namespace Nordetro.PROLandscape.UserControls
                         }
                     }
                 }
+
+                FillPriceList(ProductId);
             }
             catch (Exception ex)
             {
