@@ -307,7 +307,7 @@ namespace Nordetro.PROLandscape.UserControls
                 // LongRunning runs the load on its own thread instead of the pool. Each UI change
                 // is sent back to the UI thread with Invoke.
                 Task.Factory.StartNew(this.FillProductView,
-                    this,
+                    this.cancelToken,
                     CancellationToken.None,
                     TaskCreationOptions.LongRunning,
                     TaskScheduler.Default);
@@ -340,7 +340,8 @@ namespace Nordetro.PROLandscape.UserControls
             {
                 // The token is read once, at the start. A later Refresh that replaces cancelToken
                 // does not change which token this run checks.
-                CancellationToken cancel = cancelToken.Token;
+                CancellationTokenSource source = (CancellationTokenSource)state;
+                CancellationToken cancel = source.Token;
                 this.Invoke(clearView);
                 if (Favorite)
                 {
@@ -422,9 +423,9 @@ namespace Nordetro.PROLandscape.UserControls
                 this.Invoke(endAddItem);
 
                 this.threadComplete.Set();
-                // This clears the field even when a newer Refresh has already put a fresh source
+                // This clears the field only when no newer Refresh has already put a fresh source
                 // in it.
-                this.cancelToken = null;
+                Interlocked.CompareExchange(ref this.cancelToken, null, source);
             }
             catch (Exception ex)
             {
@@ -534,13 +535,20 @@ namespace Nordetro.PROLandscape.UserControls
         {
             if (!loading)
             {
-                // Unlike the other handlers, this one has no try/catch and does not go through
-                // ServiceHandler.Process, so a failure here is not reported.
+                // The update goes through ServiceHandler.Process, and a failure is reported.
                 Subcategory.LaborType = _laborCalculationMethod.SelectedIndex;
 
-                using (IProductService service = ServiceLocator.Current.Get<IProductService>())
+                try
                 {
-                    service.UpdateSubcategory(Subcategory);
+                    using (IProductService service = ServiceLocator.Current.Get<IProductService>())
+                    {
+                        ServiceHandler.Process(service.UpdateSubcategory(Subcategory));
+                    }
+                }
+                catch (Exception ex)
+                {
+                    ServiceHandler.DisplayException(ex);
+                    return;
                 }
 
                 if (_laborCalculationMethod.SelectedIndex == 0)
@@ -569,9 +577,16 @@ namespace Nordetro.PROLandscape.UserControls
                     Subcategory.RateId = rate.RateId;
                 }
 
-                using (IProductService service = ServiceLocator.Current.Get<IProductService>())
+                try
                 {
-                    service.UpdateSubcategory(Subcategory);
+                    using (IProductService service = ServiceLocator.Current.Get<IProductService>())
+                    {
+                        ServiceHandler.Process(service.UpdateSubcategory(Subcategory));
+                    }
+                }
+                catch (Exception ex)
+                {
+                    ServiceHandler.DisplayException(ex);
                 }
             }
         }
@@ -584,9 +599,16 @@ namespace Nordetro.PROLandscape.UserControls
                 // listed sizes.
                 string size = this._sizesCB.Text;
 
-                using (IProductService service = ServiceLocator.Current.Get<IProductService>())
+                try
                 {
-                    service.SetDefaultSize(Subcategory.SubcategoryId, size);
+                    using (IProductService service = ServiceLocator.Current.Get<IProductService>())
+                    {
+                        ServiceHandler.Process(service.SetDefaultSize(Subcategory.SubcategoryId, size));
+                    }
+                }
+                catch (Exception ex)
+                {
+                    ServiceHandler.DisplayException(ex);
                 }
             }
         }
