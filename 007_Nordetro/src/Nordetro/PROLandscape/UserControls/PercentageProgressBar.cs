@@ -18,6 +18,7 @@ namespace Nordetro.PROLandscape.UserControls
         public PercentageProgressBar()
         {
             this.drawingContext = new BufferedGraphicsContext();
+            this.SetStyle(ControlStyles.UserPaint, true);
         }
 
         protected override void Dispose(bool disposing)
@@ -32,6 +33,13 @@ namespace Nordetro.PROLandscape.UserControls
         /// </summary>
         protected override void OnPaint(PaintEventArgs e)
         {
+            // The system paints the bar as well, also while its range is empty (Maximum equal to
+            // Minimum), where there is no share to draw.
+            if (Maximum == Minimum)
+            {
+                return;
+            }
+
             using (BufferedGraphics drawingBuffer = this.drawingContext.Allocate(e.Graphics, ClientRectangle))
             {
                 using (Font drawFont = new Font(FontFamily.GenericSansSerif, 9f, FontStyle.Bold))
