@@ -79,6 +79,7 @@ namespace Nordetro.PROLandscape.UserControls
                 var result = ServiceHandler.Process(service.GetGreenhouseList((GreenhouseType) projectTypeSelection.SelectedIndex));
                 if (result.Count > 0)
                 {
+                    useProjectCheck.Enabled = true;
                     foreach (var summary in result)
                     {
                         GreenhouseListItem item = new GreenhouseListItem();
@@ -105,6 +106,7 @@ namespace Nordetro.PROLandscape.UserControls
                     useProjectCheck.Checked = true;
                     this.UseProject = false;
                     useProjectCheck.Enabled = false;
+                    projectTypeSelection.Enabled = true;
                 }
             }
         }
