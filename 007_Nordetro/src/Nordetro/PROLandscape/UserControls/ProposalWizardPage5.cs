@@ -147,7 +147,7 @@ namespace Nordetro.PROLandscape.UserControls
                     // A default template name not in the list falls back to the first entry.
                     if (index >= 0)
                         reportTemplateList.SelectedIndex = index;
-                    else
+                    else if (reportTemplateList.Items.Count > 0)
                         reportTemplateList.SelectedIndex = 0;
 
                     if (result.Result.TaxRate.HasValue)
