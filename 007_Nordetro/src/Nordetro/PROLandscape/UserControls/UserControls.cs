@@ -267,21 +267,35 @@ namespace Nordetro.PROLandscape.UserControls
         }
 
         /// <summary>
-        /// The HST, GST and PST boxes only change which rate fields are enabled.
+        /// The HST, GST and PST boxes record whether each rate is active and change which rate
+        /// fields are enabled.
         /// </summary>
         void HSTCheckChanged(object sender, EventArgs e)
         {
+            HSTRateActive = HSTCheckBox.Checked;
             SetState();
         }
 
         void GSTCheckChanged(object sender, EventArgs e)
         {
+            GSTRateActive = GSTCheckBox.Checked;
             SetState();
         }
 
         void PSTCheckChanged(object sender, EventArgs e)
         {
+            PSTRateActive = PSTCheckBox.Checked;
             SetState();
+        }
+
+        void OnGSTRateChanged(object sender, EventArgs e)
+        {
+            TheGSTRate = Convert.ToDouble(GSTRate.Value);
+        }
+
+        void OnPSTRateChanged(object sender, EventArgs e)
+        {
+            ThePSTRate = Convert.ToDouble(PSTRate.Value);
         }
 
         #region Component Designer generated code
@@ -496,6 +510,7 @@ namespace Nordetro.PROLandscape.UserControls
             this.GSTRate.DecimalPlaces = 4;
             resources.ApplyResources(this.GSTRate, "GSTRate");
             this.GSTRate.Name = "GSTRate";
+            this.GSTRate.ValueChanged += new System.EventHandler(this.OnGSTRateChanged);
             // 
             // PSTCheckBox
             // 
@@ -509,6 +524,7 @@ namespace Nordetro.PROLandscape.UserControls
             this.PSTRate.DecimalPlaces = 4;
             resources.ApplyResources(this.PSTRate, "PSTRate");
             this.PSTRate.Name = "PSTRate";
+            this.PSTRate.ValueChanged += new System.EventHandler(this.OnPSTRateChanged);
             // 
             // ProposalSetupPage3
             // 
