@@ -258,8 +258,17 @@ namespace AskWayne
             );
 
             // Create environment with custom user data folder
-            var env = await CoreWebView2Environment.CreateAsync(null, userDataFolder);
-            await webView2.EnsureCoreWebView2Async(env);
+            try
+            {
+                var env = await CoreWebView2Environment.CreateAsync(null, userDataFolder);
+                await webView2.EnsureCoreWebView2Async(env);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Could not start the WebView2 browser: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                this.Close();
+                return;
+            }
 
             var tempDir = Path.Combine(Path.GetTempPath(), "AskWayneApp");
             Directory.CreateDirectory(tempDir);
