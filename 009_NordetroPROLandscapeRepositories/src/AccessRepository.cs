@@ -202,7 +202,7 @@ namespace Nordetro.PROLandscape.Repositories
         conn.Open();
         // The file name is fixed. Every backup to the same folder targets the same
         // PROLandscape.bak, and the restore methods look for exactly that name.
-        using (SqlCommand cmd = new SqlCommand("BACKUP DATABASE [PROLandscape] TO DISK = @backupFile WITH COPY_ONLY", conn))
+        using (SqlCommand cmd = new SqlCommand("BACKUP DATABASE [PROLandscape] TO DISK = @backupFile WITH COPY_ONLY, INIT", conn))
         {
           // The path is sent as a parameter, so quotes or spaces in backupPath do not change the
           // SQL text. The path is resolved by the SQL Server service, not by this process, so it
@@ -228,7 +228,7 @@ namespace Nordetro.PROLandscape.Repositories
       using (SqlConnection conn = new SqlConnection(Settings.SqlServerMasterConnectionString))
       {
         conn.Open();
-        using (SqlCommand cmd = new SqlCommand("BACKUP DATABASE [PROLandscape] TO DISK = @backupFile WITH COPY_ONLY", conn))
+        using (SqlCommand cmd = new SqlCommand("BACKUP DATABASE [PROLandscape] TO DISK = @backupFile WITH COPY_ONLY, INIT", conn))
         {
           cmd.Parameters.AddWithValue("@backupFile", Path.Combine(backupPath, "PROLandscape.bak"));
           cmd.ExecuteNonQuery();
@@ -251,7 +251,7 @@ namespace Nordetro.PROLandscape.Repositories
       using (SqlConnection conn = new SqlConnection(Settings.SqlServerMasterConnectionString))
       {
         conn.Open();
-        using (SqlCommand cmd = new SqlCommand("BACKUP DATABASE [PROLandscape] TO DISK = @backupFile WITH COPY_ONLY", conn))
+        using (SqlCommand cmd = new SqlCommand("BACKUP DATABASE [PROLandscape] TO DISK = @backupFile WITH COPY_ONLY, INIT", conn))
         {
           cmd.Parameters.AddWithValue("@backupFile", Path.Combine(backupPath, "PROLandscape.bak"));
           cmd.ExecuteNonQuery();
