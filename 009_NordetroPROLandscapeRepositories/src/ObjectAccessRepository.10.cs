@@ -30,7 +30,7 @@ namespace Nordetro.PROLandscape.Repositories
 				priceProductSubcategory.Subcategory = ServiceLocator.Current.Get<IEntitySubcategory>();
 
 				// The reader looks columns up by name, so subcategory columns that share a name
-				// with an object column are aliased (SRateId, SUpdateable, SCostMethod,
+				// with an object column are aliased (SLaborType, SRateId, SUpdateable, SCostMethod,
 				// SMultiplier). Renaming an alias here means changing the matching read below.
 				// Access-style SQL needs each extra inner join wrapped in its own parentheses, one
 				// level per join.
@@ -40,11 +40,11 @@ namespace Nordetro.PROLandscape.Repositories
  
                                  o.[SubcategoryId], o.[CommonName], o.[BotanicalName], o.[TypicalHeight], o.[MaximumHeight], o.[ClimateZones], o.[FlowerColor], o.[FlowerSeason], o.[Sun], 
                                  o.[Width], o.[Color], o.[Soil], o.[Classification], o.[Description], o.[ImageContributor], o.[ContributorWebSite], o.[CareInformation], o.[GrowthSpeed], 
-                                 o.[Favorites], o.[ChangedFlag], o.[LinkToExternal], o.[HorticopiaId], o.[IncludeInQuote], o.[IncludeInPlantList], o.[IncludeInSupplyForm], o.[SpanishName],  
+                                 o.[Favorites], o.[ChangedFlag] as OChangedFlag, o.[LinkToExternal], o.[HorticopiaId], o.[IncludeInQuote], o.[IncludeInPlantList], o.[IncludeInSupplyForm], o.[SpanishName],  
                                  o.[LaborType], o.[RateId], o.[Updateable], o.[CostMethod], o.[Multiplier], o.[ItemId], o.[PLOID], o.[DeerTolerant], o.[DroughtTolerant], o.[InteriorPlant], 
                                  o.[Planter],
 
-                                 s.[CategoryId], it.[Name], s.[SubcategoryDiscount], s.[ImagePath], s.[PlannerSLB], s.[LaborType], s.[RateId] as SRateId, s.[Updateable] as SUpdateable, s.[SubcategoryPathName],
+                                 s.[CategoryId], it.[Name], s.[SubcategoryDiscount], s.[ImagePath], s.[PlannerSLB], s.[LaborType] as SLaborType, s.[RateId] as SRateId, s.[Updateable] as SUpdateable, s.[SubcategoryPathName],
                                  s.[CostMethod] as SCostMethod, s.[Multiplier] as SMultiplier
  
                             from ((((( [Prices] as p
@@ -111,7 +111,7 @@ namespace Nordetro.PROLandscape.Repositories
 							priceProductSubcategory.Product.CareInformation = reader.ReadString("CareInformation");
 							priceProductSubcategory.Product.GrowthSpeed = reader.ReadNullableInt16("GrowthSpeed");
 							priceProductSubcategory.Product.Favorites = reader.ReadBoolean("Favorites");
-							priceProductSubcategory.Product.ChangedFlag = reader.ReadBoolean("ChangedFlag");
+							priceProductSubcategory.Product.ChangedFlag = reader.ReadBoolean("OChangedFlag");
 							priceProductSubcategory.Product.LinkToExternal = reader.ReadString("LinkToExternal");
 							priceProductSubcategory.Product.HorticopiaId = reader.ReadString("HorticopiaId");
 							priceProductSubcategory.Product.IncludeInQuote = reader.ReadBoolean("IncludeInQuote");
@@ -138,7 +138,7 @@ namespace Nordetro.PROLandscape.Repositories
 							priceProductSubcategory.Subcategory.Discount = reader.ReadNullableDouble("SubcategoryDiscount");
 							priceProductSubcategory.Subcategory.ImagePath = reader.ReadString("ImagePath");
 							priceProductSubcategory.Subcategory.PlannerSLB = reader.ReadString("PlannerSLB");
-							priceProductSubcategory.Subcategory.LaborType = reader.ReadNullableInt32("LaborType");
+							priceProductSubcategory.Subcategory.LaborType = reader.ReadNullableInt32("SLaborType");
 							priceProductSubcategory.Subcategory.RateId = reader.ReadNullableInt32("SRateId");
 							priceProductSubcategory.Subcategory.Updateable = reader.ReadBoolean("SUpdateable");
 							priceProductSubcategory.Subcategory.PathName = reader.ReadString("SubcategoryPathName");
