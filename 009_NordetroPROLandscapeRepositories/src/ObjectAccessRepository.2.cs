@@ -368,7 +368,7 @@ namespace Nordetro.PROLandscape.Repositories
             }
 
             // Default is read unconditionally, so every query passed to this method must select
-            // p.[Default]. GetProducts does not select it.
+            // p.[Default]. Every query in this class that uses it does so.
             image.Default = reader.ReadBoolean("Default");
             image.Updateable = reader.ReadBoolean("Updateable");
 
@@ -473,7 +473,7 @@ namespace Nordetro.PROLandscape.Repositories
                 // that have a first picture. Products without one are left out, unlike in
                 // GetProductsBySubcategory. No order by is given, so the row order is whatever the
                 // database returns.
-                string sql = "select o.[ObjectId], [CommonName], [BotanicalName], [SpanishName], s.[ImagePath], p.[PictureFileName], o.[Updateable]\r\n" +
+                string sql = "select o.[ObjectId], [CommonName], [BotanicalName], [SpanishName], s.[ImagePath], p.[PictureFileName], p.[Default], o.[Updateable]\r\n" +
                              "                            from (([Objects] as o\r\n" +
                              "                           inner join [Subcategories] as s on s.SubcategoryId = o.SubcategoryId )\r\n" +
                              "                           inner join [Pictures] as p on p.ObjectId = o.ObjectID and p.PictureIndex = 1 )";
