@@ -313,7 +313,7 @@ namespace Nordetro.PROLandscape.Repositories
                         // price, every entry keeps Default = false.
                         if (reader.Read())
                         {
-                            string defaultSizeOrUnit = reader.ReadString("SizeOrUnit");
+                            string defaultSizeOrUnit = reader.ReadString("SizeOrUnit").Replace("&amp;#39", "'").Replace("&amp;quot;", "\"");
                             foreach (IEntitySize entitySize in sizes)
                             {
                                 // The comparison is an exact, case-sensitive string match against
@@ -726,7 +726,7 @@ namespace Nordetro.PROLandscape.Repositories
                     {
                         if (reader.Read())
                         {
-                            string defaultSizeOrUnit = reader.ReadString("SizeOrUnit");
+                            string defaultSizeOrUnit = reader.ReadString("SizeOrUnit").Replace("&amp;#39", "'").Replace("&amp;quot;", "\"");
                             foreach (IEntitySize entitySize in sizes)
                             {
                                 if (entitySize.SizeOrUnit == defaultSizeOrUnit)
