@@ -198,7 +198,7 @@ namespace Nordetro.PROLandscape.Repositories
                     sqlCommand += "?";
                     // Turns the encoded forms back into quote characters before binding. For
                     // example, "1&amp;quot; pot" is stored and matched as 1" pot.
-                    sizeValues.Add( str.Replace( "&amp;#39" , "'" ).Replace( "&amp;quot;" , "\"" ) );
+                    sizeValues.Add( str.Replace( "&amp;#39;" , "'" ).Replace( "&amp;quot;" , "\"" ) );
                 }
 
                 // The product, subcategory and category conditions below are joined with OR. A row
@@ -583,7 +583,7 @@ namespace Nordetro.PROLandscape.Repositories
                     if (!bfirst) { sqlCommand += ", "; }
                     else { bfirst = false; }
                     sqlCommand += "?";
-                    sizeValues.Add( str.Replace( "&amp;#39" , "'" ).Replace( "&amp;quot;" , "\"" ) );
+                    sizeValues.Add( str.Replace( "&amp;#39;" , "'" ).Replace( "&amp;quot;" , "\"" ) );
                 }
 
                 sqlCommand += ") and(";
