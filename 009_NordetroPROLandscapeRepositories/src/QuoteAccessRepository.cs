@@ -668,18 +668,18 @@ namespace Nordetro.PROLandscape.Repositories
                 {
                     return GetCustomers()
                           .Select(c => c.Summary(sortOption))
-                          .Where(c => string.Compare(c.DisplayName.Substring(0, filter.Length).ToLower(), filter.ToLower()) >= 0)
+                          .Where(c => string.Compare(c.DisplayName.Substring(0, Math.Min(filter.Length, c.DisplayName.Length)).ToLower(), filter.ToLower()) >= 0)
                           .OrderBy(c => c.DisplayName)
                           .ToList();
                 }
 
                 // The default branch is a case-insensitive prefix match. An empty filter compares
-                // "" with "" and so returns every customer. Substring(0, filter.Length) throws
-                // ArgumentOutOfRangeException for any DisplayName shorter than the filter.
+                // "" with "" and so returns every customer. A DisplayName shorter than the filter
+                // never matches.
                 // string.Compare here is culture-sensitive.
                 return GetCustomers()
                       .Select(c => c.Summary(sortOption))
-                      .Where(c => string.Compare(c.DisplayName.Substring(0, filter.Length).ToLower(), filter.ToLower()) == 0)
+                      .Where(c => string.Compare(c.DisplayName.Substring(0, Math.Min(filter.Length, c.DisplayName.Length)).ToLower(), filter.ToLower()) == 0)
                       .OrderBy(c => c.DisplayName)
                       .ToList();
             }
