@@ -600,7 +600,7 @@ from [Pictures] where [PictureID] = @PictureID", connection))
             // Turns the stored escape sequences back into an apostrophe and a double quote. For
             // example "2&amp;quot; pot" becomes "2\" pot". Only these two exact sequences are
             // replaced.
-            entity.SizeOrUnit = reader.ReadString("SizeOrUnit").Replace("&amp;#39", "'").Replace("&amp;quot;", "\"");
+            entity.SizeOrUnit = reader.ReadString("SizeOrUnit").Replace("&amp;#39;", "'").Replace("&amp;quot;", "\"");
             entity.Default = false;
             results.Add(entity);
           }
