@@ -706,7 +706,7 @@ update Prices
                 sql += "@SizeOrUnit" + sizeValues.Count;
                 // Entity text left in a size string is turned back into an apostrophe or a double
                 // quote before binding, so the value compares against the stored text.
-                sizeValues.Add(sizeStr.Replace("&amp;#39", "'").Replace("&amp;quot;", "\""));
+                sizeValues.Add(sizeStr.Replace("&amp;#39;", "'").Replace("&amp;quot;", "\""));
             }
 
             sql += ") and(";
