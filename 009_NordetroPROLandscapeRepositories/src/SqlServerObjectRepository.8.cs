@@ -263,7 +263,7 @@ namespace Nordetro.PROLandscape.Repositories
                 // Turns the encoded apostrophe and quote forms back into plain characters, so the
                 // text compared matches what is stored. For example, "3&amp;quot; pot" becomes 3"
                 // pot.
-                values.Add(str.Replace("&amp;#39", "\'").Replace("&amp;quot;", "\""));
+                values.Add(str.Replace("&amp;#39;", "\'").Replace("&amp;quot;", "\""));
             }
             // As in UpdateSizes, at least one ID list must be non-empty, or "and()" breaks the
             // SQL.
