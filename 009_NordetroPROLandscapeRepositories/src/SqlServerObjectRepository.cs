@@ -306,10 +306,10 @@ public partial class SqlServerObjectRepository : IObjectRepository, IDisposable
                                  p.[LaborHours],
                                  o.[SubcategoryId], o.[CommonName], o.[BotanicalName], o.[TypicalHeight], o.[MaximumHeight], o.[ClimateZones], o.[FlowerColor], o.[FlowerSeason], o.[Sun],
                                  o.[Width], o.[Color], o.[Soil], o.[Classification], o.[Description], o.[ImageContributor], o.[ContributorWebSite], o.[CareInformation], o.[GrowthSpeed],
-                                 o.[Favorites], o.[ChangedFlag], o.[LinkToExternal], o.[HorticopiaId], o.[IncludeInQuote], o.[IncludeInPlantList], o.[IncludeInSupplyForm], o.[SpanishName],
+                                 o.[Favorites], o.[ChangedFlag] as OChangedFlag, o.[LinkToExternal], o.[HorticopiaId], o.[IncludeInQuote], o.[IncludeInPlantList], o.[IncludeInSupplyForm], o.[SpanishName],
                                  o.[LaborType], o.[RateId], o.[Updateable], o.[CostMethod], o.[Multiplier], o.[ItemId], o.[PLOID], o.[DeerTolerant], o.[DroughtTolerant], o.[InteriorPlant],
                                  o.[Planter],
-                                 s.[CategoryId], it.[Name], s.[SubcategoryDiscount], s.[ImagePath], s.[PlannerSLB], s.[LaborType], s.[RateId] as SRateId, s.[Updateable] as SUpdateable, s.[SubcategoryPathName],
+                                 s.[CategoryId], it.[Name], s.[SubcategoryDiscount], s.[ImagePath], s.[PlannerSLB], s.[LaborType] as SLaborType, s.[RateId] as SRateId, s.[Updateable] as SUpdateable, s.[SubcategoryPathName],
                                  s.[CostMethod] as SCostMethod, s.[Multiplier] as SMultiplier
                             from [Prices] as p
                            inner join [Objects] as o on o.ObjectId = p.ObjectId
@@ -370,7 +370,7 @@ public partial class SqlServerObjectRepository : IObjectRepository, IDisposable
                     ppd.Product.CareInformation = reader.ReadString("CareInformation");
                     ppd.Product.GrowthSpeed = reader.ReadNullableInt16("GrowthSpeed");
                     ppd.Product.Favorites = reader.ReadBoolean("Favorites");
-                    ppd.Product.ChangedFlag = reader.ReadBoolean("ChangedFlag");
+                    ppd.Product.ChangedFlag = reader.ReadBoolean("OChangedFlag");
                     ppd.Product.LinkToExternal = reader.ReadString("LinkToExternal");
                     ppd.Product.HorticopiaId = reader.ReadString("HorticopiaId");
                     ppd.Product.IncludeInQuote = reader.ReadBoolean("IncludeInQuote");
@@ -396,7 +396,7 @@ public partial class SqlServerObjectRepository : IObjectRepository, IDisposable
                     ppd.Subcategory.Discount = reader.ReadNullableDouble("SubcategoryDiscount");
                     ppd.Subcategory.ImagePath = reader.ReadString("ImagePath");
                     ppd.Subcategory.PlannerSLB = reader.ReadString("PlannerSLB");
-                    ppd.Subcategory.LaborType = reader.ReadNullableInt32("LaborType");
+                    ppd.Subcategory.LaborType = reader.ReadNullableInt32("SLaborType");
                     // Columns that share a name in Objects and Subcategories are aliased with an S
                     // prefix in the query. Each of these reads must use the alias to get the
                     // subcategory's value.
