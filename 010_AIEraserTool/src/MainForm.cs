@@ -246,11 +246,13 @@ namespace AIEraserTool
             int w = (int)(panel1.ClientSize.Width * zoomFactor);
             int h = (int)(panel1.ClientSize.Height * zoomFactor);
 
-            // At zoom 1 the size equals the panel, so the method returns without moving the box
-            // and zoomFactor is pinned to 1.
+            // At zoom 1 the box is reset to the panel size at the top-left corner, and zoomFactor
+            // is pinned to 1.
             if (w <= panel1.ClientSize.Width || h <= panel1.ClientSize.Height)
             {
                 zoomFactor = 1f;
+                pictureBox.Size = new Size(panel1.ClientSize.Width, panel1.ClientSize.Height);
+                pictureBox.Location = new Point(0, 0);
                 return;
             }
 
@@ -323,7 +325,10 @@ namespace AIEraserTool
                     image.Format = MagickFormat.Jpg;
                     image.Write(memStream);
                     memStream.Position = 0;
-                    return new Bitmap(memStream);
+                    using (Bitmap decoded = new Bitmap(memStream))
+                    {
+                        return new Bitmap(decoded);
+                    }
                 }
             }
         }
@@ -354,7 +359,15 @@ namespace AIEraserTool
                     }
                     else
                     {
-                        temp = new Bitmap(ofd.FileName);
+                        try
+                        {
+                            temp = new Bitmap(ofd.FileName);
+                        }
+                        catch (Exception ex)
+                        {
+                            temp = null;
+                            MessageBox.Show(ex.Message, "Unsupported image format", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        }
                     }
                     if (temp != null && temp.Width > 0)
                     {
@@ -849,6 +862,11 @@ namespace AIEraserTool
                         Bitmap? result = await PerformInpaintAsync(imgmat, gray);
 
                         ShowUpdate("Finalizing bitmap...", 50);
+                        if (result == null)
+                        {
+                            MessageBox.Show("The erase could not be completed.", "Erase failed", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            return;
+                        }
                         pictureBox.Image = result;
                         // PerformClick has no effect on a disabled button, so Clear is enabled
                         // briefly to reuse its handler and wipe the mask.
