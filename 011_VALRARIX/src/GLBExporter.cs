@@ -73,6 +73,10 @@ namespace VALRARIX
                     for (int j = 0; j < transforms.Length; ++j)
                     {
                         var tr = transforms[j];
+                        if (tr == null)
+                        {
+                            continue;
+                        }
                         // DontSave objects are editor helpers and are dropped, except deformer
                         // segments, which carry real geometry.
                         if ((tr.hideFlags & HideFlags.DontSave) != 0)
@@ -269,6 +273,7 @@ namespace VALRARIX
                     // before export.
                     if (matsList[m].HasProperty("_MetallicGlossMap"))
                     {
+                        matsList[m] = new Material(matsList[m]);
                         if (matsList[m].GetTexture("_MetallicGlossMap"))
                         {
                             matsList[m].SetTexture("_MetallicGlossMap", null);
@@ -277,6 +282,7 @@ namespace VALRARIX
                         matsList[m].DisableKeyword("_METALLICGLOSSMAP");
                     }
                 }
+                renderer.sharedMaterials = matsList;
             }
         }
 
