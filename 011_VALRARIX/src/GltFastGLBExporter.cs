@@ -63,6 +63,10 @@ namespace VALRARIX
                     for(int j = 0; j < transforms.Length; ++j)
                     {
                         var tr = transforms[j];
+                        if (tr == null)
+                        {
+                            continue;
+                        }
                         // Editor helpers are dropped, except deformer segments, which hold
                         // geometry.
                         if ((tr.hideFlags & HideFlags.DontSave) != 0)
@@ -115,7 +119,7 @@ namespace VALRARIX
                         }
 
                         var meshFilter = transformClones[j].GetComponent<MeshFilter>();
-                        if (meshFilter != null
+                        if (meshFilter != null && meshFilter.sharedMesh != null
                         && !meshFilter.name.ToLower().Contains("faceselection"))
                         {
                             // Mesh is copied so cleanup leaves the scene asset untouched; copies
