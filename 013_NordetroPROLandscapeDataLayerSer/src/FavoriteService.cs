@@ -211,18 +211,16 @@ namespace Nordetro.PROLandscape.DataLayer.Services {
                 // get the folders under this folder
                 foreach (IEntityFavorite favoriteFolder in repository.GetChildFavorites(folderid))
                 {
-                    // The result returned by the recursive call is not inspected here. A nested
-                    // failure is reported inside that discarded result rather than in the value
-                    // this method returns.
-                    this.DeleteFavoriteFolder(favoriteFolder.FolderId, repository);
+                    // Subfolders are deleted without catching, so a nested failure stops this delete
+                    // and is reported in the value this method returns.
+                    this.DeleteFolderTree(favoriteFolder.FolderId, repository);
                 }
 
                 // get the items in this folder
                 foreach (IEntityFavoriteDetail favoriteDetail in repository.GetFavoriteDetails(folderid))
                 {
-                    // Items are deleted one at a time through the overload that reuses the running
-                    // repository.
-                    this.DeleteFavoriteDetail(favoriteDetail.ItemId, repository);
+                    // Items are deleted one at a time through the running repository.
+                    repository.DeleteFavoriteDetail(favoriteDetail.ItemId);
                 }
 
                 // delete the folder
@@ -238,6 +236,21 @@ namespace Nordetro.PROLandscape.DataLayer.Services {
                 result.CaptureErrors(ex);
                 return result;
             }
+        }
+
+        private void DeleteFolderTree(int folderid, IRepository repository)
+        {
+            foreach (IEntityFavorite favoriteFolder in repository.GetChildFavorites(folderid))
+            {
+                this.DeleteFolderTree(favoriteFolder.FolderId, repository);
+            }
+
+            foreach (IEntityFavoriteDetail favoriteDetail in repository.GetFavoriteDetails(folderid))
+            {
+                repository.DeleteFavoriteDetail(favoriteDetail.ItemId);
+            }
+
+            repository.DeleteFavorite(folderid);
         }
 
         /// <summary>
