@@ -19,9 +19,9 @@ namespace Nordetro.PROLandscape.DataLayer.Services.Models.ClassModels
         {
             get
             {
-                // Throws when the field was never assigned, since a new customer leaves it null
-                // until the setter runs.
-                return _customerNumber.Trim();
+                // Returns an empty string when the field was never assigned, since a new customer
+                // leaves it null until the setter runs.
+                return _customerNumber?.Trim() ?? string.Empty;
             }
             set
             {
