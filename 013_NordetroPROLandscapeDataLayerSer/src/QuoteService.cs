@@ -398,10 +398,10 @@ namespace Nordetro.PROLandscape.DataLayer.Services
                         repository.InsertQuoteDetail(d.ToEntityQuoteDetail());
                     }
 
-                    // WG details are inserted as they are. No QuoteId is stamped on them here, so
-                    // they must already carry the right quote reference.
+                    // WG details get the new QuoteId written back the same way as the line items.
                     foreach (var wgd in quote.WGQuoteDetails)
                     {
+                        wgd.QuoteId = header.QuoteId;
                         repository.InsertWGQuoteDetail(wgd.ToEntityWGQuoteDetail());
                     }
                 }
