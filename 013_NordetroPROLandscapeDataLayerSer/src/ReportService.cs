@@ -52,10 +52,9 @@ namespace Nordetro.PROLandscape.DataLayer.Services
                 }
                 catch (Exception ex)
                 {
-                    // The failure path here reports Success true with the ResultCode.Success code;
-                    // only the value -1 and the captured Reasons distinguish it from a real
-                    // locale.
-                    var result = new ServiceResult<int>(true, -1);
+                    // On failure Success is false and the value is -1, so callers must test
+                    // Success before reading the locale.
+                    var result = new ServiceResult<int>(false, -1);
                     result.CaptureErrors(ex);
                     return result;
                 }
