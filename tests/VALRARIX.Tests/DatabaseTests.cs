@@ -58,6 +58,19 @@ namespace VALRARIX.Tests
         }
 
         [Fact]
+        public void PlantWithARowInThe3DTableGetsItsLinkedModel()
+        {
+            m_db.Rows["[3D]"] = new object[] { 1, 501, "oak.fbx", "", "", "", "Oak Textures", "oak.mtl" };
+            m_db.Rows["Pictures"] = new object[] { "maple.png" };
+            m_db.Rows["Objects"] = new object[] { 12, "Red Maple", "30" };
+            m_db.Rows["Subcategories"] = new object[] { RegistryAccess.ImagePath };
+
+            List<string> paths = DatabaseUtilities.DBSQLGetObjectPathsFromPlants(new List<int> { 501 });
+
+            Assert.Equal(new[] { Path.Combine(RegistryAccess.Get3DModelPath, "Linked 3D", "oak.fbx") + "|Oak Textures|oak.mtl~Red Maple^30" }, paths);
+        }
+
+        [Fact]
         public async Task TableCheckQuotesTheTableName()
         {
             await DatabaseUtilities.DBSQLTableExists("a]b");
