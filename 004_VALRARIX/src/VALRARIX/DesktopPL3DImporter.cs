@@ -1,5 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Xml;
 using System.Xml.Serialization;
@@ -363,7 +364,7 @@ namespace VALRARIX
         private static Vector3 ToVector3(string point, float zOffset = 0)
         {
             string[] values = point.Split(',');
-            return new Vector3(float.Parse(values[0]), float.Parse(values[2]), zOffset - float.Parse(values[1])) * k_Scale;
+            return new Vector3(float.Parse(values[0], CultureInfo.InvariantCulture), float.Parse(values[2], CultureInfo.InvariantCulture), zOffset - float.Parse(values[1], CultureInfo.InvariantCulture)) * k_Scale;
         }
 
         [XmlTypeAttribute("Header")]
