@@ -85,5 +85,25 @@ namespace VALRARIX.Tests
             recorder.BeginRecord();
             Assert.True(recorder.GetChanges().IsEmpty);
         }
+
+        [Fact]
+        public void FlattenedModelKeepsItsPartsWhereTheyStoodAroundItsRoot()
+        {
+            var model = new GameObject("Bench");
+            model.transform.position = new Vector3(4, 0, 0);
+            model.transform.localScale = new Vector3(2, 2, 2);
+            foreach (Vector3 local in new[] { new Vector3(1, 0, 0), new Vector3(0, 0, 1) })
+            {
+                var part = new GameObject("Part");
+                part.transform.SetParent(model.transform, false);
+                part.transform.localPosition = local;
+                part.AddComponent<MeshFilter>().sharedMesh = new Mesh { vertices = new[] { Vector3.zero } };
+            }
+
+            GameObject flat = ContentMeshUtil.FlattenHierarchy(model, false, Vector3.one, true);
+
+            Vector3[] points = flat.GetComponentsInChildren<MeshFilter>(true).Select(f => f.transform.TransformPoint(f.sharedMesh.vertices[0])).ToArray();
+            Assert.Equal(new[] { new Vector3(2, 0, 0), new Vector3(0, 0, 2) }, points);
+        }
     }
 }
