@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using Battlehub.RTCommon;
 using Battlehub.RTEditor;
@@ -104,6 +105,26 @@ namespace VALRARIX.Tests
 
             Vector3[] points = flat.GetComponentsInChildren<MeshFilter>(true).Select(f => f.transform.TransformPoint(f.sharedMesh.vertices[0])).ToArray();
             Assert.Equal(new[] { new Vector3(2, 0, 0), new Vector3(0, 0, 2) }, points);
+        }
+
+        [Fact]
+        public void FolderListedWithoutAPatternShowsItsModelsBesideTheirMaterialLibraries()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "valrarix-content-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "Bench.obj"), "v 0 0 0\n");
+            File.WriteAllText(Path.Combine(folder, "Bench.mtl"), "newmtl wood\n");
+            ContentItem[] listed = null;
+            try
+            {
+                new GameObject("Storage").AddComponent<ContentStorage>().GetContent(folder, null, items => listed = items);
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+
+            Assert.Equal(new[] { "Bench.obj" }, listed.Select(item => item.Name));
         }
     }
 }
