@@ -129,7 +129,7 @@ namespace VALRARIX
                         }
 
                         var meshFilter = transformClones[j].GetComponent<MeshFilter>();
-                        if (meshFilter != null 
+                        if (meshFilter != null && meshFilter.sharedMesh != null
                         &&! meshFilter.name.ToLower().Contains("faceselection"))
                         {
                             // Mesh is copied so the cleanup below never changes the asset used by
