@@ -23,7 +23,7 @@ namespace Battlehub.Storage.Enumerators.UnityEngine
                             return true;
                         break;
                     case 1:
-                        if (MoveNext((TypedObject.material), 10))
+                        if (MoveNext((TypedObject.sharedMaterial), 10))
                             return true;
                         break;
                     case 2:
