@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using Battlehub.RTCommon;
+using Battlehub.ProBuilderIntegration;
 using Battlehub.RTEditor;
 using Battlehub.RTSL;
 using Battlehub.Utils;
@@ -76,6 +77,61 @@ namespace VALRARIX.Tests
             bench.transform.localPosition = Vector3.zero;
             change.Records.OfType<TransformRecord>().Single().Apply(bench, Map);
             Assert.Equal(new Vector3(2.5f, 0, -1), bench.transform.localPosition);
+        }
+
+        static ChangeRecord RecordedChange(ChangesRecorder recorder) =>
+            new ChangesGroup(new[] { recorder.GetChanges() }).ToXml().FromXml<ChangesGroup>().Group.Single().Changed.Single();
+
+        [Fact]
+        public void MeshMadeEditableWhileRecordingIsReplayedWhole()
+        {
+            GameObject bench = Exposed("Bench", "42", "bench-1");
+            var quad = new Mesh { vertices = new[] { Vector3.zero, Vector3.right, new Vector3(1, 0, 1), Vector3.forward }, triangles = new[] { 0, 2, 1, 0, 3, 2 } };
+            bench.AddComponent<MeshFilter>().sharedMesh = quad;
+            var recorder = new ChangesRecorder();
+            recorder.BeginRecord();
+            PBMesh.ProBuilderize(bench);
+
+            GameObject replayed = new GameObject("Bench");
+            RecordedChange(recorder).Records.OfType<PBMeshRecord>().Single().Apply(replayed, Map);
+            Assert.Equal(quad.vertices, replayed.GetComponent<PBMesh>().Positions);
+            Assert.Equal(2, replayed.GetComponent<PBMesh>().Faces.Length);
+        }
+
+        [Fact]
+        public void RemovedFaceIsReplayed()
+        {
+            GameObject bench = Exposed("Bench", "42", "bench-1");
+            var quad = new Mesh { vertices = new[] { Vector3.zero, Vector3.right, new Vector3(1, 0, 1), Vector3.forward }, triangles = new[] { 0, 2, 1, 0, 3, 2 } };
+            bench.AddComponent<MeshFilter>().sharedMesh = quad;
+            PBMesh editable = PBMesh.ProBuilderize(bench);
+            GameObject replayed = UnityEngine.Object.Instantiate(bench);
+            var recorder = new ChangesRecorder();
+            recorder.BeginRecord();
+            editable.Faces = editable.Faces.Take(1).ToArray();
+
+            RecordedChange(recorder).Records.OfType<PBMeshRecord>().Single().Apply(replayed, Map);
+            Assert.Equal(new[] { 0, 2, 1 }, replayed.GetComponent<PBMesh>().Faces.Single().Indexes);
+        }
+
+        [Fact]
+        public void TerrainWithAFinerGridAndTwoNewLayersIsReplayed()
+        {
+            GameObject ground = Exposed("Terrain", "1", "terrain-1");
+            TerrainData data = ground.AddComponent<Terrain>().terrainData = new TerrainData();
+            var recorder = new ChangesRecorder();
+            recorder.BeginRecord();
+            data.heightmapResolution = 65;
+            data.SetHeights(0, 0, new float[,] { { 0.5f } });
+            data.terrainLayers = new[] { new TerrainLayer(), new TerrainLayer() };
+
+            GameObject target = new GameObject("Terrain");
+            TerrainData replayed = target.AddComponent<Terrain>().terrainData = new TerrainData();
+            RecordedChange(recorder).Records.OfType<TerrainRecord>().Single().Apply(target, Map);
+            Assert.Equal(65, replayed.heightmapResolution);
+            Assert.Equal(0.5f, replayed.GetHeights(0, 0, 1, 1)[0, 0]);
+            Assert.All(replayed.terrainLayers, Assert.NotNull);
+            Assert.Equal(2, replayed.terrainLayers.Length);
         }
 
         [Fact]
