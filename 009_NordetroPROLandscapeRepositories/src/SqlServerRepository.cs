@@ -188,22 +188,22 @@ namespace Nordetro.PROLandscape.Repositories
             {
                 conn.Open();
                 // COPY_ONLY keeps this backup out of the server's differential and log backup
-                // sequence, so scheduled backups made elsewhere are not affected. With no INIT
-                // option, an existing file of the same name gets the new backup set appended
-                // rather than replaced.
-                using (var comm = new SqlCommand("BACKUP DATABASE [PROLand-Object] TO DISK = @disk WITH COPY_ONLY", conn))
+                // sequence, so scheduled backups made elsewhere are not affected. INIT replaces an
+                // existing file of the same name, so a restore reads this backup set and not an
+                // older one.
+                using (var comm = new SqlCommand("BACKUP DATABASE [PROLand-Object] TO DISK = @disk WITH COPY_ONLY, INIT", conn))
                 {
                     // Only Major and Minor go into the name, so version 3.2.1 and 3.2.7 both write
                     // V3_2_PROLand-Object.bak. GetBackupVersion looks for this exact name.
                     comm.Parameters.AddWithValue("@disk", Path.Combine(backupPath, $"V{version.Major}_{version.Minor}_PROLand-Object.bak"));
                     comm.ExecuteNonQuery();
                 }
-                using (var comm = new SqlCommand("BACKUP DATABASE [PROLand-Quote] TO DISK = @disk WITH COPY_ONLY", conn))
+                using (var comm = new SqlCommand("BACKUP DATABASE [PROLand-Quote] TO DISK = @disk WITH COPY_ONLY, INIT", conn))
                 {
                     comm.Parameters.AddWithValue("@disk", Path.Combine(backupPath, $"V{version.Major}_{version.Minor}_PROLand-Quote.bak"));
                     comm.ExecuteNonQuery();
                 }
-                using (var comm = new SqlCommand("BACKUP DATABASE [PROLand-Greenhouse] TO DISK = @disk WITH COPY_ONLY", conn))
+                using (var comm = new SqlCommand("BACKUP DATABASE [PROLand-Greenhouse] TO DISK = @disk WITH COPY_ONLY, INIT", conn))
                 {
                     comm.Parameters.AddWithValue("@disk", Path.Combine(backupPath, $"V{version.Major}_{version.Minor}_PROLand-Greenhouse.bak"));
                     comm.ExecuteNonQuery();
@@ -225,7 +225,7 @@ namespace Nordetro.PROLandscape.Repositories
             using (var conn = new SqlConnection(Settings.SqlServerMasterConnectionString))
             {
                 conn.Open();
-                using (var comm = new SqlCommand("BACKUP DATABASE [PROLand-Object] TO DISK = @disk WITH COPY_ONLY", conn))
+                using (var comm = new SqlCommand("BACKUP DATABASE [PROLand-Object] TO DISK = @disk WITH COPY_ONLY, INIT", conn))
                 {
                     comm.Parameters.AddWithValue("@disk", Path.Combine(backupPath, $"V{version.Major}_{version.Minor}_PROLand-Object.bak"));
                     comm.ExecuteNonQuery();
@@ -247,7 +247,7 @@ namespace Nordetro.PROLandscape.Repositories
             using (var conn = new SqlConnection(Settings.SqlServerMasterConnectionString))
             {
                 conn.Open();
-                using (var comm = new SqlCommand("BACKUP DATABASE [PROLand-Quote] TO DISK = @disk WITH COPY_ONLY", conn))
+                using (var comm = new SqlCommand("BACKUP DATABASE [PROLand-Quote] TO DISK = @disk WITH COPY_ONLY, INIT", conn))
                 {
                     comm.Parameters.AddWithValue("@disk", Path.Combine(backupPath, $"V{version.Major}_{version.Minor}_PROLand-Quote.bak"));
                     comm.ExecuteNonQuery();
