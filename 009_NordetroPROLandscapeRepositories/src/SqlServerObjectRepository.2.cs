@@ -163,7 +163,7 @@ select p.[PriceId], p.[SKU], o.[CommonName], o.[BotanicalName], p.[SizeOrUnit], 
 		/// </summary>
 		public List<IEntityProductImage> GetProducts() {
 			var products = new List<IEntityProductImage>();
-			using (var command = new SqlCommand(@"select o.[ObjectId], [CommonName], [BotanicalName], [SpanishName], s.[ImagePath], p.[PictureFileName], o.[Updateable]
+			using (var command = new SqlCommand(@"select o.[ObjectId], [CommonName], [BotanicalName], [SpanishName], s.[ImagePath], p.[PictureFileName], p.[Default], o.[Updateable]
                             from [Objects] as o
                            inner join [Subcategories] as s on s.SubcategoryId = o.SubcategoryId 
                            inner join [Pictures] as p on p.ObjectId = o.ObjectID and p.PictureIndex = 1 ", connection)) {
