@@ -291,7 +291,7 @@ namespace Nordetro.PROLandscape.Repositories
                             // Stored text holds HTML-encoded apostrophe and double-quote
                             // sequences. These are turned back into the plain characters for
                             // display.
-                            entitySize.SizeOrUnit = reader.ReadString("SizeOrUnit").Replace("&amp;#39", "'").Replace("&amp;quot;", "\"");
+                            entitySize.SizeOrUnit = reader.ReadString("SizeOrUnit").Replace("&amp;#39;", "'").Replace("&amp;quot;", "\"");
                             entitySize.Default = false;
                             sizes.Add(entitySize);
                         }
@@ -313,7 +313,7 @@ namespace Nordetro.PROLandscape.Repositories
                         // price, every entry keeps Default = false.
                         if (reader.Read())
                         {
-                            string defaultSizeOrUnit = reader.ReadString("SizeOrUnit").Replace("&amp;#39", "'").Replace("&amp;quot;", "\"");
+                            string defaultSizeOrUnit = reader.ReadString("SizeOrUnit").Replace("&amp;#39;", "'").Replace("&amp;quot;", "\"");
                             foreach (IEntitySize entitySize in sizes)
                             {
                                 // The comparison is an exact, case-sensitive string match against
@@ -450,7 +450,7 @@ namespace Nordetro.PROLandscape.Repositories
                         while (reader.Read())
                         {
                             IEntitySize entitySize = ServiceLocator.Current.Get<IEntitySize>();
-                            entitySize.SizeOrUnit = reader.ReadString("SizeOrUnit").Replace("&amp;#39", "'").Replace("&amp;quot;", "\"");
+                            entitySize.SizeOrUnit = reader.ReadString("SizeOrUnit").Replace("&amp;#39;", "'").Replace("&amp;quot;", "\"");
                             entitySize.Default = false;
                             sizes.Add(entitySize);
                         }
@@ -708,7 +708,7 @@ namespace Nordetro.PROLandscape.Repositories
                         while (reader.Read())
                         {
                             IEntitySize entitySize = ServiceLocator.Current.Get<IEntitySize>();
-                            entitySize.SizeOrUnit = reader.ReadString("SizeOrUnit").Replace("&amp;#39", "'").Replace("&amp;quot;", "\"");
+                            entitySize.SizeOrUnit = reader.ReadString("SizeOrUnit").Replace("&amp;#39;", "'").Replace("&amp;quot;", "\"");
                             entitySize.Default = false;
                             sizes.Add(entitySize);
                         }
@@ -726,7 +726,7 @@ namespace Nordetro.PROLandscape.Repositories
                     {
                         if (reader.Read())
                         {
-                            string defaultSizeOrUnit = reader.ReadString("SizeOrUnit").Replace("&amp;#39", "'").Replace("&amp;quot;", "\"");
+                            string defaultSizeOrUnit = reader.ReadString("SizeOrUnit").Replace("&amp;#39;", "'").Replace("&amp;quot;", "\"");
                             foreach (IEntitySize entitySize in sizes)
                             {
                                 if (entitySize.SizeOrUnit == defaultSizeOrUnit)
