@@ -609,8 +609,7 @@ from [Pictures] where [PictureID] = @PictureID", connection))
 
       // Second query finds the subcategory's default size. Only the first row read is used, so if
       // several prices carry DefaultSizeOrUnit = 1, the one taken depends on row order. Its value
-      // is compared raw with sizes that were already unescaped, so an escaped default string never
-      // matches and no entry is marked.
+      // is unescaped the same way as the sizes above before it is compared with them.
       using (var command = new SqlCommand(@"select SizeOrUnit
                         from [Prices]
                         left outer join [Objects] on Objects.ObjectID = Prices.ObjectID
@@ -623,7 +622,7 @@ from [Pictures] where [PictureID] = @PictureID", connection))
         {
           if (reader.Read())
           {
-            var value = reader.ReadString("SizeOrUnit");
+            var value = reader.ReadString("SizeOrUnit").Replace("&amp;#39;", "'").Replace("&amp;quot;", "\"");
 
             // Marks at most one entry; the break stops after the first equal size. If no size
             // matches, every entry keeps Default false.
