@@ -108,7 +108,7 @@ namespace Nordetro.PROLandscape.Repositories
                         var entity = ServiceLocator.Current.Get<IEntitySize>();
                         // Encoded apostrophes and quotes are turned back into plain characters.
                         // Default is always false here; only GetSizesByProduct marks a default.
-                        entity.SizeOrUnit = reader.ReadString("SizeOrUnit").Replace("&amp;#39", "'").Replace("&amp;quot;", "\"");
+                        entity.SizeOrUnit = reader.ReadString("SizeOrUnit").Replace("&amp;#39;", "'").Replace("&amp;quot;", "\"");
                         entity.Default = false;
 
                         result.Add(entity);
@@ -204,7 +204,7 @@ namespace Nordetro.PROLandscape.Repositories
             {
                 // size must not be null, since Replace is called on it. It is decoded the same way
                 // as the sizes GetSizes returns, then bound with a length of 50.
-                command.Parameters.AddValue("@SizeOrUnit", 50, size.Replace("&amp;#39", "'").Replace("&amp;quot;", "\""));
+                command.Parameters.AddValue("@SizeOrUnit", 50, size.Replace("&amp;#39;", "'").Replace("&amp;quot;", "\""));
                 using (SqlDataReader reader = command.ExecuteReader())
                 {
                     if (reader.Read())
@@ -322,7 +322,7 @@ namespace Nordetro.PROLandscape.Repositories
                     while (reader.Read())
                     {
                         var entity = ServiceLocator.Current.Get<IEntitySize>();
-                        entity.SizeOrUnit = reader.ReadString("SizeOrUnit").Replace("&amp;#39", "'").Replace("&amp;quot;", "\"");
+                        entity.SizeOrUnit = reader.ReadString("SizeOrUnit").Replace("&amp;#39;", "'").Replace("&amp;quot;", "\"");
                         entity.Default = false;
 
                         result.Add(entity);
@@ -347,7 +347,7 @@ namespace Nordetro.PROLandscape.Repositories
                     // keeps Default false.
                     if (reader.Read())
                     {
-                        string defaultSize = reader.ReadString("SizeOrUnit");
+                        string defaultSize = reader.ReadString("SizeOrUnit").Replace("&amp;#39;", "'").Replace("&amp;quot;", "\"");
                         foreach (var entity in result)
                         {
                             if (entity.SizeOrUnit == defaultSize)
