@@ -139,6 +139,46 @@ namespace Repositories.Tests
         }
 
         [Fact]
+        public void PriceProductSubcategory_KeepsTheSubcategoryLaborTypeApartFromTheProducts()
+        {
+            var subcategory = Repository.GetSubcategory(1);
+            subcategory.LaborType = 2;
+            Repository.UpdateSubcategory(subcategory);
+            var product = EntityFactory.Get<IEntityProduct>();
+            product.SubcategoryId = 1;
+            product.CommonName = "Boxwood";
+            var price = EntityFactory.Get<IEntityPrice>();
+            price.ObjectId = Repository.InsertProduct(product);
+            price.SizeOrUnit = "1 gal";
+            price.ChangedFlag = true;
+
+            var read = Repository.GetPriceProductSubcategory(Repository.InsertPrice(price));
+
+            Assert.Equal((null, 2), (read.Product.LaborType, read.Subcategory.LaborType));
+            Assert.Equal((true, false), (read.Price.ChangedFlag, read.Product.ChangedFlag));
+        }
+
+        [Fact]
+        public void Sizes_StoredWithTheEncodedApostrophe_ReadBackPlainWithTheirDefault()
+        {
+            var product = EntityFactory.Get<IEntityProduct>();
+            product.SubcategoryId = 1;
+            product.CommonName = "Boxwood";
+            int? productId = Repository.InsertProduct(product);
+            foreach (var size in new[] { "1&amp;#39; pot", "5 gal" })
+            {
+                var price = EntityFactory.Get<IEntityPrice>();
+                price.ObjectId = productId;
+                price.SizeOrUnit = size;
+                price.DefaultSizeOrUnit = size != "5 gal";
+                Repository.InsertPrice(price);
+            }
+
+            foreach (var sizes in new[] { Repository.GetSizes(1), Repository.GetSizesByProduct(productId) })
+                Assert.Equal(new[] { "1' pot*", "5 gal" }, sizes.Select(s => s.SizeOrUnit + (s.Default ? "*" : "")).OrderBy(s => s));
+        }
+
+        [Fact]
         public void FavoriteFolder_CreateReadUpdateDelete()
         {
             var folder = EntityFactory.Get<IEntityFavorite>();
