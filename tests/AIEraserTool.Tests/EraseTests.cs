@@ -121,4 +121,20 @@ public class EraseTests
             Assert.Equal(0, ((Bitmap)Field(form, "maskBitmap")).GetPixel(100, 50).A);
         }
     }
+
+    [Fact]
+    public void ZoomingInOneWheelStepAndBackOutFitsThePictureToThePanelAgain()
+    {
+        using (var form = new MainForm())
+        {
+            form.Show();
+            var pictureBox = Open(form, new Bitmap(200, 100));
+            var panel = (Panel)Field(form, "panel1");
+            var wheelAt = new Point(pictureBox.Width / 3, pictureBox.Height / 3);
+            Call(form, "PictureBox1_MouseWheel", pictureBox, new MouseEventArgs(MouseButtons.None, 0, wheelAt.X, wheelAt.Y, 120));
+            Assert.NotEqual(panel.ClientSize, pictureBox.Size);
+            Call(form, "PictureBox1_MouseWheel", pictureBox, new MouseEventArgs(MouseButtons.None, 0, wheelAt.X, wheelAt.Y, -120));
+            Assert.Equal(new Rectangle(Point.Empty, panel.ClientSize), pictureBox.Bounds);
+        }
+    }
 }
