@@ -89,8 +89,8 @@ namespace AskWayne.Tests
         [DllImport("libX11.so.6")]
         static extern int XFlush(IntPtr display);
 
-        // The program's window as the X server has it: the root's child named "Ask Wayne".
-        private static IntPtr Window(IntPtr display)
+        // The program's window as the X server has it: the root's child named "Ask Wayne" (or title).
+        private static IntPtr Window(IntPtr display, string title = "Ask Wayne")
         {
             for (int i = 0; i < 300; i++, Thread.Sleep(100))
             {
@@ -98,11 +98,48 @@ namespace AskWayne.Tests
                 for (int c = 0; c < count; c++)
                 {
                     IntPtr window = Marshal.ReadIntPtr(children, c * IntPtr.Size);
-                    if (XFetchName(display, window, out string name) != 0 && name == "Ask Wayne")
+                    if (XFetchName(display, window, out string name) != 0 && name == title)
                         return window;
                 }
             }
             return IntPtr.Zero;
+        }
+
+        // Closed from the window manager: WM_DELETE_WINDOW, an X ClientMessage (type 33, format 32).
+        private static void CloseFromTheWindowManager(IntPtr display, IntPtr window)
+        {
+            var close = new long[24];
+            close[0] = 33;
+            close[4] = (long)window;
+            close[5] = (long)XInternAtom(display, "WM_PROTOCOLS", false);
+            close[6] = 32;
+            close[7] = (long)XInternAtom(display, "WM_DELETE_WINDOW", false);
+            XSendEvent(display, window, false, IntPtr.Zero, close);
+            XFlush(display);
+        }
+
+        [Fact]
+        public void ABrowserThatCannotStartIsReportedAndTheProgramEnds()
+        {
+            string home = Path.Combine(Path.GetTempPath(), "AskWayneTest" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(home, ".local/share"));
+            // A file stands where the browser keeps its user data, so the browser cannot start.
+            File.WriteAllText(Path.Combine(home, ".local/share/AskWayneWebView2UserData"), "");
+            IntPtr display = XOpenDisplay(IntPtr.Zero);
+            var program = Start(home, "proposal");
+            try
+            {
+                IntPtr message = Window(display, "Error");
+                Assert.NotEqual(IntPtr.Zero, message);
+                CloseFromTheWindowManager(display, message);
+                Assert.True(program.WaitForExit(20000), "AskWayne ends after its message");
+            }
+            finally
+            {
+                if (!program.HasExited)
+                    program.Kill();
+            }
+            Directory.Delete(home, true);
         }
 
         [Fact]
@@ -122,15 +159,7 @@ namespace AskWayne.Tests
                 Thread.Sleep(3000);
                 Assert.False(program.HasExited, "AskWayne ended when its window was moved");
 
-                // Closed from the window manager: WM_DELETE_WINDOW, an X ClientMessage (type 33, format 32).
-                var close = new long[24];
-                close[0] = 33;
-                close[4] = (long)window;
-                close[5] = (long)XInternAtom(display, "WM_PROTOCOLS", false);
-                close[6] = 32;
-                close[7] = (long)XInternAtom(display, "WM_DELETE_WINDOW", false);
-                XSendEvent(display, window, false, IntPtr.Zero, close);
-                XFlush(display);
+                CloseFromTheWindowManager(display, window);
                 Assert.True(program.WaitForExit(20000), "AskWayne closes");
 
                 program = Start(home, "proposal");
