@@ -1853,9 +1853,15 @@ namespace Nordetro.PROLandscape.Repositories
             // replaces the file of the same name in Settings.DatabasePath.
             String source = System.IO.Path.Combine(backupPath, "PROLand-Quote.mdb");
             String destination = System.IO.Path.Combine(Settings.DatabasePath, "PROLand-Quote.mdb");
-            File.Copy(source, destination, overwrite: true);
+            try
+            {
+                File.Copy(source, destination, overwrite: true);
+            }
+            finally
+            {
+                connection.Open();
+            }
 
-            connection.Open();
             return true;
         }
 
