@@ -296,7 +296,7 @@ from [Pictures] where [PictureID] = @PictureID";
 				// The size is decoded here and the SQL replace decodes it again. Both turn the
 				// encoded forms into a quote or an apostrophe. The parameter is sized to 50
 				// characters.
-				cmd.Parameters.AddValue("@SizeOrUnit", 50, size.Replace("&amp;#39", "'").Replace("&amp;quot;", "\""));
+				cmd.Parameters.AddValue("@SizeOrUnit", 50, size.Replace("&amp;#39;", "'").Replace("&amp;#39", "'").Replace("&amp;quot;", "\""));
 				using (SqlDataReader reader = cmd.ExecuteReader())
 				{
 					if (reader.Read())
