@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using Battlehub.ProBuilderIntegration;
@@ -1425,7 +1426,7 @@ namespace VALRARIX
             // the plan middle and then scaled. For example, with PlanWidth 1000, PlanHeight 800,
             // point "400,700" and PlanScale 0.0254, x = (700 - 500) * 0.0254 = 5.08 and z = (400 -
             // 400) * 0.0254 = 0.
-            var resultingVector = new Vector3(float.Parse(coord[1]), 0f, float.Parse(coord[0]));
+            var resultingVector = new Vector3(float.Parse(coord[1], CultureInfo.InvariantCulture), 0f, float.Parse(coord[0], CultureInfo.InvariantCulture));
             var centerVector = new Vector3(plan.PlanWidth * 0.5f, 0f, plan.PlanHeight * 0.5f);
 
             var scaledVector = (resultingVector - centerVector) * PlanScale;
