@@ -1018,6 +1018,8 @@ namespace VALRARIX
                                                 float widthScale = widthParseF / (bounds.size.x / go.transform.localScale.x);
                                                 float heightScale = heightParseF / (bounds.size.y / go.transform.localScale.y);
                                                 float zwidthScale = widthParseF / (bounds.size.z / go.transform.localScale.z);
+                                                if (float.IsInfinity(widthScale) || float.IsNaN(widthScale) || float.IsInfinity(heightScale) || float.IsNaN(heightScale) || float.IsInfinity(zwidthScale) || float.IsNaN(zwidthScale))
+                                                    throw new DivideByZeroException();
                                                 go.transform.localScale = new Vector3(widthScale, heightScale, zwidthScale);
                                             }
                                             catch
