@@ -272,9 +272,9 @@ namespace Nordetro.PROLandscape.Repositories
 
 			// The database name is fixed, whatever the connection string names. The TO DISK path
 			// is opened by the SQL Server process, so the server's service account needs write
-			// access to it. Without INIT, a backup to an existing file appends a new backup set to
-			// that file. COPY_ONLY keeps this backup outside the regular backup sequence.
-			using (var c = new SqlCommand(@"BACKUP DATABASE PROLandscape TO DISK = @BackupFile WITH COPY_ONLY;", connection))
+			// access to it. INIT replaces an existing file of the same name, so a restore reads this
+			// backup set and not an older one. COPY_ONLY keeps this backup outside the regular backup sequence.
+			using (var c = new SqlCommand(@"BACKUP DATABASE PROLandscape TO DISK = @BackupFile WITH COPY_ONLY, INIT;", connection))
 			{
 				// Gives the same file name as BackupPrimary, for example version 3.7 gives
 				// V3_7_PROLandscape.bak. The method returns true or throws.
@@ -294,7 +294,7 @@ namespace Nordetro.PROLandscape.Repositories
 
 			var version = GetDatabaseVersion();
 
-			using (var c = new SqlCommand(@"BACKUP DATABASE PROLandscape TO DISK = @BackupFile WITH COPY_ONLY;", connection))
+			using (var c = new SqlCommand(@"BACKUP DATABASE PROLandscape TO DISK = @BackupFile WITH COPY_ONLY, INIT;", connection))
 			{
 				c.Parameters.AddWithValue("@BackupFile", Path.Combine(backupPath, $@"V{version.Major}_{version.Minor}_PROLandscape.bak"));
 				c.ExecuteNonQuery();
@@ -310,7 +310,7 @@ namespace Nordetro.PROLandscape.Repositories
         {
 			Directory.CreateDirectory(backupPath);
 
-			using (var c = new SqlCommand(@"BACKUP DATABASE PROLandscape TO DISK = @BackupFile WITH COPY_ONLY;", connection))
+			using (var c = new SqlCommand(@"BACKUP DATABASE PROLandscape TO DISK = @BackupFile WITH COPY_ONLY, INIT;", connection))
 			{
 				// The unversioned file name is the one that Restore reads back.
 				c.Parameters.AddWithValue("@BackupFile", Path.Combine(backupPath, "PROLandscape.bak"));
