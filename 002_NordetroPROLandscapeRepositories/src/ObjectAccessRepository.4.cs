@@ -77,7 +77,7 @@ namespace Nordetro.PROLandscape.Repositories
 
                         // Encoded apostrophes and double quotes in the stored text are turned back
                         // into plain characters before the value is handed out.
-                        size.SizeOrUnit = dr.ReadString("SizeOrUnit").Replace(@"&amp;#39", @"'").Replace(@"&amp;quot;", @"""");
+                        size.SizeOrUnit = dr.ReadString("SizeOrUnit").Replace(@"&amp;#39;", @"'").Replace(@"&amp;quot;", @"""");
                         size.Default = false;
 
                         sizes.Add(size);
@@ -97,7 +97,7 @@ namespace Nordetro.PROLandscape.Repositories
                     // flagged, every size keeps Default = false.
                     if (dr.Read())
                     {
-                        string defaultSize = dr.ReadString("SizeOrUnit").Replace(@"&amp;#39", @"'").Replace(@"&amp;quot;", @"""");
+                        string defaultSize = dr.ReadString("SizeOrUnit").Replace(@"&amp;#39;", @"'").Replace(@"&amp;quot;", @"""");
 
                         foreach (IEntitySize size in sizes)
                         {
@@ -251,7 +251,7 @@ namespace Nordetro.PROLandscape.Repositories
                     {
                         IEntitySize size = ServiceLocator.Current.Get<IEntitySize>();
 
-                        size.SizeOrUnit = dr.ReadString("SizeOrUnit").Replace(@"&amp;#39", @"'").Replace(@"&amp;quot;", @"""");
+                        size.SizeOrUnit = dr.ReadString("SizeOrUnit").Replace(@"&amp;#39;", @"'").Replace(@"&amp;quot;", @"""");
                         size.Default = false;
 
                         sizes.Add(size);
@@ -544,7 +544,7 @@ namespace Nordetro.PROLandscape.Repositories
                     {
                         IEntitySize size = ServiceLocator.Current.Get<IEntitySize>();
 
-                        size.SizeOrUnit = dr.ReadString("SizeOrUnit").Replace(@"&amp;#39", @"'").Replace(@"&amp;quot;", @"""");
+                        size.SizeOrUnit = dr.ReadString("SizeOrUnit").Replace(@"&amp;#39;", @"'").Replace(@"&amp;quot;", @"""");
                         size.Default = false;
 
                         sizes.Add(size);
@@ -562,7 +562,7 @@ namespace Nordetro.PROLandscape.Repositories
                 {
                     if (dr.Read())
                     {
-                        string defaultSize = dr.ReadString("SizeOrUnit").Replace(@"&amp;#39", @"'").Replace(@"&amp;quot;", @"""");
+                        string defaultSize = dr.ReadString("SizeOrUnit").Replace(@"&amp;#39;", @"'").Replace(@"&amp;quot;", @"""");
 
                         foreach (IEntitySize size in sizes)
                         {

@@ -73,7 +73,7 @@ from [Pictures] where [PictureID] = @PictureID";
 						IEntitySize entitySize = ServiceLocator.Current.Get<IEntitySize>();
 						// Stored sizes may hold encoded apostrophes and quotes. Decoding both
 						// lists the same way lets the default match below compare like with like.
-						entitySize.SizeOrUnit = reader.ReadString("SizeOrUnit").Replace("&amp;#39", "'").Replace("&amp;quot;", "\"");
+						entitySize.SizeOrUnit = reader.ReadString("SizeOrUnit").Replace("&amp;#39;", "'").Replace("&amp;quot;", "\"");
 						entitySize.Default = false;
 						entitySizes.Add(entitySize);
 					}
@@ -95,7 +95,7 @@ from [Pictures] where [PictureID] = @PictureID";
 					// DefaultSizeOrUnit = 1, the rest are ignored.
 					if (reader.Read())
 					{
-						string defaultSizeOrUnit = reader.ReadString("SizeOrUnit").Replace("&amp;#39", "'").Replace("&amp;quot;", "\"");
+						string defaultSizeOrUnit = reader.ReadString("SizeOrUnit").Replace("&amp;#39;", "'").Replace("&amp;quot;", "\"");
 						// The first list entry equal to the decoded default is marked, then the
 						// loop stops. The list is distinct, so at most one entry can match anyway.
 						// If nothing matches, no entry is marked.
@@ -202,7 +202,7 @@ from [Pictures] where [PictureID] = @PictureID";
 				while (reader.Read())
 				{
 					IEntitySize entitySize = ServiceLocator.Current.Get<IEntitySize>();
-					entitySize.SizeOrUnit = reader.ReadString("SizeOrUnit").Replace("&amp;#39", "'").Replace("&amp;quot;", "\"");
+					entitySize.SizeOrUnit = reader.ReadString("SizeOrUnit").Replace("&amp;#39;", "'").Replace("&amp;quot;", "\"");
 					entitySize.Default = false;
 					entitySizes.Add(entitySize);
 				}
@@ -413,7 +413,7 @@ from [Pictures] where [PictureID] = @PictureID";
 					while (reader.Read())
 					{
 						IEntitySize entitySize = ServiceLocator.Current.Get<IEntitySize>();
-						entitySize.SizeOrUnit = reader.ReadString("SizeOrUnit").Replace("&amp;#39", "'").Replace("&amp;quot;", "\"");
+						entitySize.SizeOrUnit = reader.ReadString("SizeOrUnit").Replace("&amp;#39;", "'").Replace("&amp;quot;", "\"");
 						entitySize.Default = false;
 						entitySizes.Add(entitySize);
 					}
@@ -433,7 +433,7 @@ from [Pictures] where [PictureID] = @PictureID";
 				{
 					if (reader.Read())
 					{
-						string defaultSizeOrUnit = reader.ReadString("SizeOrUnit").Replace("&amp;#39", "'").Replace("&amp;quot;", "\"");
+						string defaultSizeOrUnit = reader.ReadString("SizeOrUnit").Replace("&amp;#39;", "'").Replace("&amp;quot;", "\"");
 						// Marks at most one entry. If the default size is absent from the list,
 						// every entry keeps Default = false.
 						foreach (IEntitySize es in entitySizes)
