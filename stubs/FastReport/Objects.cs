@@ -85,7 +85,11 @@ namespace FastReport
     public class PageHeaderBand : BandBase { }
     public class GroupHeaderBand : BandBase { }
     public class GroupFooterBand : BandBase { }
-    public class DataBand : BandBase { }
+    public class DataBand : BandBase
+    {
+        /// <summary>The number of the row being printed, from 1, counted again in each group.</summary>
+        public int RowNo { get; internal set; }
+    }
     public class ChildBand : BandBase { }
     public class ReportSummaryBand : BandBase { }
     public class PageFooterBand : BandBase { }

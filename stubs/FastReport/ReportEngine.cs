@@ -74,6 +74,7 @@ namespace FastReport.Engine
 
             var values = new object[headers.Count];
             var child = dataBand.Element("ChildBand");
+            var band = report.FindObject((string)dataBand.Attribute("Name")) as DataBand;
             report.RowNumber = 0;
             for (var i = 0; i < rows.Count; i++)
             {
@@ -96,6 +97,8 @@ namespace FastReport.Engine
                 for (var level = changed; level < headers.Count; level++)
                     ShowBand(headers[level]);
                 report.RowNumber++;
+                if (band != null)
+                    band.RowNo = i == 0 || changed < headers.Count ? 1 : band.RowNo + 1;
                 ShowBand(dataBand);
                 if (child != null && !Base.Flag(child, "PrintIfDatabandEmpty"))
                     ShowBand(child);
