@@ -245,6 +245,7 @@ namespace FastReport.Data
     public class Total
     {
         private readonly HashSet<object> distinct = new HashSet<object>();
+        private bool seen;
 
         public string Name { get; }
         public string Expression { get; }
@@ -266,6 +267,7 @@ namespace FastReport.Data
         internal void Clear()
         {
             distinct.Clear();
+            seen = false;
             Value = 0m;
         }
 
@@ -279,6 +281,14 @@ namespace FastReport.Data
             }
             else if (TotalType == "Count")
                 Value = (int)Convert.ToDecimal(Value) + 1;
+            else if (TotalType == "Max")
+            {
+                if (value != null && !(value is DBNull) && (!seen || Comparer<object>.Default.Compare(value, Value) > 0))
+                {
+                    Value = value;
+                    seen = true;
+                }
+            }
             else if (value != null && !(value is DBNull))
                 Value = (new Variant(Value) + new Variant(value)).Value;
         }
