@@ -1063,7 +1063,7 @@ namespace FastReport
 
         public bool MyIsNull(object n)
         {
-            if (n == null) { return true; } else { return false; }
+            if (n == null || (n is string && (string)n == "")) { return true; } else { return false; }
         }
     }
 }
