@@ -836,9 +836,8 @@ namespace FastReport
         case 1040:
           return value.Replace("21", "Rosso").Replace("22", "Giallo").Replace("23", "Rosa").Replace("24", "Blu").Replace("25", "Bianco").Replace("26", "Arancio").Replace("27", "Lavanda").Replace("28", "Viola").Replace("29", "Multicolore").Replace("39", "Verde").Replace("40", "Tan").Replace("41", "Marrone").Replace("42", "Argento");
       }
-      // Any LocaleID outside the four cases returns this fixed text in place of the colours,
-      // whatever value holds.
-      return "Who Knows";
+      // Any LocaleID outside the four cases gets the English colour names.
+      return Colors(1033, value);
     }
     /// <summary>
     /// Turns sun codes 30 to 33 into words for the locale, using the same plain substring
@@ -858,9 +857,8 @@ namespace FastReport
         case 1040:
           return value.Replace("30", "Pieno Sole").Replace("31", "Pienna Ombra").Replace("32", "Ombra leggera").Replace("33", "Ombra costante");
       }
-      // Any other LocaleID returns the fixed text "English". It does not fall back to English
-      // words for the codes.
-      return "English";
+      // Any other LocaleID gets the English words for the codes.
+      return Sun(1033, value);
     }
     /// <summary>
     /// Turns flower season codes 11 to 20 into words for the locale. For example, under 1033,
@@ -882,8 +880,8 @@ namespace FastReport
         case 1040:
           return value.Replace("11", "Inizio Primavera").Replace("12", "Primavera").Replace("13", "Fine Primivera").Replace("14", "Inizio Estate").Replace("15", "Estate").Replace("16", "Fine Estate").Replace("17", "Inizio Autunno").Replace("18", "Autunno").Replace("19", "Fine Autunno").Replace("20", "Inverno");
       }
-      // As in Sun, any unlisted LocaleID yields the fixed text "English".
-      return "English";
+      // As in Sun, any unlisted LocaleID gets the English season names.
+      return Season(1033, value);
     }
     /// <summary>
     /// Builds the line shown under the Spanish name. When botanicalName is null, empty or only
