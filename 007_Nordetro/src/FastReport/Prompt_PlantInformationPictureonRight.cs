@@ -967,7 +967,7 @@ namespace FastReport
               case 1040:
                   return value.Replace("21", "Rosso").Replace("22", "Giallo").Replace("23", "Rosa").Replace("24", "Blu").Replace("25", "Bianco").Replace("26", "Arancio").Replace("27", "Lavanda").Replace("28", "Viola").Replace("29", "Multicolore").Replace("39", "Verde").Replace("40", "Tan").Replace("41", "Marrone").Replace("42", "Argento");
               default:
-                  return "Who Knows";
+                  return ColorsCalc(1033, value);
           }
       }
       
@@ -984,7 +984,7 @@ namespace FastReport
               case 1040:
                   return value.Replace("30", "Pieno Sole").Replace("31", "Pienna Ombra").Replace("32", "Ombra leggera").Replace("33", "Ombra costante");
               default:
-                  return "English";
+                  return SunCalc(1033, value);
           }
       }
       
@@ -1002,7 +1002,7 @@ namespace FastReport
               case 1040:
                   return value.Replace("11", "Inizio Primavera").Replace("12", "Primavera").Replace("13", "Fine Primivera").Replace("14", "Inizio Estate").Replace("15", "Estate").Replace("16", "Fine Estate").Replace("17", "Inizio Autunno").Replace("18", "Autunno").Replace("19", "Fine Autunno").Replace("20", "Inverno");
               default:
-                  return "English";
+                  return SeasonCalc(1033, value);
           }
       }
       
