@@ -719,7 +719,7 @@ namespace FastReport
 
         public bool MyIsNull(object n)
         {
-            if (n == null)
+            if (n == null || (n is string && (string)n == ""))
             {
                 return true;
             }
