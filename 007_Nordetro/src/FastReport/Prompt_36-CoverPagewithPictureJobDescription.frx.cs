@@ -38,8 +38,8 @@ namespace FastReport
     /// </summary>
     protected override object CalcExpression(string expression, Variant Value)
     {
-      // Builds the city line for the footer. When the city is null the whole line is empty, so a
-      // missing city also hides state and postal code. Example: city "Dayton", state "OH", postal
+      // Builds the city line for the footer. When the city is null or empty the whole line is
+      // empty, so a missing city also hides state and postal code. Example: city "Dayton", state "OH", postal
       // code "45402" gives "Dayton, OH 45402".
       if (expression == "IIf(MyIsNull([QuoteHeader.CompanyCity]),\"\",[QuoteHeader.CompanyCity]+\", \"+[QuoteHeader.CompanyStateOrProvince]+\" \"+[QuoteHeader.CompanyZipOrPostalCode])")
       {
@@ -53,8 +53,8 @@ namespace FastReport
       // 4".
       if (expression == "IIf(MyIsNull([QuoteHeader.CompanyAddress2]),[QuoteHeader.CompanyAddress1],[QuoteHeader.CompanyAddress1]+\", \"+[QuoteHeader.CompanyAddress2])")
       {
-        // MyIsNull tests only for null, so an empty second address line still takes the joined
-        // branch and leaves a trailing ", ".
+        // MyIsNull counts an empty second address line as missing too, so it leaves no trailing
+        // ", ".
         return IIf(MyIsNull((string)this.Report.GetColumnValue("QuoteHeader.CompanyAddress2")), (string)this.Report.GetColumnValue("QuoteHeader.CompanyAddress1"), (string)this.Report.GetColumnValue("QuoteHeader.CompanyAddress1") + ", " + (string)this.Report.GetColumnValue("QuoteHeader.CompanyAddress2"));
       }
       // Value expression of the ParamQuoteID parameter, which feeds the QuoteID command parameter
@@ -798,12 +798,12 @@ namespace FastReport
     }
 
     /// <summary>
-    /// Null test used by the calculated address columns. It returns true only for null; empty or
-    /// whitespace strings count as present.
+    /// Null test used by the calculated address columns. It returns true for null or an empty
+    /// string; whitespace strings count as present.
     /// </summary>
     public bool MyIsNull(object n)
     {
-      if(n == null)
+      if(n == null || (n is string && (string)n == ""))
         return true;
       return false;
     }
