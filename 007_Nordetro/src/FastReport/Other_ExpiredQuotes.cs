@@ -1394,12 +1394,13 @@ string reportXml = "\uFEFF<?xml version=\"1.0\" encoding=\"utf-8\"?>\r\n<Report 
     
     /// <summary>
     /// The unit price is the extended price spread back over the quantity. For example, 150.00 over
-    /// a quantity of 4 gives 37.50. A quantity of zero makes decimal division throw
-    /// DivideByZeroException, and that row then cannot be evaluated. A fractional quantity is
+    /// a quantity of 4 gives 37.50. A quantity of zero gives 0. A fractional quantity is
     /// allowed, and 10.00 over 0.5 gives 20.00.
     /// </summary>
     public static decimal LoadedUnitPriceCalc(decimal extendedPrice, double quantity)
     {
+      if (quantity == 0)
+        return 0;
       return extendedPrice / System.Convert.ToDecimal(quantity);
     }
     
