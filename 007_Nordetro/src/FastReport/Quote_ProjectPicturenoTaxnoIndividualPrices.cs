@@ -127,6 +127,8 @@ namespace FastReport
                 return ExtendedPriceCalc((bool)this.Report.GetColumnValue("QuoteHeader.TaxStatusMaterial"), (bool)this.Report.GetColumnValue("QuoteHeader.DeliveryTaxStatus"), (bool)this.Report.GetColumnValue("QuoteHeader.GuaranteeTaxStatus"), (bool)this.Report.GetColumnValue("QuoteHeader.InstallTaxStatus"), (bool)this.Report.GetColumnValue("QuoteHeader.LaborTaxStatus"), (int)this.Report.GetColumnValue("QuoteHeader.LaborType"), (decimal)this.Report.GetColumnValue("QuoteHeader.NetPrice"), (decimal)this.Report.GetColumnValue("QuoteHeader.DeliveryCharge"), (decimal)this.Report.GetColumnValue("QuoteHeader.GuaranteeCharge"), (decimal)this.Report.GetColumnValue("QuoteHeader.InstallCharge"), (decimal)this.Report.GetColumnValue("QuoteHeader.LaborCharge"), (decimal)this.Report.GetColumnValue("QuoteHeader.HourlyRate"), (float)this.Report.GetColumnValue("QuoteHeader.Hours"), (double)this.Report.GetColumnValue("QuoteHeader.Quantity"));
             if (expression == "TotalUsingOverrideCalc([QuoteHeader.QuoteTotal],[QuoteHeader.ExtendedTaxable],[QuoteHeader.ExtendedExempt])")
                 return TotalUsingOverrideCalc((double)this.Report.GetColumnValue("QuoteHeader.QuoteTotal"), (decimal)this.Report.GetColumnValue("QuoteHeader.ExtendedTaxable"), (decimal)this.Report.GetColumnValue("QuoteHeader.ExtendedExempt"));
+            if (expression == "TotalUsingOverrideCalc([QuoteHeader.QuoteTotal],[SumTotalUsingOverride],0)")
+                return TotalUsingOverrideCalc((double)this.Report.GetColumnValue("QuoteHeader.QuoteTotal"), Convert.ToDecimal(this.Report.GetTotalValue("SumTotalUsingOverride").Value), 0m);
             if (expression == "1")
                 return 1;
             #endregion CalculatedColumns
@@ -996,7 +998,7 @@ namespace FastReport
       </TableDataSource>
     </OdbcDataConnection>
     <Parameter Name=""ParamQuoteID"" DataType=""System.Int32"" Expression=""1""/>
-    <Total Name=""SumTotalUsingOverride"" Expression=""[QuoteHeader.TotalUsingOverride]"" Evaluator=""Data1""/>
+    <Total Name=""SumTotalUsingOverride"" Expression=""[QuoteHeader.ExtendedPrice]"" Evaluator=""Data1""/>
   </Dictionary>
   <ReportPage Name=""Page1"" LeftMargin=""12"" TopMargin=""12"" RightMargin=""12"" BottomMargin=""12"" Guides=""12,389,302,545,712,0,719,240.03,480.06,18,158,5,175,22,285,159,343,348,231,347,19.2,286,358.51,708.55,601,691,115,15,107,703.08,620,576.15,87,507,593,499,702,564,704,626,684"" Watermark.Font=""Arial, 60pt"">
     <ReportTitleBand Name=""ReportTitle1"" Width=""703.08"" Height=""123"" Fill.Color=""White"" Guides=""12,30.9,31,49.9,50,68.9,69,87.9,86,104.9,6,119,121,9.6,105.61"">
@@ -1054,7 +1056,7 @@ namespace FastReport
         <GroupFooterBand Name=""GroupFooter2"" Top=""589.65"" Width=""703.08"" Height=""45"" Fill.Color=""White"" Guides=""25,39,4,24,41"">
           <TextObject Name=""Total1"" Left=""469.2"" Top=""25"" Width=""123.8"" Height=""14"" Fill.Color=""White"" Text=""[Translation.Total]"" Font=""Arial, 10pt, style=Bold, Italic""/>
           <LineObject Name=""Line2"" Left=""499"" Top=""4"" Width=""203"" Border.Width=""2""/>
-          <TextObject Name=""TotalusingOverride1"" Left=""564"" Top=""24"" Width=""127"" Height=""17"" Fill.Color=""White"" Text=""[SumTotalUsingOverride]"" Format=""Currency"" Format.UseLocale=""true"" Format.DecimalDigits=""2"" HorzAlign=""Right"" Font=""Arial, 11pt, style=Bold""/>
+          <TextObject Name=""TotalusingOverride1"" Left=""564"" Top=""24"" Width=""127"" Height=""17"" Fill.Color=""White"" Text=""[TotalUsingOverrideCalc([QuoteHeader.QuoteTotal],[SumTotalUsingOverride],0)]"" Format=""Currency"" Format.UseLocale=""true"" Format.DecimalDigits=""2"" HorzAlign=""Right"" Font=""Arial, 11pt, style=Bold""/>
         </GroupFooterBand>
       </GroupHeaderBand>
       <GroupFooterBand Name=""GroupFooter1"" Top=""637.98"" Width=""703.08"" Height=""65"" Visible=""false"" Fill.Color=""White""/>
