@@ -76,7 +76,7 @@ namespace PROLandscape.Tests
                 Assert.Contains(DateTime.Today.ToString(), Texts("Prompt_MaterialList"));
                 Assert.Contains("Red Maple", Texts("Other_PriceList"));
                 Assert.Contains("$40.00", Texts("Other_PriceList"));
-                Assert.Contains(DateTime.Today.ToString("M.d.yyyy"), Texts("Other_CustomerListTabular"));
+                Assert.Contains(DateTime.Today.ToString("MM/dd/yyyy"), Texts("Other_CustomerListTabular"));
             }));
 
             var errors = Start(new[] { "-embedding" }, null, steps.ToArray());
