@@ -78,7 +78,38 @@ namespace Reports.Tests
             Assert.Contains("$659.75", report.PreparedPages[0].Items.Select(i => i.Text));
         }
 
-        private static int NewQuote()
+        [Fact]
+        public void QuoteCompactGreenNoIndividualPrices_CountsTheStoredQuoteTotalOnce()
+        {
+            int quoteId = NewQuote(500m);
+            AddLine(quoteId, 1, "RB-5", 3, 100m, true);
+            AddLine(quoteId, 2, "LB-1", 1, 250m, false);
+
+            var report = new Quote_CompactGreenNoIndividualPrices();
+            report.SetParameterValue("ParamQuoteID", quoteId);
+            report.Prepare();
+
+            var texts = report.PreparedPages.SelectMany(p => p.Items).Select(i => i.Text).ToList();
+            // The stored total replaces the subtotal; tax is 8.25% of the taxable 300.
+            Assert.Contains("$500.00", texts);
+            Assert.Contains("$524.75", texts);
+        }
+
+        [Fact]
+        public void OtherAcceptedQuotes_PrintsALineOfQuantityZero()
+        {
+            int quoteId = NewQuote(accepted: true);
+            AddLine(quoteId, 1, "RB-5", 3, 100m, true);
+            AddLine(quoteId, 2, "ZZ-0", 0, 10m, true);
+
+            var report = new Other_AcceptedQuotes();
+            report.SetParameterValue("ParamQuoteID", 0);
+            report.Prepare();
+
+            Assert.Contains("$100.00", report.PreparedPages.SelectMany(p => p.Items).Select(i => i.Text));
+        }
+
+        private static int NewQuote(decimal? total = null, bool accepted = false)
         {
             using (var repository = new SqlServerRepository())
             {
@@ -94,6 +125,8 @@ namespace Reports.Tests
                 header.QuoteNumber = "Q-1";
                 header.QuoteDate = new DateTime(2026, 4, 1);
                 header.TaxRate = 8.25;
+                header.QuoteTotal = total;
+                header.QuoteAcceptance = accepted;
                 return repository.InsertQuoteHeader(header);
             }
         }
