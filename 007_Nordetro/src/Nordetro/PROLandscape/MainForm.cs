@@ -2632,6 +2632,8 @@ namespace Nordetro.PROLandscape
 						//Don't include this character in the string
 						//It is not part of the data and messes it up
 						//if the character is '
+					} else if (line[i] == ',') {
+						values.Add(string.Empty);
 					} else {
 						token.Append(line[i]);
 						state = 1;
