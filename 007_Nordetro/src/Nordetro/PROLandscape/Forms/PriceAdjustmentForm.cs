@@ -286,6 +286,7 @@ namespace Nordetro.PROLandscape.Forms
                             if (summary.CategoryId != currentCategory)
                             {
                                 currentCategory = summary.CategoryId;
+                                subcategoryName = string.Empty;
 
                                 currentNode = view.Nodes.Add(summary.CategoryName);
                                 currentNode.ImageIndex = 0;
