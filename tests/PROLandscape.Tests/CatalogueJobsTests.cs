@@ -9,6 +9,7 @@ using Nordetro.PROLandscape.DataLayer.Services;
 using Nordetro.PROLandscape.DataLayer.Services.Models;
 using Nordetro.PROLandscape.DataLayer.Utilities;
 using Nordetro.PROLandscape.Forms;
+using Nordetro.PROLandscape.Repositories.Models;
 using Nordetro.PROLandscape.UserControls;
 using Xunit;
 
@@ -188,6 +189,25 @@ namespace PROLandscape.Tests
         public void GlobalSizeAddsTheSizeToEveryProductOfTheSubcategory()
         {
             IPrice price = Plant();
+
+            var errors = Run(Editor,
+                Select("Trees", "Deciduous Trees"),
+                On<DBPE>(f => Command(f, "addGlobalSizeToolStripMenuItem")),
+                On<GlobalSize>(f => { Find<TextBox>(f, "_skuSuffix").Text = "B"; Find<TextBox>(f, "_sizeOrUnit").Text = "10 gal"; Click(f, "_okButton"); }),
+                On<DBPE>(f => f.Close()));
+
+            Assert.Empty(errors);
+            Assert.Contains(new ProductService().GetPricesByProduct(price.ObjectId).Result, p => p.SizeOrUnit == "10 gal" && p.SKU == "RM-B");
+        }
+
+        [Fact]
+        public void GlobalSizePassesOverAProductWithoutPrices()
+        {
+            IPrice price = Plant();
+            var product = DataFactory.Get<IProduct>();
+            product.CommonName = "Amur Maple";
+            product.SubcategoryId = 1;
+            Assert.True(new ProductService().InsertProduct(product).Success);
 
             var errors = Run(Editor,
                 Select("Trees", "Deciduous Trees"),

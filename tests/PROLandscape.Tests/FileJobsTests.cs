@@ -101,6 +101,38 @@ namespace PROLandscape.Tests
         }
 
         [Fact]
+        public void ImportCustomersReadsTheOlderUnquotedLayout()
+        {
+            string file = Path.Combine(Folder, "customers.csv");
+            File.WriteAllLines(file, new[] { "C-Baker,Birch Co,Bob,Baker,1 Main St,,Reno,NV,89501,,,,,,Sam,1,0,0,0,0,1,X" });
+
+            var errors = Run("customersToolStripMenuItem", ChooseFile(file), Answer(DialogResult.OK));
+
+            Assert.Empty(errors);
+            ICustomer customer = new CustomerService().GetCustomers().Result.Single();
+            Assert.Equal("Baker", customer.LastName);
+            Assert.Equal("Reno", customer.Address.City);
+            Assert.Equal("Sam", customer.SalesPerson);
+            Assert.True(customer.CustomerType && customer.LaborDefault && !customer.TaxExempt);
+            Assert.Equal("X", customer.Comments);
+        }
+
+        [Fact]
+        public void ImportPricesReadsACsvLineWithEmptyFields()
+        {
+            IPrice price = Plant("Red Maple", "RM-5", 5);
+            string file = Path.Combine(Folder, "prices.csv");
+            File.WriteAllLines(file, new[] { "RM-5,Red Maple,,5 gal,55.00,0,27.50,0,0,0,0,0," });
+            Func<Form, bool> done = f => f is PriceImportProgress && Find<Label>(f, "CompleteLabel").Visible
+                && On<PriceImportProgress>(p => Click(p, "_okButton"))(f);
+
+            var errors = Run("pricesToolStripMenuItem", ChooseFile(file), done);
+
+            Assert.Empty(errors);
+            Assert.Equal(55m, new ProductService().GetPrice(price.PriceId).Result.ListPrice);
+        }
+
+        [Fact]
         public void ExportCLIPWritesTheLinesOfTheChosenQuote()
         {
             SkuQuote("Front Yard");

@@ -483,6 +483,35 @@ namespace PROLandscape.Tests
         }
 
         [Fact]
+        public void ProposalSetupWizardSavesTheGstAndPstOfACanadianCompany()
+        {
+            using (var service = new CompanyService())
+            {
+                var company = service.GetDefaultCompany().Result;
+                company.Address.Country = "Canada";
+                Assert.True(service.UpdateCompany(company).Success);
+            }
+
+            var errors = Run("proposalSetupWizardToolStripMenuItem",
+                On<ProposalSetupWizard>(f =>
+                {
+                    Click(f, "nextButton");
+                    Find<CheckBox>(f, "GSTCheckBox").Checked = true;
+                    Find<NumericUpDown>(f, "GSTRate").Value = 5m;
+                    Find<CheckBox>(f, "PSTCheckBox").Checked = true;
+                    Find<NumericUpDown>(f, "PSTRate").Value = 7m;
+                    Click(f, "nextButton");
+                    Click(f, "nextButton");
+                }));
+
+            Assert.Empty(errors);
+            var saved = new CompanyService().GetDefaultCompany().Result;
+            Assert.True(saved.GSTRateActive && saved.PSTRateActive);
+            Assert.Equal(5.0, saved.GSTRate);
+            Assert.Equal(7.0, saved.PSTRate);
+        }
+
+        [Fact]
         public void PriceListsShowThePricesOfTheChosenGroup()
         {
             IPrice maple = NewProduct("Red Maple", "5 gal", 40m, 1);
@@ -613,6 +642,35 @@ namespace PROLandscape.Tests
 
             Assert.Empty(errors);
             Assert.Single(new FavoriteService().GetDetailsForFolder(sun).Result);
+        }
+
+        [Fact]
+        public void OrganizeFavoritesMovesASubfolderToTheChosenFolder()
+        {
+            int shade = AddFolder("Shade");
+            int sun = AddFolder("Sun");
+            var maples = DataFactory.Get<IFavoriteFolder>();
+            maples.Name = "Maples";
+            maples.ParentId = shade;
+            Assert.True(new FavoriteService().InsertFavoriteFolder(maples).Success);
+
+            var errors = Run("organizeFavoritesToolStripMenuItem",
+                On<OrganizeFavoritesForm>(f =>
+                {
+                    var tree = Find<TreeView>(f, "favoritesTree");
+                    tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "Shade").Nodes[0];
+                    Click(f, "moveBtn");
+                }),
+                On<MoveFolder>(f =>
+                {
+                    var tree = Find<TreeView>(f, "folderTree");
+                    tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "Sun");
+                    Click(f, "okButton");
+                }),
+                On<OrganizeFavoritesForm>(f => f.Close()));
+
+            Assert.Empty(errors);
+            Assert.Equal("Maples", new FavoriteService().GetChildFavoritesFolders(sun).Result.Single().Name);
         }
 
         [Fact]
