@@ -8,8 +8,8 @@ using Nordetro.PROLandscape.Repositories.Utilities;
 namespace Nordetro.PROLandscape.Repositories
 {
     // The Access copy of the search (IObjectRepository.PerformSearch/SelectPrices), which 009 lacks: the same SQL as
-    // SqlServerObjectRepository.2/.8, run through ODBC. AppendName is in .9; the criteria builders that need no
-    // connection are SqlServerObjectRepository's.
+    // SqlServerObjectRepository's SearchAndProductLists/PricingAndSearchCriteria, run through ODBC. AppendName is in
+    // BulkPriceAndSizeEdits; the criteria builders that need no connection are SqlServerObjectRepository's.
     public partial class ObjectAccessRepository
     {
             public List<IEntityProduct> PerformSearch(IEntitySearchCriteria criteria) {
