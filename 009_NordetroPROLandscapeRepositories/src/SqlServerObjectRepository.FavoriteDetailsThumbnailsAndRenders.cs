@@ -597,13 +597,13 @@ update Prices
                         // their name is blank.
                         switch (Settings.ShowSymbolAs())
                         {
-                            case 0:
+                            case DisplaySymbolAs.CommonName:
                                 productNames.Add(name);
                                 break;
-                            case 1:
+                            case DisplaySymbolAs.Botanical:
                                 productNames.Add(string.IsNullOrWhiteSpace(botanical) ? name : botanical);
                                 break;
-                            case 2:
+                            case DisplaySymbolAs.Spanish:
                                 productNames.Add(string.IsNullOrWhiteSpace(spanish) ? name : spanish);
                                 break;
                             default:

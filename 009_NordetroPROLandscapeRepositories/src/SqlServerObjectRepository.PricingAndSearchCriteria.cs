@@ -565,16 +565,16 @@ namespace Nordetro.PROLandscape.Repositories
             // appender will start its text with "and".
             switch (criteria.NameSelectionType)
             {
-                case 0:
+                case NameSelectionType.Contains:
                     query += string.Format(" (CommonName like ('%{0}%') or BotanicalName like ('%{1}%') or SpanishName like ('%{2}%'))", baseName, baseName, baseName);
                     break;
-                case 1:
+                case NameSelectionType.StartsWith:
                     query += string.Format(" (CommonName like ('{0}%') or BotanicalName like ('{1}%') or SpanishName like ('{2}%'))", baseName, baseName, baseName);
                     break;
-                case 2:
+                case NameSelectionType.EndsWith:
                     query += string.Format(" (CommonName like ('%{0}') or BotanicalName like ('%{1}') or SpanishName like ('%{2}'))", baseName, baseName, baseName);
                     break;
-                case 3:
+                case NameSelectionType.Exact:
                     query += string.Format(" (CommonName = '{0}' or BotanicalName = '{1}' or SpanishName = '{2}')", baseName, baseName, baseName);
                     break;
             }
