@@ -753,7 +753,7 @@ namespace AIEraserTool
                         brushSize, brushSize);
 
                     Point uppdatePoint = ImageToControl(imageLocation);
-                    float pad = (float)2f;
+                    float pad = 2f;
                     if (zoomFactor > 6) // weird happenings with rendering vs image interpolation
                     {
                         pad = 5f;

@@ -130,7 +130,7 @@ namespace Nordetro.PROLandscape.DataLayer.Services
             {
                 // -1 is the fallback locale on failure, so callers can tell it apart from a locale
                 // the repository returns.
-                var result = new ServiceResult<int>(false, (int)-1);
+                var result = new ServiceResult<int>(false, -1);
                 result.CaptureErrors(ex);
                 return result;
             }

@@ -547,7 +547,7 @@ namespace FastReport
         /// </summary>
         public static decimal QuantityNumber(bool deliveryTax, decimal deliveryCharge, double deliveryQuantity)
         {
-            if (deliveryTax) return (decimal)0;
+            if (deliveryTax) return 0;
 
             return deliveryCharge * Convert.ToDecimal(deliveryQuantity);
             
@@ -565,7 +565,7 @@ namespace FastReport
         public static decimal TaxCalc(bool taxExempt , decimal extendedTaxable, double taxRate)
         {
             // An exempt customer pays no tax, whatever the taxable amount.
-            if (taxExempt) return (decimal)0;
+            if (taxExempt) return 0;
 
             // taxRate is a percentage, so it is scaled by 0.01. Example: 200 taxable at rate 8.25
             // gives 16.50.

@@ -195,7 +195,7 @@ namespace FastReport
       {
         // "3" is the ParamQuoteID parameter expression, which selects the quote row used when no
         // other value is supplied; any other expression that matches no branch evaluates to null.
-        return expression == "3" ? (object) 3 : (object) null;
+        return expression == "3" ? (object) 3 : null;
       }
     }
 

@@ -136,8 +136,8 @@ namespace FastReport
       // The ParamQuoteID parameter's expression is the text "1", so this branch supplies that
       // parameter's value.
       if (expression == "1")
-        return (object) 1;
-      return (object) null;
+        return 1;
+      return null;
     }
 
     /// <summary>

@@ -104,7 +104,7 @@ namespace Battlehub.UIControls
         public void Remove(object item) { m_items = m_items.Cast<object>().Where(i => !Equals(i, item)).ToArray(); m_selected = m_selected.Where(i => !Equals(i, item)).ToArray(); }
         public VirtualizingTreeViewItem GetTreeViewItem(object item) => null;
         public object DropTarget { get; set; }
-        public ItemContainerData Insert(int index, object item) { Insert(index, (object)item, true); return new TreeViewItemContainerData { Item = item }; }
+        public ItemContainerData Insert(int index, object item) { Insert(index, item, true); return new TreeViewItemContainerData { Item = item }; }
         void Insert(int index, object item, bool _) { var l = m_items.Cast<object>().ToList(); l.Insert(Mathf.Clamp(index, 0, l.Count), item); m_items = l.ToArray(); }
         public void ExternalDrop() => DropTarget = null;
     }
