@@ -13,7 +13,7 @@ using Xunit;
 
 namespace PROLandscape.Tests
 {
-    /// <summary>One test per job of the main window that goes through the forms of issue 7.</summary>
+    /// <summary>One test per job of the main window that goes through its forms.</summary>
     public class FormsJobsTests : FormsJob
     {
         private static QuoteForm Editor()
