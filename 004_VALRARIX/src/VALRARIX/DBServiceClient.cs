@@ -56,7 +56,7 @@ namespace VALRARIX
 			m_pipe = new NamedPipeClientStream(".", pipeName, PipeDirection.InOut);
 		}
 
-		public void StartServerProcess(bool hisw, string fileName)
+		public void StartServerProcess(bool hide, string fileName)
 		{
 			// Auto-reset named event "DBService_Ready"; Connect waits for it before it opens the
 			// pipe.
@@ -66,7 +66,7 @@ namespace VALRARIX
 
 			// Hidden mode turns off shell execute, which redirecting output and suppressing the
 			// window require.
-			if (hisw)
+			if (hide)
 			{
 				process.StartInfo.RedirectStandardOutput = true;
 				process.StartInfo.UseShellExecute = false;
