@@ -3,6 +3,7 @@ using Nordetro.PROLandscape.DataLayer.Services.Models;
 using Nordetro.PROLandscape.DataLayer.Utilities;
 using Nordetro.PROLandscape.Exceptions;
 using Nordetro.PROLandscape.Properties;
+using Nordetro.PROLandscape.Repositories;
 using Nordetro.PROLandscape.Repositories.Models;
 using Nordetro.PROLandscape.Utilities;
 using System;
@@ -153,13 +154,13 @@ namespace Nordetro.PROLandscape.Forms
                 // codes in the search criteria.
                 switch (tempUint)
                 {
-                    case 0:
+                    case NameSelectionType.Contains:
                         containsRB.Checked = true;
                         break;
-                    case 1:
+                    case NameSelectionType.StartsWith:
                         beginsWIthRB.Checked = true;
                         break;
-                    case 2:
+                    case NameSelectionType.EndsWith:
                         endsWithRB.Checked = true;
                         break;
                     // Any other stored value, including the 3 that SaveSettings writes, selects
@@ -527,19 +528,19 @@ namespace Nordetro.PROLandscape.Forms
 
             if (containsRB.Checked)
             {
-                Settings.NameComparisonType = 0;
+                Settings.NameComparisonType = NameSelectionType.Contains;
             }
             else if (beginsWIthRB.Checked)
             {
-                Settings.NameComparisonType = 1;
+                Settings.NameComparisonType = NameSelectionType.StartsWith;
             }
             else if (endsWithRB.Checked)
             {
-                Settings.NameComparisonType = 2;
+                Settings.NameComparisonType = NameSelectionType.EndsWith;
             }
             else
             {
-                Settings.NameComparisonType = 3;
+                Settings.NameComparisonType = NameSelectionType.Exact;
             }
 
             // Stored as 1 or 0, and OnLoad treats any nonzero value as checked.
@@ -731,19 +732,19 @@ namespace Nordetro.PROLandscape.Forms
 
                     if (containsRB.Checked)
                     {
-                        criteria.NameSelectionType = 0;
+                        criteria.NameSelectionType = NameSelectionType.Contains;
                     }
                     else if (beginsWIthRB.Checked)
                     {
-                        criteria.NameSelectionType = 1;
+                        criteria.NameSelectionType = NameSelectionType.StartsWith;
                     }
                     else if (endsWithRB.Checked)
                     {
-                        criteria.NameSelectionType = 2;
+                        criteria.NameSelectionType = NameSelectionType.EndsWith;
                     }
                     else
                     {
-                        criteria.NameSelectionType = 3;
+                        criteria.NameSelectionType = NameSelectionType.Exact;
                     }
 
                     // The flag bits (31 and 30) are passed through with the item bits.
