@@ -229,7 +229,7 @@ namespace Nordetro.PROLandscape.DataLayer.Utilities
                     item.CompanyLogo = logoStream.ToArray();
                 }
                 // DescriptionFormat.None is stored as a null column. On load, a null column reads
-                // back as 6, not None.
+                // back as 6, which is None.
                 item.DescriptionOnQuote = source.DescriptionOnQuote != Services.Models.ClassModels.DescriptionFormat.None
                                               ? Convert.ToInt32(source.DescriptionOnQuote)
                                               : (int?)null;
