@@ -207,24 +207,9 @@ namespace Nordetro.PROLandscape.DataLayer.Services {
         {
             try
             {
-
-                // get the folders under this folder
-                foreach (IEntityFavorite favoriteFolder in repository.GetChildFavorites(folderid))
-                {
-                    // Subfolders are deleted without catching, so a nested failure stops this delete
-                    // and is reported in the value this method returns.
-                    this.DeleteFolderTree(favoriteFolder.FolderId, repository);
-                }
-
-                // get the items in this folder
-                foreach (IEntityFavoriteDetail favoriteDetail in repository.GetFavoriteDetails(folderid))
-                {
-                    // Items are deleted one at a time through the running repository.
-                    repository.DeleteFavoriteDetail(favoriteDetail.ItemId);
-                }
-
-                // delete the folder
-                repository.DeleteFavorite(folderid);
+                // The subfolders, the items and the folder are deleted without catching, so a
+                // nested failure stops this delete and is reported in the value this method returns.
+                this.DeleteFolderTree(folderid, repository);
 
                 //return a true, basically successful with no other records needed
                 return new ServiceResult(true);
@@ -240,16 +225,19 @@ namespace Nordetro.PROLandscape.DataLayer.Services {
 
         private void DeleteFolderTree(int folderid, IRepository repository)
         {
+            // get the folders under this folder
             foreach (IEntityFavorite favoriteFolder in repository.GetChildFavorites(folderid))
             {
                 this.DeleteFolderTree(favoriteFolder.FolderId, repository);
             }
 
+            // get the items in this folder; they are deleted one at a time through the running repository
             foreach (IEntityFavoriteDetail favoriteDetail in repository.GetFavoriteDetails(folderid))
             {
                 repository.DeleteFavoriteDetail(favoriteDetail.ItemId);
             }
 
+            // delete the folder
             repository.DeleteFavorite(folderid);
         }
 
