@@ -271,7 +271,7 @@ namespace VALRARIX
                 RunAction(picker =>
                 {
                     ControlPointSettings settings;
-                    if (TryGetOrCreateSettings(out settings))
+                    if (TryGetSettings(out settings, true))
                     {
                         settings.SetBool("Skip", value);
                     }
@@ -295,7 +295,7 @@ namespace VALRARIX
                 RunAction(picker =>
                 {
                     ControlPointSettings settings;
-                    if (TryGetOrCreateSettings(out settings))
+                    if (TryGetSettings(out settings, true))
                     {
                         settings.SetInt("SpeedMultiplier", (int)value);
                     }
@@ -319,7 +319,7 @@ namespace VALRARIX
                 RunAction(picker =>
                 {
                     ControlPointSettings settings;
-                    if (TryGetOrCreateSettings(out settings))
+                    if (TryGetSettings(out settings, true))
                     {
                         settings.SetInt("SpeedMultiplierEasing", (int)value);
                     }
@@ -343,7 +343,7 @@ namespace VALRARIX
                 RunAction(picker =>
                 {
                     ControlPointSettings settings;
-                    if (TryGetOrCreateSettings(out settings))
+                    if (TryGetSettings(out settings, true))
                     {
                         settings.SetInt("FadeMode", (int)value);
                     }
@@ -367,7 +367,7 @@ namespace VALRARIX
                 RunAction(picker =>
                 {
                     ControlPointSettings settings;
-                    if (TryGetOrCreateSettings(out settings))
+                    if (TryGetSettings(out settings, true))
                     {
                         settings.SetInt("FadeEasing", (int)value);
                     }
@@ -482,7 +482,7 @@ namespace VALRARIX
                 RunAction(picker =>
                 {
                     ControlPointSettings settings;
-                    if (TryGetOrCreateSettings(out settings))
+                    if (TryGetSettings(out settings, true))
                     {
                         settings.SetInt("RotationEasing", (int)value);
                     }
@@ -1337,16 +1337,16 @@ namespace VALRARIX
             return sceneWindow.Camera;
         }
 
-        private bool TryGetSettings(out ControlPointSettings settings)
+        private bool TryGetSettings(out ControlPointSettings settings, bool create = false)
         {
             settings = null;
 
             if (m_controlPointPicker.Selection != null)
             {
                 BaseSpline bs = m_controlPointPicker.Selection.GetSpline();
-                // False is passed to GetSettings, so a point with no settings yields null here.
-                // The getters then return their defaults instead of creating an entry.
-                settings = bs.GetSettings(m_controlPointPicker.Selection.Index, false);
+                // The getters pass no create flag, so a point with no settings yields null here
+                // and they return their defaults instead of creating an entry. The setters create it.
+                settings = bs.GetSettings(m_controlPointPicker.Selection.Index, create);
                 if (settings != null)
                 {
                     return true;
@@ -1354,17 +1354,6 @@ namespace VALRARIX
             }
             
             return false;
-        }
-
-        private bool TryGetOrCreateSettings(out ControlPointSettings settings)
-        {
-            settings = null;
-            if (m_controlPointPicker.Selection != null)
-            {
-                BaseSpline bs = m_controlPointPicker.Selection.GetSpline();
-                settings = bs.GetSettings(m_controlPointPicker.Selection.Index, true);
-            }
-            return settings != null;
         }
 
         public event Action StateChanged;
