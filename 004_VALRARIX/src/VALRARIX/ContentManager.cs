@@ -981,44 +981,36 @@ namespace VALRARIX
 
         private IEnumerator CoImportGameObject(ContentItem contentItem, ProjectAsyncOperation<Object> ao)
         {
-            try
+            ProjectAsyncOperation<Object> importAo = ImportGameObject(contentItem, false);
+            yield return importAo;
+
+            if (importAo.HasError)
             {
-                ProjectAsyncOperation<Object> importAo = ImportGameObject(contentItem, false);
-                yield return importAo;
-
-                if (importAo.HasError)
+                ao.Error = importAo.Error;
+                ao.IsCompleted = true;
+                if (Imported != null)
                 {
-                    ao.Error = importAo.Error;
-                    ao.IsCompleted = true;
-                    if (Imported != null)
-                    {
-                        Imported(ao.Error, contentItem);
-                    }
-                    yield break;
+                    Imported(ao.Error, contentItem);
                 }
-
-                GameObject result = (GameObject)importAo.Result;
-                m_contentMap.SetContentItem(result, contentItem);
-
-                // A bypassed model is returned as imported and never written to storage.
-                if (contentItem.BypassCache || contentItem.ModelBypassCache)
-                {
-                    ao.Result = importAo.Result;
-                    ao.Error = importAo.Error;
-                    ao.IsCompleted = true;
-                    if (Imported != null)
-                    {
-                        Imported(ao.Error, contentItem);
-                    }
-                    yield break;
-                }
-                StartCoroutine(CacheObject(contentItem, importAo.Result, ao));
-            }
-            finally
-            {
+                yield break;
             }
 
+            GameObject result = (GameObject)importAo.Result;
+            m_contentMap.SetContentItem(result, contentItem);
 
+            // A bypassed model is returned as imported and never written to storage.
+            if (contentItem.BypassCache || contentItem.ModelBypassCache)
+            {
+                ao.Result = importAo.Result;
+                ao.Error = importAo.Error;
+                ao.IsCompleted = true;
+                if (Imported != null)
+                {
+                    Imported(ao.Error, contentItem);
+                }
+                yield break;
+            }
+            StartCoroutine(CacheObject(contentItem, importAo.Result, ao));
         }
 
         private ProjectAsyncOperation<Object> ImportGameObject(ContentItem contentItem, bool preview)
