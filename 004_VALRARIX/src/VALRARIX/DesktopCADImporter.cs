@@ -2646,31 +2646,27 @@ namespace VALRARIX
         }
 
         /// <summary>
-        /// Chooses the scale the same way as CreateMissingRoofUVs, then calls it on the calling thread. It
-        /// always returns true.
+        /// Chooses the scale the same way as CreateMissingRoofUVs, then calls it on the calling
+        /// thread. It always returns true.
         /// </summary>
         private static Task<bool> CheckRoofUV(GameObject gameObject, PBMesh pbmesh, float scale = 1f, bool bForceSplit = false, bool bRemoveDoubles = false)
         {
-            Func<bool> roofUVPass = () =>
+            float pbScale = scale;
+
+            PBMesh pbm = gameObject.GetComponent<PBMesh>();
+            if (pbm != null)
             {
-                float pbScale = scale;
+                pbScale = pbm.GetAutoUnwrapSettingsScale();
+            }
 
-                PBMesh pbm = gameObject.GetComponent<PBMesh>();
-                if (pbm != null)
-                {
-                    pbScale = pbm.GetAutoUnwrapSettingsScale();
-                }
+            if (pbScale != scale)
+            {
+                scale = pbScale;
+            }
 
-                if (pbScale != scale)
-                {
-                    scale = pbScale;
-                }
+            CreateMissingRoofUVs(gameObject, scale, bForceSplit, bRemoveDoubles);
 
-                CreateMissingRoofUVs(gameObject, scale, bForceSplit, bRemoveDoubles);
-
-                return true;
-            };
-            return Task.FromResult(roofUVPass());
+            return Task.FromResult(true);
 
         }
 
