@@ -273,7 +273,8 @@ namespace Nordetro.PROLandscape.Repositories
 			// The database name is fixed, whatever the connection string names. The TO DISK path
 			// is opened by the SQL Server process, so the server's service account needs write
 			// access to it. INIT replaces an existing file of the same name, so a restore reads this
-			// backup set and not an older one. COPY_ONLY keeps this backup outside the regular backup sequence.
+			// backup set and not an older one. COPY_ONLY keeps this backup outside the regular backup
+			// sequence.
 			using (var c = new SqlCommand(@"BACKUP DATABASE PROLandscape TO DISK = @BackupFile WITH COPY_ONLY, INIT;", connection))
 			{
 				// Gives the same file name as BackupPrimary, for example version 3.7 gives
