@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.IO.Pipes;
 using System.Net;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 
 namespace DBService.Objects
@@ -11,7 +13,8 @@ namespace DBService.Objects
         public PipeStream BaseStream { get; private set; }
         public bool IsConnected { get; private set; }
 
-        private readonly BinaryFormatter _binaryFormatter = new BinaryFormatter();
+        // Any local process can write to the pipe, so only the types a message carries are read.
+        private readonly BinaryFormatter _binaryFormatter = new BinaryFormatter { Binder = new MessageBinder() };
 
         public PipeStreamReader(PipeStream stream)
         {
@@ -56,6 +59,26 @@ namespace DBService.Objects
         {
             var readLength = ReadLength();
             return readLength != 0 ? ReadObject(readLength) : null;
+        }
+    }
+
+    /// <summary>
+    /// Admits the message types of this assembly, the values a query row or scalar holds (primitives,
+    /// strings, decimals, dates, byte arrays, DBNull, object arrays and lists), and the exception a
+    /// failed request sends back; any other type in the stream is refused.
+    /// </summary>
+    internal sealed class MessageBinder : SerializationBinder
+    {
+        public override Type BindToType(string assemblyName, string typeName)
+        {
+            var type = Type.GetType(typeName + ", " + assemblyName);
+            var element = type != null && type.IsArray ? type.GetElementType() : type;
+            if (element != null && (element.Assembly == typeof(Message).Assembly || element.IsPrimitive
+                || element == typeof(object) || element == typeof(string) || element == typeof(decimal) || element == typeof(DateTime)
+                || element == typeof(DateTimeOffset) || element == typeof(TimeSpan) || element == typeof(Guid) || element == typeof(DBNull)
+                || element == typeof(List<object>) || typeof(Exception).IsAssignableFrom(element)))
+                return type;
+            throw new SerializationException("The pipe does not accept the type " + typeName);
         }
     }
 }
