@@ -50,30 +50,36 @@ namespace Battlehub.Storage.Surrogates.Battlehub.MeshDeformer3
             get;
             set;
         }
-        /// <summary>
-        /// Carries no ProtoMember or Key attribute, so neither serializer stores it and Serialize
-        /// never fills it.
-        /// </summary>
+        [ProtoMember(6)]
+        [Key(6)]
         public SerializableArray<UnityEngine.Vector3> LocalControlPoints
         {
             get;
             set;
         }
+        [ProtoMember(7)]
+        [Key(7)]
         public bool IsLooping
         {
             get;
             set;
         }
+        [ProtoMember(8)]
+        [Key(8)]
         public bool IsSelectable
         {
             get;
             set;
         }
+        [ProtoMember(9)]
+        [Key(9)]
         public bool ShowTerminalPoints
         {
             get;
             set;
         }
+        [ProtoMember(10)]
+        [Key(10)]
         public TID[] Settings
         {
             get;
@@ -102,8 +108,8 @@ namespace Battlehub.Storage.Surrogates.Battlehub.MeshDeformer3
         }
 
         /// <summary>
-        /// Only the id pair and the five attributed settings are copied; the remaining properties
-        /// stay at their defaults in saved data.
+        /// Copies the id pair and every attributed property; the control point settings are kept as
+        /// the ids of their objects.
         /// </summary>
         public ValueTask Serialize(object obj, ISerializationContext<TID> ctx)
         {
@@ -115,6 +121,11 @@ namespace Battlehub.Storage.Surrogates.Battlehub.MeshDeformer3
             gameObjectId = idMap.GetOrCreateID(tmp.gameObject);
             Axis = tmp.Axis;
             Approximation = tmp.Approximation;
+            LocalControlPoints = tmp.LocalControlPoints;
+            IsLooping = tmp.IsLooping;
+            IsSelectable = tmp.IsSelectable;
+            ShowTerminalPoints = tmp.ShowTerminalPoints;
+            Settings = idMap.GetOrCreateIDs<TID>(tmp.Settings);
             PointsPerSegment = tmp.PointsPerSegment;
             IsOriginalMeshVisible = tmp.IsOriginalMeshVisible;
             enabled = tmp.enabled;
@@ -127,6 +138,11 @@ namespace Battlehub.Storage.Surrogates.Battlehub.MeshDeformer3
             global::Battlehub.MeshDeformer3.Deformer tmp = ctx.IDMap.GetComponent<global::Battlehub.MeshDeformer3.Deformer, TID>(id, gameObjectId);
             tmp.Axis = Axis;
             tmp.Approximation = Approximation;
+            tmp.LocalControlPoints = LocalControlPoints;
+            tmp.IsLooping = IsLooping;
+            tmp.IsSelectable = IsSelectable;
+            tmp.ShowTerminalPoints = ShowTerminalPoints;
+            tmp.Settings = ctx.IDMap.GetObjects<global::Battlehub.Spline3.ControlPointSettings, TID>(Settings, true);
             tmp.PointsPerSegment = PointsPerSegment;
             tmp.IsOriginalMeshVisible = IsOriginalMeshVisible;
             tmp.enabled = enabled;
