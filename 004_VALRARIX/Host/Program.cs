@@ -336,6 +336,19 @@ namespace VALRARIX.Host
             PrintFile(path);
             Import("MenuFile/Import 3D Model", path);
             PrintScene("MenuFile/Import 3D Model " + Path.GetFileName(path));
+            // A selection whose first object has no mesh: the bench is exported.
+            Editor.Selection.objects = new UnityEngine.Object[] { Find("Directional Light"), Find("Bench.obj") };
+            Console.WriteLine("  selected: " + string.Join(", ", Editor.Selection.gameObjects.Select(g => g.name)));
+            path = Path.Combine(work, "selection-export.glb");
+            SFB.StandaloneFileBrowser.UserChoices.Enqueue(path);
+            Click("MenuEdit/Export As GLB");
+            SFB.StandaloneFileBrowser.UserChoices.Clear();
+            WaitIdle();
+            RunFrames(10);
+            PrintFile(path);
+            if (!File.Exists(path)) return;
+            Import("MenuFile/Import 3D Model", path);
+            PrintScene("MenuFile/Import 3D Model " + Path.GetFileName(path));
         }
 
         static void Content(string work)

@@ -136,6 +136,15 @@ namespace VALRARIX.Host.Tests
         }
 
         [Fact]
+        public void SelectionWhoseFirstObjectHasNoMeshExportsTheMeshedOnes()
+        {
+            string output = Try("glb");
+            output = output.Substring(output.IndexOf("selected: Directional Light, Bench.obj"));
+            Assert.Matches(@"selection-export\.glb: [1-9]\d* bytes", output);
+            Assert.Contains("selection-export.glb at (0.00, 1.00, 0.00) [mesh 24 vertices 12 triangles; materials wood]", output);
+        }
+
+        [Fact]
         public void AddedContentViewListsTheFolderAndSurvivesClearingTheCache()
         {
             string output = Try("content");

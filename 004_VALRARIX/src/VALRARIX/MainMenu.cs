@@ -1071,7 +1071,7 @@ namespace VALRARIX
                     return;
                 }
                 // fgos is indexed like the selection. Objects with no usable mesh leave a null
-                // slot, and the exporter receives those nulls.
+                // slot, which is dropped before the export.
                 GameObject[] fgos = new GameObject[mrte.Selection.objects.Length];
 
                 var objects = mrte.Selection.objects;
@@ -1097,8 +1097,8 @@ namespace VALRARIX
                         }
                     }
                 }
-                // Only the first slot is checked. If the first selected object has no mesh,
-                // nothing is exported even when later ones do.
+                // With the null slots dropped, fgos[0] is the first selected object with a mesh.
+                fgos = fgos.Where(fgo => fgo != null).ToArray();
                 if (fgos != null && fgos.Length > 0 && fgos[0] != null)
                 {
                     RenderTextureCamera.SkipFrames = 5;
