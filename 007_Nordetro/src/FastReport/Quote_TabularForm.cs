@@ -129,8 +129,8 @@ namespace FastReport
       // this is evaluated.
       if (expression == "TotalCalc([SumExtendedTaxable],[SumExtendedExempt],[SumTax])")
         return TotalCalc((decimal)Report.GetTotalValue("SumExtendedTaxable"), (decimal)Report.GetTotalValue("SumExtendedExempt"), (double)Report.GetTotalValue("SumTax"));
-      // This is the Expression of the ParamQuoteID parameter. It supplies the value for the
-      // QuoteID command parameter when the caller sets nothing else.
+      // Literal expression 1140. ParamQuoteID carries no expression, so the caller's value
+      // supplies the QuoteID command parameter.
       if (expression == "1140")
         return 1140;
       return null;
@@ -1338,7 +1338,7 @@ namespace FastReport
         <Column Name=""Subtotal"" Enabled=""false"" DataType=""System.String""/>
       </TableDataSource>
     </OdbcDataConnection>
-    <Parameter Name=""ParamQuoteID"" DataType=""System.Int32"" Expression=""1140""/>
+    <Parameter Name=""ParamQuoteID"" DataType=""System.Int32""/>
     <Total Name=""SumTax"" Expression=""[QuoteHeader.Tax]"" Evaluator=""Data1""/>
     <Total Name=""SumExtendedTaxable"" Expression=""[QuoteHeader.ExtendedTaxable]"" Evaluator=""Data1"" PrintOn=""GroupFooter2""/>
     <Total Name=""SumExtendedExempt"" Expression=""[QuoteHeader.ExtendedExempt]"" Evaluator=""Data1"" PrintOn=""GroupFooter2""/>
