@@ -73,7 +73,7 @@ namespace PROLandscape.Tests
             {
                 Assert.NotEmpty(Texts("Prompt_CoverPagewithPictureJobDescription"));
                 Assert.Contains("Red Maple", Texts("Prompt_ProjectProfitReport"));
-                Assert.Contains(DateTime.Today.ToString(), Texts("Prompt_MaterialList"));
+                Assert.Contains(DateTime.Today.ToString("d"), Texts("Prompt_MaterialList"));
                 Assert.Contains("Red Maple", Texts("Other_PriceList"));
                 Assert.Contains("$40.00", Texts("Other_PriceList"));
                 Assert.Contains(DateTime.Today.ToString("MM/dd/yyyy"), Texts("Other_CustomerListTabular"));
