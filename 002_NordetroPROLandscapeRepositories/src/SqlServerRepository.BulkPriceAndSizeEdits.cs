@@ -74,7 +74,7 @@ namespace Nordetro.PROLandscape.Repositories
                 "\r\n                     from [Prices] as p" +
                 "\r\n                    inner join [Objects] as o on o.ObjectId = p.ObjectId" +
                 "\r\n                    where o.SubcategoryId = @SubcategoryId" +
-                "\r\n                      and p.SizeOrUnit = @SizeOrUnit)", this.connection))
+                "\r\n                      and replace(replace(p.SizeOrUnit, '&amp;#39;', ''''), '&amp;quot;', '\"') = @SizeOrUnit)", this.connection))
             {
                 c.Parameters.AddValue("@SubcategoryId", subcategoryid);
                 c.Parameters.AddValue("@SizeOrUnit", 50, sizeorunit);
@@ -108,7 +108,7 @@ namespace Nordetro.PROLandscape.Repositories
                 "\r\n                     from [Prices] as p" +
                 "\r\n                    inner join [Objects] as o on o.ObjectId = p.ObjectId" +
                 "\r\n                    where o.ObjectId = @ObjectId" +
-                "\r\n                      and p.SizeOrUnit = @SizeOrUnit)", this.connection))
+                "\r\n                      and replace(replace(p.SizeOrUnit, '&amp;#39;', ''''), '&amp;quot;', '\"') = @SizeOrUnit)", this.connection))
             {
                 c.Parameters.AddValue("@ObjectId", productid);
                 c.Parameters.AddValue("@SizeOrUnit", 50, sizeorunit);
@@ -290,7 +290,7 @@ namespace Nordetro.PROLandscape.Repositories
                 "\r\n  from [Prices] as p" +
                 "\r\n inner join [Objects] as o on O.ObjectId = p.ObjectId" +
                 "\r\n where o.SubcategoryId = @SubcategoryId" +
-                "\r\n   and p.SizeOrUnit = @SizeOrUnit )", this.connection))
+                "\r\n   and replace(replace(p.SizeOrUnit, '&amp;#39;', ''''), '&amp;quot;', '\"') = @SizeOrUnit )", this.connection))
             {
                 c.Parameters.AddValue("@SubcategoryId", subcateogryId);
                 c.Parameters.AddValue("@SizeOrUnit", 50, size);
@@ -489,7 +489,7 @@ namespace Nordetro.PROLandscape.Repositories
                 "\r\n                       inner join [Objects] as o on o.[ObjectID] = p.[ObjectID]" +
                 "\r\n                       inner join [Subcategories] as s on s.[SubcategoryID] = o.[SubcategoryID]" +
                 "\r\n                       inner join [Categories] as c on c.[CategoryID] = s.[CategoryID]" +
-                "\r\n                       where p.[SizeOrUnit] in (";
+                "\r\n                       where replace(replace(p.[SizeOrUnit], '&amp;#39;', ''''), '&amp;quot;', '\"') in (";
 
             // Each size gets its own numbered placeholder (@SizeOrUnit0, @SizeOrUnit1, ...). The
             // number is taken from sizeOrUnits.Count before the value is added, so placeholder i
@@ -655,7 +655,7 @@ namespace Nordetro.PROLandscape.Repositories
                 "\r\n                       inner join [Objects] as o on o.[ObjectID] = p.[ObjectID]" +
                 "\r\n                       inner join [Subcategories] as s on s.[SubcategoryID] = o.[SubcategoryID]" +
                 "\r\n                       inner join [Categories] as c on c.[CategoryID] = s.[CategoryID]" +
-                "\r\n                       where p.[SizeOrUnit] = @oldSizeOrUnit";
+                "\r\n                       where replace(replace(p.[SizeOrUnit], '&amp;#39;', ''''), '&amp;quot;', '\"') = @oldSizeOrUnit";
 
             // The opening parenthesis keeps the OR-joined id conditions together, so the size
             // match applies to all of them rather than only to the first.

@@ -228,7 +228,7 @@ from [Pictures] where [PictureID] = @PictureID";
  inner join [Objects] as o on o.[ObjectID] = p.[ObjectID]
  inner join [Subcategories] as s on s.[SubcategoryID] = o.[SubcategoryID]
  inner join [Categories] as c on c.[CategoryID] = s.[CategoryID]
- where p.[SizeOrUnit] = replace(replace(@SizeOrUnit, '&amp;#39', ''''), '&amp;quot;', '""')
+ where replace(replace(p.[SizeOrUnit], '&amp;#39;', ''''), '&amp;quot;', '""') = @SizeOrUnit
    and (";
 			if (products.Count > 0)
 			{
@@ -293,8 +293,8 @@ from [Pictures] where [PictureID] = @PictureID";
 
 			using (SqlCommand cmd = new SqlCommand(cmdText, connection))
 			{
-				// The size is decoded here and the SQL replace decodes it again. Both turn the
-				// encoded forms into a quote or an apostrophe. The parameter is sized to 50
+				// The size is decoded here and the SQL replace decodes the stored size. Both turn
+				// the encoded forms into a quote or an apostrophe. The parameter is sized to 50
 				// characters.
 				cmd.Parameters.AddValue("@SizeOrUnit", 50, size.Replace("&amp;#39;", "'").Replace("&amp;#39", "'").Replace("&amp;quot;", "\""));
 				using (SqlDataReader reader = cmd.ExecuteReader())

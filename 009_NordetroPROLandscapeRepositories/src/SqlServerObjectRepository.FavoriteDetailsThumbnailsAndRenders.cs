@@ -443,7 +443,7 @@ update Prices
                      from [Prices] as p
                     inner join [Objects] as o on o.ObjectId = p.ObjectId
                     where o.SubcategoryId = @SubcategoryId
-                      and p.SizeOrUnit = @SizeOrUnit)";
+                      and replace(replace(p.SizeOrUnit, '&amp;#39;', ''''), '&amp;quot;', '""') = @SizeOrUnit)";
             using (var comm = new SqlCommand(sql, connection))
             {
                 comm.Parameters.AddValue("@SubcategoryId", subcategoryid);
@@ -486,7 +486,7 @@ update Prices
                      from [Prices] as p
                     inner join [Objects] as o on o.ObjectId = p.ObjectId
                     where o.ObjectId = @ObjectId
-                      and p.SizeOrUnit = @SizeOrUnit)";
+                      and replace(replace(p.SizeOrUnit, '&amp;#39;', ''''), '&amp;quot;', '""') = @SizeOrUnit)";
             using (var comm = new SqlCommand(sql2, connection))
             {
                 comm.Parameters.AddValue("@ObjectId", productid);
@@ -690,7 +690,7 @@ update Prices
                        inner join [Objects] as o on o.[ObjectID] = p.[ObjectID]
                        inner join [Subcategories] as s on s.[SubcategoryID] = o.[SubcategoryID]
                        inner join [Categories] as c on c.[CategoryID] = s.[CategoryID]
-                       where p.[SizeOrUnit] in (";
+                       where replace(replace(p.[SizeOrUnit], '&amp;#39;', ''''), '&amp;quot;', '""') in (";
 
             bool bFirstSize = true;
             List<string> sizeValues = new List<string>();
@@ -705,7 +705,8 @@ update Prices
                 // loop below uses.
                 sql += "@SizeOrUnit" + sizeValues.Count;
                 // Entity text left in a size string is turned back into an apostrophe or a double
-                // quote before binding, so the value compares against the stored text.
+                // quote before binding, so the value compares against the stored text, which the
+                // query decodes the same way.
                 sizeValues.Add(sizeStr.Replace("&amp;#39;", "'").Replace("&amp;quot;", "\""));
             }
 

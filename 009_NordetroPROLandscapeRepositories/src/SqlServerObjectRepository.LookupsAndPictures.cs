@@ -221,15 +221,15 @@ namespace Nordetro.PROLandscape.Repositories
     public void DeleteSize(int subcateogryId, string size)
     {
       // Removes every price row with this size from all products in the subcategory, not from a
-      // single product. Matching is exact on SizeOrUnit, and nothing is raised when no row
-      // matches.
+      // single product. Matching is exact on SizeOrUnit with its encoded apostrophes and quotes
+      // decoded, as GetSizes lists it, and nothing is raised when no row matches.
       using (var command = new SqlCommand(@"delete from [Prices]
  where [PriceId] in (
 select PriceId
   from [Prices] as p
  inner join [Objects] as o on O.ObjectId = p.ObjectId
  where o.SubcategoryId = @SubcategoryId
-   and p.SizeOrUnit = @SizeOrUnit )", connection))
+   and replace(replace(p.SizeOrUnit, '&amp;#39;', ''''), '&amp;quot;', '""') = @SizeOrUnit )", connection))
       {
         command.Parameters.AddValue("@SubcategoryId", subcateogryId);
         // Size parameter of length 50; longer values are truncated before matching.

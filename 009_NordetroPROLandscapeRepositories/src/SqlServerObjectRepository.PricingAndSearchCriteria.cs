@@ -22,7 +22,7 @@ namespace Nordetro.PROLandscape.Repositories
                        inner join [Objects] as o on o.[ObjectID] = p.[ObjectID]
                        inner join [Subcategories] as s on s.[SubcategoryID] = o.[SubcategoryID]
                        inner join [Categories] as c on c.[CategoryID] = s.[CategoryID]
-                       where p.[SizeOrUnit] = @oldSizeOrUnit";
+                       where replace(replace(p.[SizeOrUnit], '&amp;#39;', ''''), '&amp;quot;', '""') = @oldSizeOrUnit";
 
             // The three ID filters are joined with "or" inside this group, so a price row matches
             // if its product, its subcategory or its category is listed. The size test is and-ed
@@ -248,7 +248,7 @@ namespace Nordetro.PROLandscape.Repositories
                        inner join [Objects] as o on o.[ObjectID] = p.[ObjectID]
                        inner join [Subcategories] as s on s.[SubcategoryID] = o.[SubcategoryID]
                        inner join [Categories] as c on c.[CategoryID] = s.[CategoryID]
-                       where p.[SizeOrUnit] in (";
+                       where replace(replace(p.[SizeOrUnit], '&amp;#39;', ''''), '&amp;quot;', '""') in (";
             // Each size gets its own numbered parameter, @sizeOrUnit0, @sizeOrUnit1 and so on. The
             // number is values.Count before the add, so names and values stay paired by index.
             bool first = true;
@@ -261,8 +261,8 @@ namespace Nordetro.PROLandscape.Repositories
                     first = false;
                 query += "@sizeOrUnit" + values.Count;
                 // Turns the encoded apostrophe and quote forms back into plain characters, so the
-                // text compared matches what is stored. For example, "3&amp;quot; pot" becomes 3"
-                // pot.
+                // text compared matches the stored text, which the query decodes the same way. For
+                // example, "3&amp;quot; pot" becomes 3" pot.
                 values.Add(str.Replace("&amp;#39;", "\'").Replace("&amp;quot;", "\""));
             }
             // As in UpdateSizes, at least one ID list must be non-empty, or "and()" breaks the

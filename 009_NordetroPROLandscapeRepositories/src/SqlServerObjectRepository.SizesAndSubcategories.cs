@@ -134,7 +134,7 @@ namespace Nordetro.PROLandscape.Repositories
  inner join [Objects] as o on o.[ObjectID] = p.[ObjectID]
  inner join [Subcategories] as s on s.[SubcategoryID] = o.[SubcategoryID]
  inner join [Categories] as c on c.[CategoryID] = s.[CategoryID]
- where p.[SizeOrUnit] = replace(replace(@SizeOrUnit, '&amp;#39', ''''), '&amp;quot;', '""')
+ where replace(replace(p.[SizeOrUnit], '&amp;#39;', ''''), '&amp;quot;', '""') = @SizeOrUnit
    and (";
             if (products.Count > 0)
             {

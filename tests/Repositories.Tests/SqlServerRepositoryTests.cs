@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using Nordetro.PROLandscape.Repositories.Exceptions;
 using Nordetro.PROLandscape.Repositories.Models;
@@ -176,6 +177,29 @@ namespace Repositories.Tests
 
             foreach (var sizes in new[] { Repository.GetSizes(1), Repository.GetSizesByProduct(productId) })
                 Assert.Equal(new[] { "1' pot*", "5 gal" }, sizes.Select(s => s.SizeOrUnit + (s.Default ? "*" : "")).OrderBy(s => s));
+        }
+
+        [Fact]
+        public void Sizes_StoredEncoded_AreCountedChangedAndDeletedByTheTextGetSizesShows()
+        {
+            var product = EntityFactory.Get<IEntityProduct>();
+            product.SubcategoryId = 1;
+            product.CommonName = "Boxwood";
+            int? productId = Repository.InsertProduct(product);
+            foreach (var size in new[] { "1&amp;#39; pot", "3&amp;quot; pot" })
+            {
+                var price = EntityFactory.Get<IEntityPrice>();
+                price.ObjectId = productId;
+                price.SizeOrUnit = size;
+                Repository.InsertPrice(price);
+            }
+            var none = new List<int>();
+            var products = new List<int> { productId.Value };
+
+            Assert.Equal(new[] { 1, 1 }, Repository.GetSizes(none, none, products).Select(s => Repository.GetSizeCount(none, none, products, s.SizeOrUnit)));
+            Repository.UpdateSizes(none, none, products, "3\" pot", "5 gal");
+            Repository.DeleteSizes(none, none, products, new List<string> { "1' pot" });
+            Assert.Equal("5 gal", Repository.GetSizes(none, none, products).Single().SizeOrUnit);
         }
 
         [Fact]
