@@ -83,5 +83,22 @@ namespace PROLandscape.Tests
 
             Assert.Empty(errors);
         }
+
+        [Fact]
+        public void LanguageMenuNamesFrenchOfFrance()
+        {
+            // The catalogue's texts in French (France), locale 1036, beside the English ones.
+            using (var connection = new System.Data.Odbc.OdbcConnection(Settings.ObjectDatabaseConnectionString))
+            using (var command = new System.Data.Odbc.OdbcCommand("insert into InfoTranslation (InfoID, LocaleID, TranslationID) values (11, 1036, 13)", connection))
+            {
+                connection.Open();
+                command.ExecuteNonQuery();
+            }
+
+            var errors = Start(new[] { "-embedding" }, null, WhenIdle(() =>
+                Assert.Equal(new[] { "English United States", "French France" }, MenuItem("languageMenu").DropDownItems.Cast<ToolStripItem>().Select(i => i.Text))));
+
+            Assert.Empty(errors);
+        }
     }
 }

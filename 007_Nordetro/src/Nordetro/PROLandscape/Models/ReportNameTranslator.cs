@@ -175,6 +175,8 @@ namespace Nordetro.PROLandscape.Models
                     return RegionalStrings.LANGUAGE_FRENCH_CONGO;
                 case 12300:	//French - Cote
                     return RegionalStrings.LANGUAGE_FRENCH_COTE;
+                case 1036: //French - France
+                    return RegionalStrings.LANGUAGE_FRENCH_FRANCE;
                 case 15372:	//French - Haiti
                     return RegionalStrings.LANGUAGE_FRENCH_HAITI;
                 case 5132: //French - Luxembourg
