@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
 using System.Linq;
@@ -101,6 +102,57 @@ namespace PROLandscape.Tests
             {
                 var folder = service.GetRootFavoritesFolders().Result.Single(f => f.Name == "Shade");
                 Assert.Equal("Red Maple", service.GetDetailsForFolder(folder.FolderId).Result.Single().CommonName);
+            }
+        }
+
+        [Fact]
+        public void ImportFavoritesFromADatabaseAddsTheFolderAndItsFavorite()
+        {
+            // A favorite of the user's own product and picture (no PLOID or PLPID).
+            AddFavorite("Shade", NewProduct("Red Maple", "5 gal", 40m));
+
+            var errors = ImportFavoritesOfACopy("Shade");
+
+            Assert.Empty(errors);
+            using (var service = new FavoriteService())
+            {
+                var folder = service.GetRootFavoritesFolders().Result.Single(f => f.Name == "Shade");
+                Assert.Equal("Red Maple", service.GetDetailsForFolder(folder.FolderId).Result.Single().CommonName);
+            }
+        }
+
+        /// <summary>
+        /// Imports the favorites of another database: a copy of this catalogue's object file, whose
+        /// root folder of the name is then deleted here. The DSN names the copy, as the SQLite driver
+        /// takes its file from Database, not from the dialog's DBQ.
+        /// </summary>
+        private List<string> ImportFavoritesOfACopy(string rootFolder)
+        {
+            string other = Path.Combine(Folder, "Other");
+            Directory.CreateDirectory(other);
+            File.Copy(Path.Combine(Settings.DatabasePath, "PROLand-Object.db"), Path.Combine(other, "PROLand-Object.db"));
+            using (var service = new FavoriteService())
+            {
+                Assert.True(service.DeleteFavoriteFolder(service.GetRootFavoritesFolders().Result.Single(f => f.Name == rootFolder).FolderId).Success);
+            }
+            string ini = Environment.GetEnvironmentVariable("ODBCSYSINI");
+            File.Copy(Path.Combine(ini, "odbcinst.ini"), Path.Combine(other, "odbcinst.ini"));
+            File.WriteAllText(Path.Combine(other, "odbc.ini"),
+                File.ReadAllText(Path.Combine(ini, "odbc.ini")).Replace("Driver = SQLite3", "Driver = SQLite3\nDatabase = " + Path.Combine(other, "PROLand-Object.db")));
+            Environment.SetEnvironmentVariable("ODBCSYSINI", other);
+            try
+            {
+                return Run("favoritesToolStripMenuItem",
+                    On<ImportFavorites>(f =>
+                    {
+                        Find<RadioButton>(f, "databaseRB").Checked = true;
+                        Find<PickerControl>(f, "databaseFilePicker").Text = Path.Combine(other, "PROLand-Object.accdb");
+                        Click(f, "okBtm");
+                    }));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("ODBCSYSINI", ini);
             }
         }
 

@@ -625,8 +625,10 @@ namespace Nordetro.PROLandscape.Forms
                             valueList.Add(new KeyValuePair<string, object>("BotanicalName", string.Empty));
                             valueList.Add(new KeyValuePair<string, object>("Classification", string.Empty));
                             valueList.Add(new KeyValuePair<string, object>("PictureFileName", reader.GetString(reader.GetOrdinal("PictureFileName"))));
-                            valueList.Add(new KeyValuePair<string, object>("PLPID", reader.GetInt32(reader.GetOrdinal("PLPID"))));
-                            valueList.Add(new KeyValuePair<string, object>("PLOID", reader.GetInt32(reader.GetOrdinal("PLOID"))));
+                            // A picture or product added by the user has no PLPID or PLOID: 0, as
+                            // in the query above.
+                            valueList.Add(new KeyValuePair<string, object>("PLPID", reader.IsDBNull(reader.GetOrdinal("PLPID")) ? 0 : reader.GetInt32(reader.GetOrdinal("PLPID"))));
+                            valueList.Add(new KeyValuePair<string, object>("PLOID", reader.IsDBNull(reader.GetOrdinal("PLOID")) ? 0 : reader.GetInt32(reader.GetOrdinal("PLOID"))));
 
                             IFavoriteDetail favorite = DataFactory.Get<IFavoriteDetail>(new ConstructorArgument("args", valueList));
                             detail.Add(favorite);
