@@ -121,6 +121,35 @@ namespace PROLandscape.Tests
             }
         }
 
+        [Fact]
+        public void ImportFavoritesFromADatabaseAddsAnEmptyFolderAsParentOfItsSubfolder()
+        {
+            IPrice maple = NewProduct("Red Maple", "5 gal", 40m);
+            int shade = AddFolder("Shade");
+            using (var service = new FavoriteService())
+            {
+                var maples = DataFactory.Get<IFavoriteFolder>();
+                maples.Name = "Maples";
+                maples.ParentId = shade;
+                var detail = DataFactory.Get<IFavoriteDetail>();
+                detail.FolderId = service.InsertFavoriteFolder(maples).Result.FolderId;
+                detail.ObjectId = maple.ObjectId;
+                detail.PictureId = NewPicture(maple);
+                Assert.True(service.InsertFavoriteDetail(detail).Success);
+            }
+
+            var errors = ImportFavoritesOfACopy("Shade");
+
+            Assert.Empty(errors);
+            using (var service = new FavoriteService())
+            {
+                var folder = service.GetRootFavoritesFolders().Result.Single(f => f.Name == "Shade");
+                var maples = service.GetChildFavoritesFolders(folder.FolderId).Result.Single();
+                Assert.Equal("Maples", maples.Name);
+                Assert.Equal("Red Maple", service.GetDetailsForFolder(maples.FolderId).Result.Single().CommonName);
+            }
+        }
+
         /// <summary>
         /// Imports the favorites of another database: a copy of this catalogue's object file, whose
         /// root folder of the name is then deleted here. The DSN names the copy, as the SQLite driver

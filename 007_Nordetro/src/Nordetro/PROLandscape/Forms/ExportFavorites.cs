@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.IO;
 using Nordetro.PROLandscape.UserControls;
 using Nordetro.PROLandscape.DataLayer.Services;
+using Nordetro.PROLandscape.DataLayer.Utilities;
 using Nordetro.PROLandscape.Utilities;
 using DataLayerModels = Nordetro.PROLandscape.DataLayer.Services.Models;
 using System.Xml;
@@ -55,7 +56,8 @@ namespace Nordetro.PROLandscape.Forms
         }
         /// <summary>
         /// Writes every favorite to a single flat XML file, one Favorite element per favorite
-        /// entry. The folder tree can be rebuilt from the FolderID and ParentID values.
+        /// entry and a blank one for an empty folder with subfolders. The folder tree can be
+        /// rebuilt from the FolderID and ParentID values.
         /// </summary>
         private void OnOkClick(object sender, EventArgs e)
         {
@@ -101,17 +103,24 @@ namespace Nordetro.PROLandscape.Forms
         /// <summary>
         /// Walks one folder and all of its subfolders depth-first. The folder's own entries are
         /// added before its subfolders are visited. A folder with no entries adds no element of its
-        /// own. Recursion depth equals how deeply the folders are nested.
+        /// own unless it has subfolders. Recursion depth equals how deeply the folders are nested.
         /// </summary>
         private void CollectFavoriteInfo(XmlDocument myFile, DataLayerModels.IFavoriteFolder folder, IFavoriteService service)
         {
             IServiceResult<List<DataLayerModels.IFavoriteDetail>> _details = service.GetDetailsForFolder(folder.FolderId);
+            IServiceResult<List<DataLayerModels.IFavoriteFolder>> subFolders = service.GetChildFavoritesFolders(folder.FolderId);
             if (_details.Success)
             {
                 // Only one element is named Favorites, the root, so the first match is always the
                 // root.
                 XmlElement myRoot = myFile.GetElementsByTagName("Favorites")[0]
                     as XmlElement;
+                // An empty folder with subfolders is written once with a blank favorite, so that
+                // an import adds it as their parent.
+                if (_details.Result.Count == 0 && subFolders.Success && subFolders.Result.Count > 0)
+                {
+                    _details.Result.Add(DataFactory.Get<DataLayerModels.IFavoriteDetail>());
+                }
                 foreach (DataLayerModels.IFavoriteDetail detail in _details.Result)
                 {
                     XmlElement myFavorite = myFile.CreateElement("Favorite");
@@ -157,7 +166,6 @@ namespace Nordetro.PROLandscape.Forms
                     myRoot.AppendChild(myFavorite);
                 }
             }
-            IServiceResult<List<DataLayerModels.IFavoriteFolder>> subFolders = service.GetChildFavoritesFolders(folder.FolderId);
             if (subFolders.Success)
             {
                 foreach (DataLayerModels.IFavoriteFolder subFolder in subFolders.Result)

@@ -182,7 +182,7 @@ namespace Nordetro.PROLandscape.Forms
             xdoc.Load(favoritesFilePicker.Text);
 
             // Only the first Favorites element is read. Each of its children is one favorite that
-            // also carries its folder data.
+            // also carries its folder data; an empty folder with subfolders comes as a blank one.
             XmlElement xelement = xdoc.GetElementsByTagName("Favorites")[0] as XmlElement;
 
             using (IFavoriteService service = ServiceLocator.Current.Get<IFavoriteService>())
@@ -260,6 +260,12 @@ namespace Nordetro.PROLandscape.Forms
                     MessageBox.Show(ErrorStrings.Error_DatabaseWriteError, ErrorStrings.Title_FatalError, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
+            }
+
+            // An entry with no item (an empty folder) imports only its folder.
+            if (string.IsNullOrEmpty(commonName))
+            {
+                return true;
             }
 
             // Check if the favorite exist
@@ -670,13 +676,20 @@ namespace Nordetro.PROLandscape.Forms
                 {
                     import.ParentId = -1;
                 }
-                // Only folders that contain items add entries. An empty folder is walked for its
-                // subfolders but is never listed itself.
+                // Each item adds an entry. An empty folder is listed below only when it has
+                // subfolders.
                 importList.Add(import);
             }
 
             // Get the sub-folders
             List<IFavoriteFolder> folders = GetChildFavoritesFolders(folder.FolderId, connection);
+
+            // An empty folder with subfolders gets one entry with no item, so that it is imported
+            // before them as their parent.
+            if (detailed.Count == 0 && folders.Count > 0)
+            {
+                importList.Add(new FavoriteImport { FolderId = folder.FolderId, ParentId = folder.ParentId ?? -1, FolderName = folder.Name, FolderDate = folder.CreateDate });
+            }
 
             // Recurse the list
             foreach (IFavoriteFolder favorite in folders)
