@@ -612,11 +612,11 @@ namespace Nordetro.PROLandscape.Forms
                                 
                                 try
                                 {
-                                    Image image = Image.FromFile(path);
+                                    Image.FromFile(path).Dispose();
                                 }
                                 catch (Exception)
                                 {
-                                    Image image = Resources.NoImageAvailable;
+                                    Resources.NoImageAvailable.Dispose();
                                 }
                             }
 
