@@ -217,6 +217,45 @@ namespace PROLandscape.Tests
             }
         }
 
+        [Fact]
+        public async Task QuickBooksExportOfAQuoteThatCannotBeReadSendsNoEarlierFile()
+        {
+            NewQuote("Front Yard");
+            NewQuote("Back Yard", "Baker");
+            var server = new QuickBooksStandIn.Server(QuickBooksSettings.Port);
+            server.Start();
+            try
+            {
+                string realm = Guid.NewGuid().ToString("N");
+                using (var web = new WebClient())
+                {
+                    string code = (string)JObject.Parse(web.DownloadString(server.Prefix + "connect/oauth2?client_id=PROLandscape&realmId=" + realm))["code"];
+                    Assert.True(await new QuickBookService().LoginAsync(code, realm));
+                }
+                Assert.Empty(Run("quickBooksToolStripMenuItem", PickQuote("Front Yard"), On<ExportTypeDialog>(f => Click(f, "okButton")),
+                    WhenDone(f => Click(f, "okButton"))));
+
+                // Another program holds the quote database while the second quote is exported.
+                var holder = new Mono.Data.Sqlite.SqliteConnection("Data Source=" + Path.Combine(Settings.DatabasePath, "PROLand-Quote.db"));
+                var errors = Run("quickBooksToolStripMenuItem",
+                    PickQuote("Back Yard"),
+                    On<ExportTypeDialog>(f =>
+                    {
+                        holder.Open();
+                        using (var command = holder.CreateCommand()) { command.CommandText = "BEGIN EXCLUSIVE"; command.ExecuteNonQuery(); }
+                        Click(f, "okButton");
+                    }),
+                    WhenDone(f => { holder.Dispose(); Assert.Equal("Reading Quote Failed", Find<Label>(f, "labelSubTitle").Text); Click(f, "okButton"); }));
+
+                Assert.Empty(errors);
+                Assert.Equal("Adams, Ann", (string)server.Entities(realm, "Invoice").Single()["CustomerRef"]["name"]);
+            }
+            finally
+            {
+                server.Stop();
+            }
+        }
+
         /// <summary>
         /// QuickBookService reads its appSettings once. Under Mono this test domain's appSettings come back empty
         /// once the data layer has stored a price, so they are read as the test assembly loads.

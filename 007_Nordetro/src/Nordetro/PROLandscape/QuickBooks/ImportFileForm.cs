@@ -171,8 +171,8 @@ namespace Nordetro.PROLandscape.QuickBooks
                     var qbExportType = exportTypeDialog.SelectedQbExportType;
                     // The JSON files must be written before the export, because ExportToQuickBooks
                     // reads the invoice back from disk.
-                    GenerateJSONFile();
-                    ExportToQuickBooks(qbExportType);
+                    if (GenerateJSONFile())
+                        ExportToQuickBooks(qbExportType);
                 }
 
                 }
@@ -256,10 +256,11 @@ namespace Nordetro.PROLandscape.QuickBooks
       
 
         /// <summary>
-        /// Writes the quote as an invoice-shaped JSON file and then the customer file. If the quote
-        /// cannot be loaded, nothing is written and any earlier export file stays as it was.
+        /// Writes the quote as an invoice-shaped JSON file and then the customer file, and returns
+        /// whether it did. If the quote cannot be loaded, nothing is written, the failure is shown
+        /// with OK enabled, and false tells the caller not to export.
         /// </summary>
-        private void GenerateJSONFile()
+        private bool GenerateJSONFile()
         {
 
             using (var service = ServiceLocator.Current.Get<DataLayer.Services.IQuoteService>())
@@ -350,10 +351,11 @@ namespace Nordetro.PROLandscape.QuickBooks
                         writer.Write(jsonString);
                     }
                     GenerateCustomerJsonFile(quote);
-
+                    return true;
                 }
+                ShowProgress("Reading Quote Failed", string.Join(" ", serviceResult.Reasons), 0, 100, true);
             }
-         
+            return false;
         }
 
 
@@ -541,8 +543,8 @@ namespace Nordetro.PROLandscape.QuickBooks
             if (exportTypeDialog.ShowDialog() == DialogResult.OK)
             {
                 var qbExportType = exportTypeDialog.SelectedQbExportType;
-                GenerateJSONFile();
-                ExportToQuickBooks(qbExportType);
+                if (GenerateJSONFile())
+                    ExportToQuickBooks(qbExportType);
             }
         }
 
