@@ -256,6 +256,43 @@ namespace PROLandscape.Tests
             }
         }
 
+        [Fact]
+        public async Task QuickBooksExportTakesALineOfQuantityZero()
+        {
+            int id = NewQuote("Front Yard");
+            using (var service = new QuoteService())
+            {
+                var detail = service.GetQuote(id).Result.Details.Single();
+                detail.Quantity = 0;
+                Assert.True(service.UpdateQuoteDetail(detail).Success);
+            }
+            var server = new QuickBooksStandIn.Server(QuickBooksSettings.Port);
+            server.Start();
+            try
+            {
+                string realm = Guid.NewGuid().ToString("N");
+                using (var web = new WebClient())
+                {
+                    string code = (string)JObject.Parse(web.DownloadString(server.Prefix + "connect/oauth2?client_id=PROLandscape&realmId=" + realm))["code"];
+                    Assert.True(await new QuickBookService().LoginAsync(code, realm));
+                }
+
+                var errors = Run("quickBooksToolStripMenuItem",
+                    PickQuote("Front Yard"),
+                    On<ExportTypeDialog>(f => Click(f, "okButton")),
+                    WhenDone(f => { Assert.Equal("Invoice Created", Find<Label>(f, "labelSubTitle").Text); Click(f, "okButton"); }));
+
+                Assert.Empty(errors);
+                var line = server.Entities(realm, "Invoice").Single()["Line"].Single()["SalesItemLineDetail"];
+                Assert.Equal(0m, (decimal)line["Qty"]);
+                Assert.Equal(0m, (decimal)line["UnitPrice"]);
+            }
+            finally
+            {
+                server.Stop();
+            }
+        }
+
         /// <summary>
         /// QuickBookService reads its appSettings once. Under Mono this test domain's appSettings come back empty
         /// once the data layer has stored a price, so they are read as the test assembly loads.

@@ -362,7 +362,7 @@ namespace Nordetro.PROLandscape.QuickBooks
 
         /// <summary>
         /// Adds one sales line and adds its subtotal to the running total. Line numbers start at 1
-        /// and are also used as the line Id.
+        /// and are also used as the line Id. A line of quantity 0 gets a unit price of 0.
         /// </summary>
         private static void CreateLine(JsonArray lines, ref int lineNumber, ref decimal quoteTotal, IQuoteDetail detail)
         {
@@ -380,7 +380,7 @@ namespace Nordetro.PROLandscape.QuickBooks
                 {
                     "ItemRef", new JsonObject { { "name", detail.Description }, { "value", detail.ID } }
                 },
-                { "UnitPrice", (detail.SubTotal / (decimal)detail.Quantity!.Value) },
+                { "UnitPrice", detail.Quantity != 0 ? (detail.SubTotal / (decimal)detail.Quantity!.Value) : 0 },
                 { "Qty", detail.Quantity }
             };
 
