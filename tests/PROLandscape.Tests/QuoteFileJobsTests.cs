@@ -293,6 +293,53 @@ namespace PROLandscape.Tests
             }
         }
 
+        [Fact]
+        public async Task QuickBooksExportTaxesOnlyTheTaxableLines()
+        {
+            int id = NewQuote("Front Yard");
+            using (var service = new QuoteService())
+            {
+                var quote = service.GetQuote(id).Result;
+                quote.TaxRate = 10;
+                quote.Deposit = 50m;
+                Assert.True(service.UpdateQuote(quote).Success);
+                var args = new List<KeyValuePair<string, object>>
+                {
+                    new KeyValuePair<string, object>("QuoteId", id),
+                    new KeyValuePair<string, object>("Description", "Mulch"),
+                    new KeyValuePair<string, object>("Quantity", 1.0),
+                    new KeyValuePair<string, object>("OriginalListPrice", (decimal?)20m),
+                    new KeyValuePair<string, object>("TaxStatusMaterial", true),
+                    new KeyValuePair<string, object>("RowNumber", 2),
+                };
+                Assert.True(service.InsertQuoteDetail(DataFactory.Get<IQuoteDetail>(new Ninject.Parameters.ConstructorArgument("args", args))).Success);
+            }
+            var server = new QuickBooksStandIn.Server(QuickBooksSettings.Port);
+            server.Start();
+            try
+            {
+                string realm = Guid.NewGuid().ToString("N");
+                using (var web = new WebClient())
+                {
+                    string code = (string)JObject.Parse(web.DownloadString(server.Prefix + "connect/oauth2?client_id=PROLandscape&realmId=" + realm))["code"];
+                    Assert.True(await new QuickBookService().LoginAsync(code, realm));
+                }
+
+                var errors = Run("quickBooksToolStripMenuItem",
+                    PickQuote("Front Yard"),
+                    On<ExportTypeDialog>(f => Click(f, "okButton")),
+                    WhenDone(f => { Assert.Equal("Invoice Created", Find<Label>(f, "labelSubTitle").Text); Click(f, "okButton"); }));
+
+                Assert.Empty(errors);
+                // Red Maple 80 (not taxable), Mulch 20 (taxable), deposit -50: 10% of 20.
+                Assert.Equal(2m, (decimal)server.Entities(realm, "Invoice").Single()["TxnTaxDetail"]["TotalTax"]);
+            }
+            finally
+            {
+                server.Stop();
+            }
+        }
+
         /// <summary>
         /// QuickBookService reads its appSettings once. Under Mono this test domain's appSettings come back empty
         /// once the data layer has stored a price, so they are read as the test assembly loads.

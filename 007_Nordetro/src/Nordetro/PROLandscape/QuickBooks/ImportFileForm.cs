@@ -322,9 +322,10 @@ namespace Nordetro.PROLandscape.QuickBooks
 
                     // A missing tax rate counts as 0%, so the value below is never null.
                     double? taxrate = quote?.TaxRate == null ? 0 : quote?.TaxRate;
-                    // The rate is a percentage of the total after the deposit. For example, 1,000
+                    // The rate is a percentage of the lines marked taxable (TaxCodeRef TAX); lines
+                    // marked NON and the deposit are not taxed. For example, 1,000 of taxable lines
                     // at 8.25 gives a tax of 82.50.
-                    decimal taxAmount = (quoteTotal * (decimal)taxrate.Value) / 100;
+                    decimal taxAmount = (quote.Details.Where(d => d.TaxStatusMaterial).Sum(d => d.SubTotal) * (decimal)taxrate.Value) / 100;
                     txnTaxDetails.Add("TotalTax", taxAmount);
                     jsonObject.Add("TxnTaxDetail", txnTaxDetails);
                     // The final total includes tax: 1,000 + 82.50 = 1,082.50. The string
