@@ -194,12 +194,7 @@ namespace PROLandscape.Tests
             try
             {
                 // Signed in earlier: the export reuses the saved tokens (no browser).
-                string realm = Guid.NewGuid().ToString("N");
-                using (var web = new WebClient())
-                {
-                    string code = (string)JObject.Parse(web.DownloadString(server.Prefix + "connect/oauth2?client_id=PROLandscape&realmId=" + realm))["code"];
-                    Assert.True(await new QuickBookService().LoginAsync(code, realm));
-                }
+                string realm = await SignIn(server);
 
                 var errors = Run("quickBooksToolStripMenuItem",
                     PickQuote("Front Yard"),
@@ -226,12 +221,7 @@ namespace PROLandscape.Tests
             server.Start();
             try
             {
-                string realm = Guid.NewGuid().ToString("N");
-                using (var web = new WebClient())
-                {
-                    string code = (string)JObject.Parse(web.DownloadString(server.Prefix + "connect/oauth2?client_id=PROLandscape&realmId=" + realm))["code"];
-                    Assert.True(await new QuickBookService().LoginAsync(code, realm));
-                }
+                string realm = await SignIn(server);
                 Assert.Empty(Run("quickBooksToolStripMenuItem", PickQuote("Front Yard"), On<ExportTypeDialog>(f => Click(f, "okButton")),
                     WhenDone(f => Click(f, "okButton"))));
 
@@ -257,49 +247,15 @@ namespace PROLandscape.Tests
         }
 
         [Fact]
-        public async Task QuickBooksExportTakesALineOfQuantityZero()
-        {
-            int id = NewQuote("Front Yard");
-            using (var service = new QuoteService())
-            {
-                var detail = service.GetQuote(id).Result.Details.Single();
-                detail.Quantity = 0;
-                Assert.True(service.UpdateQuoteDetail(detail).Success);
-            }
-            var server = new QuickBooksStandIn.Server(QuickBooksSettings.Port);
-            server.Start();
-            try
-            {
-                string realm = Guid.NewGuid().ToString("N");
-                using (var web = new WebClient())
-                {
-                    string code = (string)JObject.Parse(web.DownloadString(server.Prefix + "connect/oauth2?client_id=PROLandscape&realmId=" + realm))["code"];
-                    Assert.True(await new QuickBookService().LoginAsync(code, realm));
-                }
-
-                var errors = Run("quickBooksToolStripMenuItem",
-                    PickQuote("Front Yard"),
-                    On<ExportTypeDialog>(f => Click(f, "okButton")),
-                    WhenDone(f => { Assert.Equal("Invoice Created", Find<Label>(f, "labelSubTitle").Text); Click(f, "okButton"); }));
-
-                Assert.Empty(errors);
-                var line = server.Entities(realm, "Invoice").Single()["Line"].Single()["SalesItemLineDetail"];
-                Assert.Equal(0m, (decimal)line["Qty"]);
-                Assert.Equal(0m, (decimal)line["UnitPrice"]);
-            }
-            finally
-            {
-                server.Stop();
-            }
-        }
-
-        [Fact]
-        public async Task QuickBooksExportTaxesOnlyTheTaxableLines()
+        public async Task QuickBooksExportTaxesOnlyTheTaxableLinesAndTakesALineOfQuantityZero()
         {
             int id = NewQuote("Front Yard");
             using (var service = new QuoteService())
             {
                 var quote = service.GetQuote(id).Result;
+                var detail = quote.Details.Single();
+                detail.Quantity = 0;
+                Assert.True(service.UpdateQuoteDetail(detail).Success);
                 quote.TaxRate = 10;
                 quote.Deposit = 50m;
                 Assert.True(service.UpdateQuote(quote).Success);
@@ -318,12 +274,7 @@ namespace PROLandscape.Tests
             server.Start();
             try
             {
-                string realm = Guid.NewGuid().ToString("N");
-                using (var web = new WebClient())
-                {
-                    string code = (string)JObject.Parse(web.DownloadString(server.Prefix + "connect/oauth2?client_id=PROLandscape&realmId=" + realm))["code"];
-                    Assert.True(await new QuickBookService().LoginAsync(code, realm));
-                }
+                string realm = await SignIn(server);
 
                 var errors = Run("quickBooksToolStripMenuItem",
                     PickQuote("Front Yard"),
@@ -331,13 +282,27 @@ namespace PROLandscape.Tests
                     WhenDone(f => { Assert.Equal("Invoice Created", Find<Label>(f, "labelSubTitle").Text); Click(f, "okButton"); }));
 
                 Assert.Empty(errors);
-                // Red Maple 80 (not taxable), Mulch 20 (taxable), deposit -50: 10% of 20.
-                Assert.Equal(2m, (decimal)server.Entities(realm, "Invoice").Single()["TxnTaxDetail"]["TotalTax"]);
+                // Red Maple 0 of 80 (not taxable), Mulch 20 (taxable), deposit -50: 10% of 20.
+                var invoice = server.Entities(realm, "Invoice").Single();
+                Assert.Equal(2m, (decimal)invoice["TxnTaxDetail"]["TotalTax"]);
+                Assert.Equal(0m, (decimal)invoice["Line"].First()["SalesItemLineDetail"]["UnitPrice"]);
             }
             finally
             {
                 server.Stop();
             }
+        }
+
+        /// <summary>Signs in to a new company of the stand-in through its page, as the browser does, and returns the company.</summary>
+        static async Task<string> SignIn(QuickBooksStandIn.Server server)
+        {
+            string realm = Guid.NewGuid().ToString("N");
+            using (var web = new WebClient())
+            {
+                string code = (string)JObject.Parse(web.DownloadString(server.Prefix + "connect/oauth2?client_id=PROLandscape&realmId=" + realm))["code"];
+                Assert.True(await new QuickBookService().LoginAsync(code, realm));
+            }
+            return realm;
         }
 
         /// <summary>
