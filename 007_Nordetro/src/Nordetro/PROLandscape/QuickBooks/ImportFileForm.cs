@@ -532,8 +532,15 @@ namespace Nordetro.PROLandscape.QuickBooks
 
 
             // Both values are trimmed because text pasted from the browser often carries
-            // whitespace.
-            var authorized = await service.LoginAsync(QuickBooksCode.Text.Trim(), EditBox_CompanyID.Text.Trim());
+            // whitespace. A refused code throws, and counts as not authorized.
+            var authorized = false;
+            try
+            {
+                authorized = await service.LoginAsync(QuickBooksCode.Text.Trim(), EditBox_CompanyID.Text.Trim());
+            }
+            catch (Exception)
+            {
+            }
 
             if (!authorized)
             {
