@@ -293,6 +293,32 @@ namespace PROLandscape.Tests
             }
         }
 
+        [Fact]
+        public async Task QuickBooksExportWithAnExpiredAccessTokenRefreshesItAndSendsTheInvoice()
+        {
+            NewQuote("Front Yard");
+            var server = new QuickBooksStandIn.Server(QuickBooksSettings.Port);
+            server.Start();
+            try
+            {
+                string realm = await SignIn(server);
+                // The access token has expired since; the saved refresh token is still valid.
+                new TokenManager().UpdateTokens("stale", "", DateTime.Now.AddHours(-1), DateTime.Now);
+
+                var errors = Run("quickBooksToolStripMenuItem",
+                    PickQuote("Front Yard"),
+                    On<ExportTypeDialog>(f => Click(f, "okButton")),
+                    WhenDone(f => { Assert.Equal("Invoice Created", Find<Label>(f, "labelSubTitle").Text); Click(f, "okButton"); }));
+
+                Assert.Empty(errors);
+                Assert.Equal(80m, (decimal)server.Entities(realm, "Invoice").Single()["TotalAmt"]);
+            }
+            finally
+            {
+                server.Stop();
+            }
+        }
+
         /// <summary>Signs in to a new company of the stand-in through its page, as the browser does, and returns the company.</summary>
         static async Task<string> SignIn(QuickBooksStandIn.Server server)
         {

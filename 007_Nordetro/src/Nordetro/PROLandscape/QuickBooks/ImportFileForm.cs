@@ -139,13 +139,15 @@ namespace Nordetro.PROLandscape.QuickBooks
             }
 
 
-            // After a successful refresh nothing more happens here: the form stays on the
-            // configure view and no export runs.
+            // A successful refresh saves the new tokens, so the connection starts again and
+            // takes the saved-token path to the export.
             if (isValid)
             {
                 var result = await service.RefreshAccessTokenAsync(System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(refreshToken)));
                 if(!result.Item1)
                     ConfigureQuickBooks();
+                else
+                    ConnectToQuickBooks();
             }
             else if (shouldConfigure)
             {
