@@ -189,27 +189,11 @@ namespace PROLandscape.Tests
         public async Task QuickBooksExportSendsTheChosenQuoteAsInvoice()
         {
             NewQuote("Front Yard");
-            var server = new QuickBooksStandIn.Server(QuickBooksSettings.Port);
-            server.Start();
-            try
-            {
-                // Signed in earlier: the export reuses the saved tokens (no browser).
-                string realm = await SignIn(server);
-
-                var errors = Run("quickBooksToolStripMenuItem",
-                    PickQuote("Front Yard"),
-                    On<ExportTypeDialog>(f => Click(f, "okButton")),
-                    WhenDone(f => { Assert.Equal("Invoice Created", Find<Label>(f, "labelSubTitle").Text); Click(f, "okButton"); }));
-
-                Assert.Empty(errors);
-                var invoice = server.Entities(realm, "Invoice").Single();
-                Assert.Equal(80m, (decimal)invoice["TotalAmt"]);
-                Assert.Equal("Adams, Ann", (string)server.Entities(realm, "Customer").Single()["DisplayName"]);
-            }
-            finally
-            {
-                server.Stop();
-            }
+            // Signed in earlier: the export reuses the saved tokens (no browser).
+            var (server, realm) = await ExportInvoice("Front Yard");
+            var invoice = server.Entities(realm, "Invoice").Single();
+            Assert.Equal(80m, (decimal)invoice["TotalAmt"]);
+            Assert.Equal("Adams, Ann", (string)server.Entities(realm, "Customer").Single()["DisplayName"]);
         }
 
         [Fact]
@@ -270,48 +254,41 @@ namespace PROLandscape.Tests
                 };
                 Assert.True(service.InsertQuoteDetail(DataFactory.Get<IQuoteDetail>(new Ninject.Parameters.ConstructorArgument("args", args))).Success);
             }
-            var server = new QuickBooksStandIn.Server(QuickBooksSettings.Port);
-            server.Start();
-            try
-            {
-                string realm = await SignIn(server);
-
-                var errors = Run("quickBooksToolStripMenuItem",
-                    PickQuote("Front Yard"),
-                    On<ExportTypeDialog>(f => Click(f, "okButton")),
-                    WhenDone(f => { Assert.Equal("Invoice Created", Find<Label>(f, "labelSubTitle").Text); Click(f, "okButton"); }));
-
-                Assert.Empty(errors);
-                // Red Maple 0 of 80 (not taxable), Mulch 20 (taxable), deposit -50: 10% of 20.
-                var invoice = server.Entities(realm, "Invoice").Single();
-                Assert.Equal(2m, (decimal)invoice["TxnTaxDetail"]["TotalTax"]);
-                Assert.Equal(0m, (decimal)invoice["Line"].First()["SalesItemLineDetail"]["UnitPrice"]);
-            }
-            finally
-            {
-                server.Stop();
-            }
+            var (server, realm) = await ExportInvoice("Front Yard");
+            // Red Maple 0 of 80 (not taxable), Mulch 20 (taxable), deposit -50: 10% of 20.
+            var invoice = server.Entities(realm, "Invoice").Single();
+            Assert.Equal(2m, (decimal)invoice["TxnTaxDetail"]["TotalTax"]);
+            Assert.Equal(0m, (decimal)invoice["Line"].First()["SalesItemLineDetail"]["UnitPrice"]);
         }
 
         [Fact]
         public async Task QuickBooksExportWithAnExpiredAccessTokenRefreshesItAndSendsTheInvoice()
         {
             NewQuote("Front Yard");
+            // The access token has expired since; the saved refresh token is still valid.
+            var (server, realm) = await ExportInvoice("Front Yard", () => new TokenManager().UpdateTokens("stale", "", DateTime.Now.AddHours(-1), DateTime.Now));
+            Assert.Equal(80m, (decimal)server.Entities(realm, "Invoice").Single()["TotalAmt"]);
+        }
+
+        /// <summary>
+        /// Signs in to the stand-in, runs the step given (if any), exports the proposal as an invoice from the menu and
+        /// returns the stand-in and the company.
+        /// </summary>
+        static async Task<(QuickBooksStandIn.Server server, string realm)> ExportInvoice(string quote, Action signedIn = null)
+        {
             var server = new QuickBooksStandIn.Server(QuickBooksSettings.Port);
             server.Start();
             try
             {
                 string realm = await SignIn(server);
-                // The access token has expired since; the saved refresh token is still valid.
-                new TokenManager().UpdateTokens("stale", "", DateTime.Now.AddHours(-1), DateTime.Now);
-
+                signedIn?.Invoke();
                 var errors = Run("quickBooksToolStripMenuItem",
-                    PickQuote("Front Yard"),
+                    PickQuote(quote),
                     On<ExportTypeDialog>(f => Click(f, "okButton")),
                     WhenDone(f => { Assert.Equal("Invoice Created", Find<Label>(f, "labelSubTitle").Text); Click(f, "okButton"); }));
 
                 Assert.Empty(errors);
-                Assert.Equal(80m, (decimal)server.Entities(realm, "Invoice").Single()["TotalAmt"]);
+                return (server, realm);
             }
             finally
             {
