@@ -15,6 +15,7 @@ using Nordetro.PROLandscape.DataLayer.Utilities;
 using Nordetro.PROLandscape.Models;
 using System.Drawing;
 using Nordetro.PROLandscape.Repositories.Models;
+using Nordetro.PROLandscape.Repositories.Utilities;
 
 namespace Nordetro.PROLandscape.Forms
 {
@@ -633,8 +634,8 @@ namespace Nordetro.PROLandscape.Forms
                             valueList.Add(new KeyValuePair<string, object>("PictureFileName", reader.GetString(reader.GetOrdinal("PictureFileName"))));
                             // A picture or product added by the user has no PLPID or PLOID: 0, as
                             // in the query above.
-                            valueList.Add(new KeyValuePair<string, object>("PLPID", reader.IsDBNull(reader.GetOrdinal("PLPID")) ? 0 : reader.GetInt32(reader.GetOrdinal("PLPID"))));
-                            valueList.Add(new KeyValuePair<string, object>("PLOID", reader.IsDBNull(reader.GetOrdinal("PLOID")) ? 0 : reader.GetInt32(reader.GetOrdinal("PLOID"))));
+                            valueList.Add(new KeyValuePair<string, object>("PLPID", reader.ReadInt32("PLPID")));
+                            valueList.Add(new KeyValuePair<string, object>("PLOID", reader.ReadInt32("PLOID")));
 
                             IFavoriteDetail favorite = DataFactory.Get<IFavoriteDetail>(new ConstructorArgument("args", valueList));
                             detail.Add(favorite);
